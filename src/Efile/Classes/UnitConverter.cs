@@ -29,7 +29,7 @@ namespace ValdaLor.Classes
         }
         public override string ToString()
         {
-            return UnitPersianName + " (" + UnitName + ") - " + UnitSymbol + ")";
+            return UnitPersianName + " (" + UnitName + ") - " + UnitSymbol;
         }
 
         public static string ConvertString(double value, UnitConverter fromUnit, UnitConverter toUnit)
@@ -143,18 +143,18 @@ namespace ValdaLor.Classes
             if (fromUnit == "c")
                 baseTemperature = value;
             else if (fromUnit == "k")
-                baseTemperature = (value - 32) * 5 / 9;
-            else if (fromUnit == "f")
                 baseTemperature = value - 273.15;
+            else if (fromUnit == "f")
+                baseTemperature = (value - 32) * 5 / 9;
             else
                 throw new ArgumentException("واحد دمایی ورودی پشتیبانی نمی شود: " + fromUnit);
 
             if (toUnit == "c")
                 return baseTemperature;
             else if (toUnit == "k")
-                return baseTemperature * 9 / 5 + 32;
-            else if (toUnit == "f")
                 return baseTemperature + 273.15;
+            else if (toUnit == "f")
+                return baseTemperature * 9 / 5 + 32;
             else
                 throw new ArgumentException("واحد دمایی هدف پشتیبانی نمی شود: " + toUnit);
         }
@@ -163,14 +163,14 @@ namespace ValdaLor.Classes
             new List<UnitConverter>
             {
                 new UnitConverter(UnitGroup.UnitGroups[0], "m", "متر", "m", 1),
-                new UnitConverter(UnitGroup.UnitGroups[0], "km", "کیلومتر", "کیلومتر", 1000),
+                new UnitConverter(UnitGroup.UnitGroups[0], "km", "کیلومتر", "km", 1000),
                 new UnitConverter(UnitGroup.UnitGroups[0], "d", "دسی‌متر", "dm", 0.1),
                 new UnitConverter(UnitGroup.UnitGroups[0], "c", "سانتی‌متر", "cm", 0.01),
                 new UnitConverter(UnitGroup.UnitGroups[0], "m", "میلی‌متر", "mm", 0.001),
                 new UnitConverter(UnitGroup.UnitGroups[0], "u", "میکرومتر", "µm", 0.000001),
                 new UnitConverter(UnitGroup.UnitGroups[0], "n", "نانومتر", "nm", 0.000000001),
                 new UnitConverter(UnitGroup.UnitGroups[0], "p", "پیکومتر", "pm", 0.000000000001),
-                new UnitConverter(UnitGroup.UnitGroups[0], "f", "هکتموغفت", "fathoms", 0.000001),
+                new UnitConverter(UnitGroup.UnitGroups[0], "f", "فاتوم", "fathoms", 1.8288),
                 new UnitConverter(UnitGroup.UnitGroups[0], "m", "مایل", "mi", 1609.344),
                 new UnitConverter(UnitGroup.UnitGroups[0], "y", "یارد", "yd", 0.9144),
                 new UnitConverter(UnitGroup.UnitGroups[0], "f", "فوت", "ft", 0.3048),
@@ -179,15 +179,15 @@ namespace ValdaLor.Classes
             new List<UnitConverter>
             {
                 new UnitConverter(UnitGroup.UnitGroups[1], "t", "تن متریک", "t", 1),
-                new UnitConverter(UnitGroup.UnitGroups[1], "k", "کیلوگرم", "kg", 1000),
-                new UnitConverter(UnitGroup.UnitGroups[1], "d", "دسی‌گرم", "dg", 0.001),
-                new UnitConverter(UnitGroup.UnitGroups[1], "c", "سانتی‌گرم", "cg", 0.000001),
+                new UnitConverter(UnitGroup.UnitGroups[1], "k", "کیلوگرم", "kg", 0.001),
+                new UnitConverter(UnitGroup.UnitGroups[1], "d", "دسی‌گرم", "dg", 0.0000001),
+                new UnitConverter(UnitGroup.UnitGroups[1], "c", "سانتی‌گرم", "cg", 0.00000001),
                 new UnitConverter(UnitGroup.UnitGroups[1], "m", "میلی‌گرم", "mg", 0.000000001),
-                new UnitConverter(UnitGroup.UnitGroups[1], "l", "پوند", "lb", 0.45359237),
-                new UnitConverter(UnitGroup.UnitGroups[1], "o", "انس", "oz", 0.02834952),
-                new UnitConverter(UnitGroup.UnitGroups[1], "s", "سنگ", "st", 0.004608),
-                new UnitConverter(UnitGroup.UnitGroups[1], "s", "تون تگزاس", "ton", 0.0002),
-                new UnitConverter(UnitGroup.UnitGroups[1], "l", "لانگ تن", "lt", 1e-6),
+                new UnitConverter(UnitGroup.UnitGroups[1], "l", "پوند", "lb", 0.00045359237),
+                new UnitConverter(UnitGroup.UnitGroups[1], "o", "انس", "oz", 0.00002834952),
+                new UnitConverter(UnitGroup.UnitGroups[1], "s", "سنگ", "st", 0.00635029318),
+                new UnitConverter(UnitGroup.UnitGroups[1], "s", "تون تگزاس", "ton", 0.90718474),
+                new UnitConverter(UnitGroup.UnitGroups[1], "l", "لانگ تن", "lt", 1.0160469088),
             },
             new List<UnitConverter>
             {
@@ -207,8 +207,8 @@ namespace ValdaLor.Classes
                 new UnitConverter(UnitGroup.UnitGroups[3], "l", "متر مکعب", "m³", 1),
                 new UnitConverter(UnitGroup.UnitGroups[3], "l", "لیتر", "l", 0.001),
                 new UnitConverter(UnitGroup.UnitGroups[3], "m", "میلی لیتر", "ml", 0.000001),
-                new UnitConverter(UnitGroup.UnitGroups[3], "u", "میکرولیتر", "µl", 0.00378541),
-                new UnitConverter(UnitGroup.UnitGroups[3], "n", "نانولیتر", "nl", 0.000001),
+                new UnitConverter(UnitGroup.UnitGroups[3], "u", "میکرولیتر", "µl", 0.000000001),
+                new UnitConverter(UnitGroup.UnitGroups[3], "n", "نانولیتر", "nl", 0.000000000001),
                 new UnitConverter(UnitGroup.UnitGroups[3], "c", "سانتی متر مکعب", "cm³", 0.000001),
             },
             new List<UnitConverter>
