@@ -9,9 +9,10 @@ using System.Windows.Forms;
 using EasyFactor.Backup;
 using ValdaLor.Classes;
 using ValdaLor.Code;
-using ValdaLor.Code.SMS;
+using static ValdaLor.Code.SMS;
 using ValdaLor.Controls;
 using Setup;
+using Constants = ValdaLor.Classes.Constants;
 using StringDecoder = StringResources.StringDecoder;
 
 namespace DataAccess
@@ -346,7 +347,7 @@ namespace DataAccess
                     break;
                 }
             }
-            int max = 1;
+            int max = 0;
             int resetID = ValdaLor.Code.Pattern.GetResetID(AppConfiguration.Patterns[pID].ResetCode);
             bool endIsToday = resetID < 4;
             int datePart = 0;
@@ -663,9 +664,9 @@ namespace DataAccess
         
         public static bool HasMatchingCount(string extra, string name, int code, bool includeAll = false)
         {
-            bool bl = TransactionHelper.ConnectionScope.OpenIfClosed();
+            bool bl = OpenIfClosed();
             int userPassID = (int) ExecuteScalarQuery(string.Format(StringDecoder.Get2(-1206498048 ^ -1206555058) + (includeAll ? StringDecoder.Get2(unchecked(-1292180926 - -2121180457) ^ 829072547) : ""), extra, name, code));
-            TransactionHelper.ConnectionScope.CloseIfOpened(bl);
+            CloseIfOpened(bl);
             return userPassID > 0;
         }
         
@@ -1056,7 +1057,7 @@ namespace DataAccess
             string arguments = AppConfiguration.LookupTextFive + StringDecoder.Get2(-1300382216 ^ -1300326176) + AppConfiguration.LookupTextNine;
             try
             {
-                arguments = Licensing.LicenseManager.Encrypt(arguments, StringDecoder.Get2(unchecked(-493630174 + 2033355860) ^ 1539667792));
+                arguments = Licensing.LicenseManager.EncryptString(arguments, StringDecoder.Get2(unchecked(-493630174 + 2033355860) ^ 1539667792));
             }
             catch
             {

@@ -660,7 +660,7 @@ namespace ValdaLor.Code
 			{
 				text = text + text2 + "#";
 			}
-			DatabaseHelper.ExecuteCommand("UPDATE [DISPLAYINFOS] SET VALUE = '" + text + "' WHERE ID = 17");
+			DatabaseHelper.ExecuteCommand("UPDATE [DISPLAYINFOS] SET VALUE = '" + text + "' WHERE ID = 9");
 			DatabaseHelper.MainConnection.Close();
 			Read();
 		}
@@ -668,12 +668,12 @@ namespace ValdaLor.Code
 		public void Save()
 		{
 			Utils.OpenConnection();
-			string text = Logo + "#" + Name + "#" + Tel + "#" + Address + "#" + FactorGroup + "#" + FactorSubGroup + "#" + FactorSerial + "#" + PrintDate + "#" + FactorProductCode + "#" + AutoUpdate + "#" + FactorNumber + "#" + FactorDate + "#" + FactorTel + "#" + FactorAddress + "#" + FactorRow + "#" + FactorUnit + "#" + FactorCount + "#" + FactorAmountFi + "#" + FactorAmountLetter + "#" + FactorDebtor + "#" + FactorDebtorLetter + "#" + FactorDesc + "#" + FactorDeliveryLoc + "#" + FactorEarnest + "#" + FactorEarnestLetter + "#" + FactorUserFullName + "#" + FactorTableName + "#" + FactorTableNo + "#" + FactorStartTime + "#" + FactorEndTime + "#" + FactorDuration + "#" + FactorSelectGroup + "#" + FactorSelectSub + "#" + DocCode + "#" + DocDate + "#" + DocTel + "#" + DocAddress + "#" + DocAccountName + "#" + DocDesc + "#" + DocAmountLetter + "#" + DocSign + "#" + FactorServiceName + "#" + FactorServiceCount + "#" + FactorServiceFi + "#" + PersonCode + "#" + PersonFatherName + "#" + PersonMelliCode + "#" + PersonShSh + "#" + PersonJob + "#" + PersonPic + "#" + PersonAccount + "#" + PersonCard + "#" + PersonBank + "#" + WorkInc + "#" + WorkDec + "#" + WorkHoliday + "#" + WorkAbsence + "#" + WorkMission + "#" + WorkVacation + "#" + WorkVacationYear + "#" + WorkVacationRemained + "#" + LoanRemained + "#" + NumberLanguage + "#" + DateLanguage + "#" + PaperSize + "#" + ShowMobile + "#" + AutoStore + "#" + ShowYourProfit + "#" + DiscountUnit + "#" + ShopPrice + "#" + FactorA4 + "#" + FactorA5 + "#" + FactorRoll + "#" + FactorRasmi + "#" + ToolbarImageSize + "#" + MainToolbarImageSize + "#" + EnterDateLanguage + "#" + FactorMobile + "#" + FactorFinance + "#" + FactorFinanceDebtor + "#" + ProductAmountError + "#" + PrintDateColor + "#" + ShowPercent + "#" + PersonSeparation + "#" + SimilarProduct + "#" + PersonCount + "#" + PreDebtor + "#" + AutoSizeList + "#" + FactorPrint + "#" + TpUID + "#" + ShowNameInDown;
+			string text = Logo + "#" + Name + "#" + Tel + "#" + Address + "#" + FactorGroup + "#" + FactorSubGroup + "#" + FactorSerial + "#0#" + PrintDate + "#" + FactorProductCode + "#" + AutoUpdate + "#" + FactorNumber + "#" + FactorDate + "#" + FactorTel + "#" + FactorAddress + "#" + FactorRow + "#" + FactorUnit + "#" + FactorCount + "#" + FactorAmountFi + "#" + FactorAmountLetter + "#" + FactorDebtor + "#" + FactorDebtorLetter + "#" + FactorDesc + "#" + FactorDeliveryLoc + "#" + FactorEarnest + "#" + FactorEarnestLetter + "#" + FactorUserFullName + "#" + FactorTableName + "#" + FactorTableNo + "#" + FactorStartTime + "#" + FactorEndTime + "#" + FactorDuration + "#" + FactorSelectGroup + "#" + FactorSelectSub + "#" + DocCode + "#" + DocDate + "#" + DocTel + "#" + DocAddress + "#" + DocAccountName + "#" + DocDesc + "#" + DocAmountLetter + "#" + DocSign + "#0#0#" + FactorServiceName + "#" + FactorServiceCount + "#" + FactorServiceFi + "#" + PersonCode + "#" + PersonFatherName + "#" + PersonMelliCode + "#" + PersonShSh + "#" + PersonJob + "#" + PersonPic + "#" + PersonAccount + "#" + PersonCard + "#" + PersonBank + "#" + WorkInc + "#" + WorkDec + "#" + WorkHoliday + "#" + WorkAbsence + "#" + WorkMission + "#" + WorkVacation + "#" + WorkVacationYear + "#" + WorkVacationRemained + "#" + LoanRemained + "#" + NumberLanguage + "#" + DateLanguage + "#" + PaperSize + "#" + ShowMobile + "#" + AutoStore + "#" + ShowYourProfit + "#" + DiscountUnit + "#" + ShopPrice + "#" + FactorA4 + "#" + FactorA5 + "#" + FactorRoll + "#" + FactorRasmi + "#" + ToolbarImageSize + "#" + MainToolbarImageSize + "#" + EnterDateLanguage + "#" + FactorMobile + "#" + FactorFinance + "#" + FactorFinanceDebtor + "#" + ProductAmountError + "#" + PrintDateColor + "#" + ShowPercent + "#" + PersonSeparation + "#" + SimilarProduct + "#" + PersonCount + "#" + PreDebtor + "#" + AutoSizeList + "#" + FactorPrint + "#" + TpUID + "#" + ShowNameInDown;
 			for (int i = 0; i < 50; i++)
 			{
 				text += "#";
 			}
-			DatabaseHelper.ExecuteCommand("UPDATE [DISPLAYINFOS] SET VALUE = '" + text + "' WHERE ID = 15");
+			DatabaseHelper.ExecuteCommand("UPDATE [DISPLAYINFOS] SET VALUE = '" + text + "' WHERE ID = 9");
 			DatabaseHelper.MainConnection.Close();
 		}
 	}

@@ -62,7 +62,7 @@ namespace DatabaseMaintenance
         public static void RunMaintenance()
         {
             ValdaLor.Code.Utils.OpenConnection();
-            PrepareDatabase();
+            DocumentFormatting.DocumentRules.ExecuteEditionSetup();
             ImportConfigFiles();
             CheckAndUpgradeTables();
             CheckAndRebuildForms();

@@ -541,7 +541,7 @@ namespace ValdaLor.Code {
                     }
                     value += "0#";
                     value += datas[10] + "#" + datas[11] + "#0";
-                    DatabaseHelper.ExecuteCommand("Update webInfo Set otherInfo=" + value + "");
+                    DatabaseHelper.ExecuteCommand("Update webInfo Set otherInfo='" + value + "'");
                 }
             } else DatabaseHelper.ExecuteCommand("Update webInfo Set otherInfo=''");
             dr.Close();
@@ -600,7 +600,7 @@ namespace ValdaLor.Code {
             if ((int) DatabaseHelper.ExecuteScalarQuery("Select Count(*) From DisplayInfo Where Tel=0") == 0) {
                 DatabaseHelper.ExecuteCommand("Update DisplayInfo Set Name=0,Logo=0,Time=0,Tel=0,FactorGroup=0,Address=0,FactorSubGroup=0,FactorSerial=1 Where FactorSerial=0");
             }
-            if ((int) DatabaseHelper.ExecuteScalarQuery("Select Count(*) From DisplayInfo Where Date not like ?date") == 0) {
+            if ((int) DatabaseHelper.ExecuteScalarQuery("Select Count(*) From DisplayInfo Where Date not like '" + DateTime.Today.ToShortDateString() + "'") == 0) {
                 DatabaseHelper.ExecuteCommand("Update DisplayInfo Set Date='" + DateTime.Today.ToShortDateString() + "' Where Time=1");
             }
             if ((int) DatabaseHelper.ExecuteScalarQuery("Select Count(*) From DisplayInfo Where Name=0") == 0) {
@@ -639,10 +639,10 @@ namespace ValdaLor.Code {
             if ((int) DatabaseHelper.ExecuteScalarQuery("Select Count(*) From DisplayInfo Where Logo=1 And Address=1") == 0) {
                 DatabaseHelper.ExecuteCommand("Insert Into DisplayInfo(Name,Logo,Tel,Address,Time,FactorGroup,FactorSubGroup,FactorSerial) Values(1,1,0,1,0,0,0,0)");
             }
-            if ((int) DatabaseHelper.ExecuteScalarQuery("Select Count(*) From DisplayInfo Where Time=1 And Date like ?date") == 0) {
+            if ((int) DatabaseHelper.ExecuteScalarQuery("Select Count(*) From DisplayInfo Where Time=1 And Date like '" + DateTime.Today.ToShortDateString() + "'") == 0) {
                 DatabaseHelper.ExecuteCommand("Insert Into DisplayInfo(Name,Logo,Tel,Address) Values(0,0,0,0)");
             }
-            if ((int) DatabaseHelper.ExecuteScalarQuery("Select Count(*) From DisplayInfo Where Time=1 And Date like ?date") == 0) {
+            if ((int) DatabaseHelper.ExecuteScalarQuery("Select Count(*) From DisplayInfo Where Time=1 And Date like '" + DateTime.Today.ToShortDateString() + "'") == 0) {
                 DatabaseHelper.ExecuteCommand("Update DisplayInfo Set Name=0,Logo=0,Time=1,Tel=0,FactorGroup=0,Address=0,FactorSubGroup=0,FactorSerial=0 Where FactorGroup=0");
             }
             if ((int) DatabaseHelper.ExecuteScalarQuery("Select Count(*) From DisplayInfo Where Logo=0 And Tel=0 And Address=0") == 0) {

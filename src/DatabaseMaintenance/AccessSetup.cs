@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Windows.Forms;
-using ValdaLor.Function;
 using ValdaLor.Classes;
 
 namespace DatabaseMaintenance

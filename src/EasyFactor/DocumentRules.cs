@@ -6,7 +6,7 @@ namespace DocumentFormatting
 
         public static double PreviousTotal;
 
-        public static string BuildSelectionKey(string name, string subGroup, string group)
+        public static string BuildSelectedFactorKey(string name, string subGroup, string group)
         {
             string result = name;
             if (ValdaLor.Code.Utils.DisplayData.FactorSelectSub == 2 && subGroup != "")
@@ -22,7 +22,7 @@ namespace DocumentFormatting
             return result;
         }
 
-        public static string BuildDocumentLabel(string name, string subGroup, string group, string serial, string tableNo)
+        public static string BuildItemName(string name, string subGroup, string group, string serial, string tableNo)
         {
             string result = "";
             if (ValdaLor.Code.Utils.DisplayData.FactorGroup == 2 && group != "")

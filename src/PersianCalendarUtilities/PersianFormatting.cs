@@ -1,6 +1,6 @@
 using System;
 using System.Globalization;
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 
 namespace PersianCalendarUtilities
 {
@@ -12,31 +12,31 @@ namespace PersianCalendarUtilities
       string year = p.GetYear(c).ToString();
       string month = p.GetMonth(c).ToString();
       string day = p.GetDayOfMonth(c).ToString();
-      return day + @"/" + PersianFormatting.SpellNumberString(month) + @"/" + year;
+      return day + @" " + PersianFormatting.SpellNumberString(month) + @" " + year;
     }
 
     public static string SpellHundredsNumber(int c)
     {
       int t = c / 100;
-      return PersianFormatting.SpellUnitsWords((c % 100).ToString()) + @"/" + t.ToString();
+      return PersianFormatting.SpellUnitsWords((c % 100).ToString()) + @" " + t.ToString();
     }
 
     public static string SpellTensNumber(int c)
     {
       int t = c / 10;
-      return PersianFormatting.SpellSingleUnitDigit((c % 10).ToString()) + @"/" + t.ToString();
+      return PersianFormatting.SpellSingleUnitDigit((c % 10).ToString()) + @" " + t.ToString();
     }
 
     public static string SpellHundredsOrdinal(int c)
     {
       int t = c / 100;
-      return PersianFormatting.SpellNumberString((c % 100).ToString()) + @"/" + t.ToString();
+      return PersianFormatting.SpellNumberString((c % 100).ToString()) + @" " + t.ToString();
     }
 
     public static string SpellTensOrdinal(int c)
     {
       int t = c / 10;
-      return PersianFormatting.SpellSingleTensDigit((c % 10).ToString()) + @"/" + t.ToString();
+      return PersianFormatting.SpellSingleTensDigit((c % 10).ToString()) + @" " + t.ToString();
     }
 
     public static string FormatPersianDateYmd(DateTime c)
@@ -54,16 +54,16 @@ namespace PersianCalendarUtilities
       switch (c)
       {
         case "1":
-          s = "فروردين";
+          s = "فروردین";
           break;
         case "01":
-          s = "فروردين";
+          s = "فروردین";
           break;
         case "2":
-          s = "ارديبهشت";
+          s = "اردیبهشت";
           break;
         case "02":
-          s = "ارديبهشت";
+          s = "اردیبهشت";
           break;
         case "3":
           s = "خرداد";
@@ -72,10 +72,10 @@ namespace PersianCalendarUtilities
           s = "خرداد";
           break;
         case "4":
-          s = "تير";
+          s = "تیر";
           break;
         case "04":
-          s = "تير";
+          s = "تیر";
           break;
         case "5":
           s = "مرداد";
@@ -84,10 +84,10 @@ namespace PersianCalendarUtilities
           s = "مرداد";
           break;
         case "6":
-          s = "شهريور";
+          s = "شهریور";
           break;
         case "06":
-          s = "شهريور";
+          s = "شهریور";
           break;
         case "7":
           s = "مهر";
@@ -108,7 +108,7 @@ namespace PersianCalendarUtilities
           s = "آذر";
           break;
         case "10":
-          s = "دي";
+          s = "دی";
           break;
         case "11":
           s = "بهمن";
@@ -126,67 +126,67 @@ namespace PersianCalendarUtilities
       switch (c)
       {
         case "1":
-          s = "01";
+          s = "January";
           break;
         case "01":
-          s = "01";
+          s = "January";
           break;
         case "2":
-          s = "02";
+          s = "February";
           break;
         case "02":
-          s = "02";
+          s = "February";
           break;
         case "3":
-          s = "03";
+          s = "March";
           break;
         case "03":
-          s = "03";
+          s = "March";
           break;
         case "4":
-          s = "04";
+          s = "April";
           break;
         case "04":
-          s = "04";
+          s = "April";
           break;
         case "5":
-          s = "05";
+          s = "May";
           break;
         case "05":
-          s = "05";
+          s = "May";
           break;
         case "6":
-          s = "06";
+          s = "June";
           break;
         case "06":
-          s = "06";
+          s = "June";
           break;
         case "7":
-          s = "07";
+          s = "July";
           break;
         case "07":
-          s = "07";
+          s = "July";
           break;
         case "8":
-          s = "08";
+          s = "August";
           break;
         case "08":
-          s = "08";
+          s = "August";
           break;
         case "9":
-          s = "09";
+          s = "September";
           break;
         case "09":
-          s = "09";
+          s = "September";
           break;
         case "10":
-          s = "10";
+          s = "October";
           break;
         case "11":
-          s = "11";
+          s = "November";
           break;
         case "12":
-          s = "12";
+          s = "December";
           break;
       }
       return s;
@@ -197,19 +197,19 @@ namespace PersianCalendarUtilities
       string s = "";
       if (c == "1")
       {
-        s = "0";
+        s = "بهار";
       }
       else if (c == "2")
       {
-        s = "1";
+        s = "تابستان";
       }
       else if (c == "3")
       {
-        s = "2";
+        s = "پاییز";
       }
       else if (c == "4")
       {
-        s = "3";
+        s = "زمستان";
       }
       return s;
     }
@@ -219,19 +219,19 @@ namespace PersianCalendarUtilities
       string s = "";
       if (c == "1")
       {
-        s = "10";
+        s = "Q1";
       }
       else if (c == "2")
       {
-        s = "11";
+        s = "Q2";
       }
       else if (c == "3")
       {
-        s = "12";
+        s = "Q3";
       }
       else if (c == "4")
       {
-        s = "13";
+        s = "Q4";
       }
       return s;
     }
@@ -240,17 +240,17 @@ namespace PersianCalendarUtilities
     {
       switch (c)
       {
-        case "فروردين":
+        case "فروردین":
           return 1;
-        case "ارديبهشت":
+        case "اردیبهشت":
           return 2;
         case "خرداد":
           return 3;
-        case "تير":
+        case "تیر":
           return 4;
         case "مرداد":
           return 5;
-        case "شهريور":
+        case "شهریور":
           return 6;
         case "مهر":
           return 7;
@@ -258,7 +258,7 @@ namespace PersianCalendarUtilities
           return 8;
         case "آذر":
           return 9;
-        case "دي":
+        case "دی":
           return 10;
         case "بهمن":
           return 11;
@@ -284,7 +284,7 @@ namespace PersianCalendarUtilities
           sb = "شنبه";
           break;
         case DayOfWeek.Sunday:
-          sb = "يکشنبه";
+          sb = "یکشنبه";
           break;
         case DayOfWeek.Thursday:
           sb = "پنجشنبه";
@@ -322,7 +322,7 @@ namespace PersianCalendarUtilities
     {
       if (DisplayData.DateLanguage == 1)
       {
-        return d.ToString("MM/dd/yyyy");
+        return d.ToString("yyyy/MM/dd");
       }
       return PersianFormatting.FormatPersianDateYmd(d);
     }
@@ -331,14 +331,14 @@ namespace PersianCalendarUtilities
     {
       if (DisplayData.DateLanguage == 1)
       {
-        return d.ToString("yyyy/MM/dd");
+        return d.ToString("HH:mm yyyy/MM/dd");
       }
-      return d.ToString("yyyy/MM/dd") + " " + PersianFormatting.FormatPersianDateYmd(d);
+      return d.ToString("HH:mm") + " " + PersianFormatting.FormatPersianDateYmd(d);
     }
 
     public static string FormatTimeShort(DateTime d)
     {
-      return d.ToString("yyyy/MM/dd");
+      return d.ToString("HH:mm");
     }
 
     public static string ConvertToPersianDigits(string lang_en)
@@ -419,7 +419,7 @@ namespace PersianCalendarUtilities
       string year = pc.GetYear(c).ToString();
       string month = pc.GetMonth(c).ToString();
       string day = pc.GetDayOfMonth(c).ToString();
-      year = PersianFormatting.NumberToPersianWords(year).Replace("هزار", "ه");
+      year = PersianFormatting.NumberToPersianWords(year).Replace("یک هزار", "هزار");
       day = PersianFormatting.NumberToPersianWords(day);
       month = PersianFormatting.SpellNumberString(month);
       return day + @" " + month + @" " + year;
@@ -456,31 +456,31 @@ namespace PersianCalendarUtilities
           s = "";
           break;
         case "1":
-          s = "100";
+          s = "یکصد";
           break;
         case "2":
-          s = "200";
+          s = "دویست";
           break;
         case "3":
-          s = "300";
+          s = "سیصد";
           break;
         case "4":
-          s = "400";
+          s = "چهارصد";
           break;
         case "5":
-          s = "500";
+          s = "پانصد";
           break;
         case "6":
-          s = "600";
+          s = "ششصد";
           break;
         case "7":
-          s = "700";
+          s = "هفتصد";
           break;
         case "8":
-          s = "800";
+          s = "هشتصد";
           break;
         case "9":
-          s = "900";
+          s = "نهصد";
           break;
       }
       return s;
@@ -501,43 +501,43 @@ namespace PersianCalendarUtilities
           s = "";
           break;
         case "01":
-          s = "1";
+          s = "یک";
           break;
         case "02":
-          s = "2";
+          s = "دو";
           break;
         case "03":
-          s = "3";
+          s = "سه";
           break;
         case "04":
-          s = "4";
+          s = "چهار";
           break;
         case "05":
-          s = "5";
+          s = "پنج";
           break;
         case "06":
-          s = "6";
+          s = "شش";
           break;
         case "07":
-          s = "7";
+          s = "هفت";
           break;
         case "08":
-          s = "8";
+          s = "هشت";
           break;
         case "09":
-          s = "9";
+          s = "نه";
           break;
         case "10":
           s = "ده";
           break;
         case "11":
-          s = "يازده";
+          s = "یازده";
           break;
         case "12":
           s = "دوازده";
           break;
         case "13":
-          s = "سيزده";
+          s = "سیزده";
           break;
         case "14":
           s = "چهارده";
@@ -558,70 +558,70 @@ namespace PersianCalendarUtilities
           s = "نوزده";
           break;
         case "20":
-          s = "بيست";
+          s = "بیست";
           break;
         case "21":
-          s = "بيست و يک";
+          s = "بیست و یک";
           break;
         case "22":
-          s = "بيست و دو";
+          s = "بیست و دو";
           break;
         case "23":
-          s = "بيست و سه";
+          s = "بیست و سه";
           break;
         case "24":
-          s = "بيست و چهار";
+          s = "بیست و چهار";
           break;
         case "25":
-          s = "بيست و پنج";
+          s = "بیست و پنج";
           break;
         case "26":
-          s = "بيست و شش";
+          s = "بیست و شش";
           break;
         case "27":
-          s = "بيست و هفت";
+          s = "بیست و هفت";
           break;
         case "28":
-          s = "بيست و هشت";
+          s = "بیست و هشت";
           break;
         case "29":
-          s = "بيست و نه";
+          s = "بیست و نه";
           break;
         case "30":
-          s = "سي";
+          s = "سی";
           break;
         case "31":
-          s = "سي و يک";
+          s = "سی و یک";
           break;
         case "32":
-          s = "سي و دو";
+          s = "سی و دو";
           break;
         case "33":
-          s = "سي و سه";
+          s = "سی و سه";
           break;
         case "34":
-          s = "سي و چهار";
+          s = "سی و چهار";
           break;
         case "35":
-          s = "سي و پنج";
+          s = "سی و پنج";
           break;
         case "36":
-          s = "سي و شش";
+          s = "سی و شش";
           break;
         case "37":
-          s = "سي و هفت";
+          s = "سی و هفت";
           break;
         case "38":
-          s = "سي و هشت";
+          s = "سی و هشت";
           break;
         case "39":
-          s = "سي و نه";
+          s = "سی و نه";
           break;
         case "40":
           s = "چهل";
           break;
         case "41":
-          s = "چهل و يک";
+          s = "چهل و یک";
           break;
         case "42":
           s = "چهل و دو";
@@ -651,7 +651,7 @@ namespace PersianCalendarUtilities
           s = "پنجاه";
           break;
         case "51":
-          s = "پنجاه و يک";
+          s = "پنجاه و یک";
           break;
         case "52":
           s = "پنجاه و دو";
@@ -681,7 +681,7 @@ namespace PersianCalendarUtilities
           s = "شصت";
           break;
         case "61":
-          s = "شصت و يک";
+          s = "شصت و یک";
           break;
         case "62":
           s = "شصت و دو";
@@ -711,7 +711,7 @@ namespace PersianCalendarUtilities
           s = "هفتاد";
           break;
         case "71":
-          s = "هفتاد و يک";
+          s = "هفتاد و یک";
           break;
         case "72":
           s = "هفتاد و دو";
@@ -741,7 +741,7 @@ namespace PersianCalendarUtilities
           s = "هشتاد";
           break;
         case "81":
-          s = "هشتاد و يک";
+          s = "هشتاد و یک";
           break;
         case "82":
           s = "هشتاد و دو";
@@ -771,7 +771,7 @@ namespace PersianCalendarUtilities
           s = "نود";
           break;
         case "91":
-          s = "نود و يک";
+          s = "نود و یک";
           break;
         case "92":
           s = "نود و دو";
@@ -817,7 +817,7 @@ namespace PersianCalendarUtilities
 
       string and = "";
       if (c.Substring(1, 2) != "00" && c.Substring(0, 1) != "0")
-        and = "و ";
+        and = " و ";
 
       string s = PersianFormatting.SpellHundredsDigit(c.Substring(0, 1)) + and + PersianFormatting.SpellTwoDigitNumber(c.Substring(1, 2));
 
@@ -874,35 +874,35 @@ namespace PersianCalendarUtilities
         c = "0" + c;
 
       if (c == "000000000000000")
-        return "يک";
+        return "صفر";
 
       if (c.Substring(0, 3) != "000")
       {
-        s += SpellThreeDigitGroup(c.Substring(0, 3)) + " تريليارد و ";
+        s += SpellThreeDigitGroup(c.Substring(0, 3)) + " هزار";
         if (c.Substring(3, 12) != "000000000000" && c.Substring(3, 3) != "000")
-          s += "و ";
+          s += " و ";
       }
       if (c.Substring(3, 3) != "000")
       {
-        s += SpellThreeDigitGroup(c.Substring(3, 3)) + " ميليارد و ";
+        s += SpellThreeDigitGroup(c.Substring(3, 3)) + " میلیارد";
         if (c.Substring(6, 9) != "000000000")
-          s += "و ";
+          s += " و ";
       }
       else if (c.Substring(0, 3) != "000")
       {
-        s += "و ";
+        s += " میلیارد و ";
       }
       if (c.Substring(6, 3) != "000")
       {
-        s += SpellThreeDigitGroup(c.Substring(6, 3)) + " ميليون و ";
+        s += SpellThreeDigitGroup(c.Substring(6, 3)) + " میلیون";
         if (c.Substring(9, 6) != "000000")
-          s += "و ";
+          s += " و ";
       }
       if (c.Substring(9, 3) != "000")
       {
-        s += SpellThreeDigitGroup(c.Substring(9, 3)) + " هزار و ";
+        s += SpellThreeDigitGroup(c.Substring(9, 3)) + " هزار";
         if (c.Substring(12, 3) != "000")
-          s += "و ";
+          s += " و ";
       }
       if (c.Substring(12, 3) != "000")
         s += SpellThreeDigitGroup(c.Substring(12, 3));
@@ -921,7 +921,7 @@ namespace PersianCalendarUtilities
       if (c < 0)
       {
         c *= -1;
-        s = "منفی";
+        s = "منفی ";
       }
 
       if (DigitPrecisionToRound < 0)
@@ -936,17 +936,17 @@ namespace PersianCalendarUtilities
         s += NumberToPersianWords(v.ToString());
         if (t > 0)
         {
-          s += " و " + NumberToPersianWords(t.ToString());
+          s += " ممیز " + NumberToPersianWords(t.ToString());
           switch (t.ToString().Length)
           {
             case 1:
-              s += " ده يکم";
+              s += " دهم";
               break;
             case 2:
               s += " صدم";
               break;
             case 3:
-              s += " هزار يکم";
+              s += " هزارم";
               break;
             case 4:
               s += " ده هزارم";
@@ -989,7 +989,7 @@ namespace PersianCalendarUtilities
 
     public static bool IsSpecialDayCode(string c)
     {
-      if (c == "0" || c == "07" || c == "12" || c == "غموم")
+      if (c == "0" || c == "۰" || c == "0.00" || c == "۰/۰۰")
         return true;
       return false;
     }
@@ -1001,7 +1001,7 @@ namespace PersianCalendarUtilities
 
     public static string FormatMonthDayYear(DateTime c)
     {
-      return c.Month.ToString("00") + " - " + c.Day.ToString("00") + " - " + c.Year.ToString("0000");
+      return c.Month.ToString("00") + "/" + c.Day.ToString("00") + "/" + c.Year.ToString("0000");
     }
 
     public static DateTime ParseDateOrDefault(string c)

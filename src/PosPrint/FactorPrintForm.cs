@@ -161,7 +161,7 @@ namespace EasyFactor.Factor
                 fid.Category = dr["iDocSrial"].ToString();
                 fid.Description = dr["Barcode"].ToString().Trim();
                 fid.ItemName = dr["ProdName"].ToString().Trim();
-                fid.DisplayName=SalesHelper.SetRowNumber(fid.PartyName,fid.Category,fid.ReferenceCode,fid.Description,fid.ItemName);
+                fid.DisplayName=DocumentFormatting.DocumentRules.BuildItemName(fid.PartyName,fid.Category,fid.ReferenceCode,fid.Description,fid.ItemName);
                 fid.Date=dr["Unit"].ToString();
                 fid.Quantity=double.Parse(dr["Amount"].ToString());
                 fid.UnitPrice = double.Parse(dr["Price"].ToString());

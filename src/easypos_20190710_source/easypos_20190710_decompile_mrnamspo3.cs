@@ -166,7 +166,7 @@ namespace ValdaLor.Code
 					return;
 				}
 				int num = int.Parse(array2[0]);
-				global::ValdaLor.Code.Pattern[] patternsArray = global::Setup.AppConfiguration.PatternsArray;
+				global::ValdaLor.Code.Pattern[] patternsArray = global::Setup.AppConfiguration.Patterns;
 				foreach (global::ValdaLor.Code.Pattern pattern in patternsArray)
 				{
 					if (pattern.ID != num)
@@ -204,12 +204,12 @@ namespace ValdaLor.Code
 			string sepCol = global::ValdaLor.Code.Utils.SepCol;
 			global::ValdaLor.Code.Utils.OpenConnection();
 			string text = "";
-			global::ValdaLor.Code.Pattern[] patternsArray = global::Setup.AppConfiguration.PatternsArray;
+			global::ValdaLor.Code.Pattern[] patternsArray = global::Setup.AppConfiguration.Patterns;
 			foreach (global::ValdaLor.Code.Pattern pattern in patternsArray)
 			{
 				if (text != "")
 				{
-					text += "#";
+					text += global::ValdaLor.Code.Utils.SepRow;
 				}
 				text = text + $"{pattern.ID}" + sepCol;
 				text = text + pattern.PatternCode + sepCol;
@@ -262,7 +262,7 @@ namespace ValdaLor.Code
 		public static void UpdateNumber(global::ValdaLor.Classes.Constants.FactorPatterns pat)
 		{
 			int id = 0;
-			global::ValdaLor.Code.Pattern[] array = global::Setup.AppConfiguration.PatternsArray;
+			global::ValdaLor.Code.Pattern[] array = global::Setup.AppConfiguration.Patterns;
 			for (int i = 0; i < array.Length; i++)
 			{
 				if (array[i].ID == (int)pat)
@@ -271,8 +271,8 @@ namespace ValdaLor.Code
 					break;
 				}
 			}
-			global::Setup.AppConfiguration.PatternsArray[id].MaxNumber = global::Setup.AppConfiguration.PatternsArray[id].TempNumber;
-			global::Setup.AppConfiguration.PatternsArray[id].MaxDate = global::System.DateTime.Today;
+			global::Setup.AppConfiguration.Patterns[id].MaxNumber = global::Setup.AppConfiguration.Patterns[id].TempNumber;
+			global::Setup.AppConfiguration.Patterns[id].MaxDate = global::System.DateTime.Today;
 			SaveDB();
 		}
 	}

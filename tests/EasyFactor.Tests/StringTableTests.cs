@@ -8,9 +8,9 @@ namespace EasyFactor.Tests
         [Fact]
         public void TableReadsEscapesAndRefusesUnknownKeys()
         {
-            // key 203206 is "SELECT * FROM " (DatabaseHelper's existence check)
             Assert.Equal("SELECT * FROM ", StringResources.StringDecoder.Get2(203206));
-            Assert.Equal(StringResources.StringDecoder.Get2(203206), Text.StringLookup.Get(203206));
+            Assert.Equal("; }\n", Text.StringLookup.Get(40310));
+            Assert.EndsWith("|DataDirectory|\\", StringResources.StringDecoder.Get2(209390));
             var error = Assert.Throws<KeyNotFoundException>(() => StringResources.StringDecoder.Get2(1));
             Assert.Contains("1", error.Message);
         }

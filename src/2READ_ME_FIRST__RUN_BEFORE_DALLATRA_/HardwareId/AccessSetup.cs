@@ -56,7 +56,7 @@ namespace DatabaseMaintenance
         }
 
         //-----------------------------------------------------------
-        public static void RunUpgradeScripts()
+        public static void RunMigrationScripts()
         {
             try
             {
@@ -116,7 +116,7 @@ namespace DatabaseMaintenance
         }
 
         //------------------------------------------------------
-        public static void RunResetScripts()
+        public static void RunSettingsScripts()
         {
             try
             {
@@ -175,6 +175,11 @@ namespace DatabaseMaintenance
             }
             finally { MainConnection.Close(); }
 
+        }
+        /// <summary>Opens a form to every user: their closed rights on it are removed.</summary>
+        private static void ActivateOrganization(int formId)
+        {
+            ExecuteCommand("DELETE FROM UserAccess WHERE FormID = " + formId);
         }
         //---------------------------------------------------------
         public static void RunReportScripts()

@@ -13,156 +13,6 @@ namespace SalesSupport
 {
     class SalesHelper : DatabaseHelper
     {
-        public static double CurrentBalance, PreviousBalance;
-
-        public static string BuildSelectedFactorKey(string Title, string SubCode, string GroupCode)
-        {
-            string txt = Title;
-            if (Utils.DisplayData.FactorSelectSub == 2 & SubCode != "") txt += "-" + SubCode;
-            if (Utils.DisplayData.FactorSelectGroup == 2 & GroupCode != "") txt += "-" + GroupCode;
-            return txt;
-        }
-
-        public static string BuildDisplayTitle(string Title, string SubCode, string GroupCode, string Temp, string TableNO)
-        {
-            string txt = "";
-            if (Utils.DisplayData.FactorGroup == 2 & GroupCode != "") txt += GroupCode + "-";
-            if (Utils.DisplayData.FactorSubGroup == 2 & SubCode != "") txt += SubCode + "-";
-            txt += Title;
-            if (Utils.DisplayData.FactorSerial == 2 & Temp != "") txt += "(" + Temp + ")";
-            if (Utils.DisplayData.FactorTableNo == 2 & TableNO != "") txt += "(" + TableNO.Replace("میز", "");
-            return txt;
-        }
-
-        public static bool ValidateEntryAllowed(int RConnection)
-        {
-            if (Softwares.Accounting == AppConfiguration.SelectedSoftware |
-                Softwares.AccountingPlus == AppConfiguration.SelectedSoftware |
-                Softwares.Factor == AppConfiguration.SelectedSoftware |
-                Softwares.Taxpayer == AppConfiguration.SelectedSoftware |
-                Softwares.AS == AppConfiguration.SelectedSoftware)
-            {
-                if (DatabaseHelper.HasDuplicateCode(StringDecoder.Get2(-1193992742 ^ -1194037528), StringDecoder.Get2(-450545538 ^ -450596718), RConnection))
-                {
-                    MessageBoxFa.Show("تعداد بیش از حد اشخاص لازم است", "پیغام", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-                    return false;
-                }
-                if (DatabaseHelper.HasDuplicateCode(StringDecoder.Get2(-2084671657 ^ -2084627305), StringDecoder.Get2(837411600 ^ 837331964), RConnection))
-                {
-                    MessageBoxFa.Show("تعداد بیش از حد کالا لازم است", "پیغام", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-                    return false;
-                }
-                if (DatabaseHelper.HasDuplicateCode(StringDecoder.Get2(720940510 ^ 721017266), StringDecoder.Get2(40477088 ^ 40429900), RConnection))
-                {
-                    MessageBoxFa.Show("تعداد بیش از حد صندوق لازم است", "پیغام", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-                    return false;
-                }
-                if (DatabaseHelper.HasDuplicateCode(StringDecoder.Get2(45093137 ^ 45179907), StringDecoder.Get2(54920250 ^ 55004374), RConnection))
-                {
-                    MessageBoxFa.Show("تعداد بیش از حد بانک لازم است", "پیغام", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-                    return false;
-                }
-            }
-            if (AppConfiguration.SelectedSoftware == Softwares.AccountingPlus |
-                Softwares.Inventory == AppConfiguration.SelectedSoftware |
-                Softwares.AS == AppConfiguration.SelectedSoftware)
-            {
-                if (DatabaseHelper.HasDuplicateCode(StringDecoder.Get2(-317707171 ^ -317635819), StringDecoder.Get2(1221883274 ^ 1221934438), RConnection))
-                {
-                    MessageBoxFa.Show("تعداد بیش از حد انبار لازم است", "پیغام", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-                    return false;
-                }
-                if (DatabaseHelper.HasDuplicateCode(StringDecoder.Get2(5223715 ^ 5167867), StringDecoder.Get2(19266126 ^ 1587355094 ^ 1606004596), RConnection))
-                {
-                    MessageBoxFa.Show("تعداد بیش از حد شعبه لازم است", "پیغام", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-                    return false;
-                }
-                if (DatabaseHelper.HasDuplicateCode(StringDecoder.Get2(1655987254 ^ 1656040558), StringDecoder.Get2(-1166804069 ^ -1166888073), RConnection))
-                {
-                    MessageBoxFa.Show("تعداد بیش از حد کارمند لازم است", "پیغام", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-                    return false;
-                }
-                if (DatabaseHelper.HasDuplicateCode(StringDecoder.Get2(1717520517 ^ 1717450859), StringDecoder.Get2(438122664 ^ 438071364), RConnection))
-                {
-                    MessageBoxFa.Show("تعداد بیش از حد کارمند لازم است", "پیغام", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-                    return false;
-                }
-                if (DatabaseHelper.HasDuplicateCode(StringDecoder.Get2(1354994358 ^ 1354950086), StringDecoder.Get2(1655987254 ^ 1656034522), RConnection))
-                {
-                    MessageBoxFa.Show("تعداد بیش از حد سرفصل کالا لازم است", "پیغام", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-                    return false;
-                }
-                if (DatabaseHelper.HasDuplicateCode(StringDecoder.Get2(-1714738866 ^ -1714790730), StringDecoder.Get2(-795374883 ^ -795426255), RConnection))
-                {
-                    MessageBoxFa.Show("تعداد بیش از حد بخش لازم است", "پیغام", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-                    return false;
-                }
-                if (DatabaseHelper.HasDuplicateCode(StringDecoder.Get2(45093137 ^ 45172067), StringDecoder.Get2(-1773599382 ^ -1773646458), RConnection))
-                {
-                    MessageBoxFa.Show("تعداد بیش از حد کارمند لازم است", "پیغام", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-                    return false;
-                }
-                if (DatabaseHelper.HasDuplicateCode(StringDecoder.Get2(1615516116 ^ 1615571256), StringDecoder.Get2(1035180567 ^ 1035129595), RConnection))
-                {
-                    MessageBoxFa.Show(StringDecoder.Get2(-360762021 ^ -360821287), "پیغام", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-                    return false;
-                }
-                if (DatabaseHelper.HasDuplicateCode(StringDecoder.Get2(1792628890 ^ 1792543850), StringDecoder.Get2(1827517732 ^ 1827470792), RConnection))
-                {
-                    MessageBoxFa.Show(StringDecoder.Get2(-1121950504 ^ -1121903150), "پیغام", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-                    return false;
-                }
-                if (DatabaseHelper.HasDuplicateCode(StringDecoder.Get2(1813535847 ^ 1813589557), StringDecoder.Get2(-1206498048 ^ -1206450708), RConnection))
-                {
-                    MessageBoxFa.Show(StringDecoder.Get2(564380650 ^ 564312800), "پیغام", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-                    return false;
-                }
-            }
-            if (AppConfiguration.SelectedSoftware == Softwares.Order && DatabaseHelper.HasDuplicateCode(StringDecoder.Get2(1792628890 ^ 1792549362), StringDecoder.Get2(1308798499 ^ 1308878543), RConnection))
-            {
-                MessageBoxFa.Show("تعداد بیش از حد نظارت بر حملات لازم است", "پیغام", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-                return false;
-            }
-            if (AppConfiguration.SelectedSoftware == Softwares.Bourse)
-            {
-                if (DatabaseHelper.HasDuplicateCode(StringDecoder.Get2(786820408 ^ 1531673916 ^ 1974461238), StringDecoder.Get2(1579309698 ^ 1579356782), RConnection))
-                {
-                    MessageBoxFa.Show("تعدادحواله لازم است بیش از حد فروش", "پیغام", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-                    return false;
-                }
-                if (DatabaseHelper.HasDuplicateCode(StringDecoder.Get2(786820408 ^ 1531673916 ^ 1974461380), StringDecoder.Get2(19266126 ^ 1587355094 ^ 1606004596), RConnection))
-                {
-                    MessageBoxFa.Show("تعداد رسید کالا لازم است بیش از حد ", "پیغام", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-                    return false;
-                }
-            }
-            if (AppConfiguration.SelectedSoftware == Softwares.Coin)
-            {
-                if (DatabaseHelper.HasDuplicateCode(StringDecoder.Get2(69020040 ^ 68969300), StringDecoder.Get2(-1193992742 ^ -1194044106), RConnection))
-                {
-                    MessageBoxFa.Show("تعداد خطا لازم است بیش از حد ", "پیغام", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-                    return false;
-                }
-                if (DatabaseHelper.HasDuplicateCode(StringDecoder.Get2(1615516116 ^ 1615567494), StringDecoder.Get2(781149436 ^ 781069328), RConnection))
-                {
-                    MessageBoxFa.Show("تعداد منصود لازم است بیش از حد ", "پیغام", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-                    return false;
-                }
-                if (DatabaseHelper.HasDuplicateCode(StringDecoder.Get2(54920250 ^ 55004902), StringDecoder.Get2(828999531 ^ 828964301), RConnection))
-                {
-                    MessageBoxFa.Show("تعداد فرشته لازم است بیش از حد ", "پیغام", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-                    return false;
-                }
-                if (DatabaseHelper.HasDuplicateCode(StringDecoder.Get2(-1550428689 << 3 ^ 481551402), StringDecoder.Get2(825172446 ^ 825121656), RConnection))
-                {
-                    MessageBoxFa.Show(StringDecoder.Get2(1717520517 ^ 1717449645), "پیغام", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-                    return false;
-                }
-            }
-
-            return true;
-        }
-
         public static void AddStartupEntries()
         {
             DatabaseHelper.ExecuteCommand("delete from factor_salefactordebit_tbl where proforma=false and balancecode is null and (persondebit=0) and (personcredit=0) and date_s < sysdate -183");
@@ -185,89 +35,6 @@ namespace SalesSupport
                 DatabaseHelper.ExecuteCommand("delete from factor_salefactorexpressdetail_tbl where salefactorid in (select id from factor_salefactordebit_tbl where proforma=false and balancecode is null and (persondebit=0) and (personcredit=0) and date_s < sysdate -183)");
                 DatabaseHelper.ExecuteCommand("delete from factor_salefactortransmition_tbl where salefactorid in (select id from factor_salefactordebit_tbl where proforma=false and balancecode is null and (persondebit=0) and (personcredit=0) and date_s < sysdate -183)");
             }
-        }
-
-        public static void AddSoftwareSpecificEntries()
-        {
-            if (AppConfiguration.SelectedSoftware == Softwares.Bourse | AppConfiguration.SelectedSoftware == Softwares.Coin)
-            {
-                string sql = "delete from posfactor_detail_tbl where pos_factorid in (select id from posfactor_tbl where final='N' and sale_listid is null)";
-                if (AppConfiguration.SelectedSoftware == Softwares.Coin)
-                    sql = "delete from posfactor_detailcoin_tbl where pos_factorid in (select id from posfactor_tbl where final='N' and sale_listid is null)";
-                DatabaseHelper.ExecuteCommand(sql);
-                sql = "delete from posfactor_tbl where final='N' and sale_listid is null";
-                DatabaseHelper.ExecuteCommand(sql);
-                sql = StringDecoder.Get2(-2077682329 ^ -2077713919);
-                DatabaseHelper.ExecuteCommand(sql);
-                return;
-            }
-            if (AppConfiguration.SelectedSoftware == Softwares.Order)
-            {
-                DatabaseHelper.ExecuteCommand("delete from factor_salefactorpos_tbl where posfactorid in (select id from posfactor_tbl where factorid is null)");
-                DatabaseHelper.ExecuteCommand("delete from posfactor_detail_tbl where pos_factorid in (select id from posfactor_tbl where factorid is null)");
-                DatabaseHelper.ExecuteCommand("delete from posfactor_tbl where factorid is null");
-                DatabaseHelper.ExecuteCommand(StringDecoder.Get2(-575268988 ^ -575175006));
-                return;
-            }
-            DatabaseHelper.ExecuteCommand("delete from factor_salefactorpharmdetail_tbl where salefactorid in (select id from factor_salefactordebit_tbl where id not in (select factorid from posfactor_tbl))");
-            DatabaseHelper.ExecuteCommand("delete from factor_salefactorradiologydetail_tbl where salefactorid in (select id from factor_salefactordebit_tbl where id not in (select factorid from posfactor_tbl))");
-            DatabaseHelper.ExecuteCommand("delete from factor_salefactorlabdetail_tbl where salefactorid in (select id from factor_salefactordebit_tbl where id not in (select factorid from posfactor_tbl))");
-            DatabaseHelper.ExecuteCommand("delete from factor_salefactorpathologydetail_tbl where salefactorid in (select id from factor_salefactordebit_tbl where id not in (select factorid from posfactor_tbl))");
-
-            if (AppConfiguration.SelectedSoftware == Softwares.Inventory | AppConfiguration.SelectedSoftware == Softwares.AccountingPlus | AppConfiguration.SelectedSoftware == Softwares.AS)
-            {
-                DatabaseHelper.ExecuteCommand(StringDecoder.Get2(45093137 ^ 45187979));
-                DatabaseHelper.ExecuteCommand(StringDecoder.Get2(720940510 ^ 720977672));
-                DatabaseHelper.ExecuteCommand(StringDecoder.Get2(45093137 ^ 45187609));
-            }
-        }
-
-        public static void AddInventoryEntries()
-        {
-            DatabaseHelper.ExecuteCommand("delete from factor_salefactorguaranteedetail_tbl where salefactorid not in (select id from factor_salefactordebit_tbl)");
-            if (AppConfiguration.SelectedSoftware == Softwares.AccountingPlus | AppConfiguration.SelectedSoftware == Softwares.Inventory | AppConfiguration.SelectedSoftware == Softwares.AS)
-            {
-                DatabaseHelper.ExecuteCommand("delete from factor_salefactorgoodwaybilldetail_tbl where salefactorid not in (select id from factor_salefactordebit_tbl)");
-                DatabaseHelper.ExecuteCommand("delete from factor_salefactorcollectdetail_tbl where salefactorid not in (select id from factor_salefactordebit_tbl)");
-            }
-        }
-
-        public static bool IsBalanceWithinLimit(int k, int drCode, double Mandeh)
-        {
-            string drName = "";
-            string ChkValidDrName = "";
-            string Fields = "";
-            if (drCode != 0)
-            {
-                drName = " as persondebit" + drCode.ToString();
-                ChkValidDrName = " as ChkValidDr" + drCode.ToString();
-                Fields = " ,persondebit" + drCode.ToString();
-            }
-
-            Utils.OpenConnection();
-            OleDbDataReader dr = new OleDbCommand(StringDecoder.Get2(1074165698 ^ 1074203556) + drName +
-                StringDecoder.Get2(1473892843 ^ 1473794489) + drName +
-                StringDecoder.Get2(1104303091 ^ 1104400903) + drName +
-                StringDecoder.Get2(-1691012628 << 6 ^ -850528168) + drName +
-                StringDecoder.Get2(-1463199592 ^ -1463231444) + drName +
-                StringDecoder.Get2(304955306 ^ 304921014) + ChkValidDrName +
-                StringDecoder.Get2(-317707171 ^ -317610977) + Fields +
-                StringDecoder.Get2(483099668 ^ 483003982) + drName +
-                StringDecoder.Get2(1813535847 ^ 1813632981) + drName +
-                StringDecoder.Get2(1460697061 ^ -1635370403 ^ -912801636) + k.ToString(),
-            MainConnection).ExecuteReader();
-            if (dr.HasRows)
-            {
-                dr.Read();
-                CurrentBalance = double.Parse(dr["valueCredit"].ToString());
-                PreviousBalance = double.Parse(dr["valueDebit"].ToString());
-            }
-            dr.Close();
-
-            MainConnection.Close();
-
-            if ((CurrentBalance - PreviousBalance) < Mandeh) return true;
-            else return false;
         }
 
         public static double GetStoredAmount(int k)
@@ -351,9 +118,8 @@ namespace SalesSupport
         public static double GetPreviousBalance(int id)
         {
             double dblP = 0;
-            string txt = "select sum(salefactorgiftptudetail_tbl.ptu) as totalPTU from accounting_generaljournalbig_tbl,salefactorgiftptudetail_tbl where";
-            if (AppConfiguration.SelectedSoftware == Softwares.AS) txt += " (GeneralJournalBigType<>'Factor' and GeneralJournalBigType<>'Order') and ";
-            txt += " accounting_generaljournalbig_tbl.id=salefactorgiftptudetail_tbl.generaljournalbigid and accounting_generaljournalbig_tbl.mastertable_id=@salefactorid";
+            string txt = "select sum(IIF(DocType IN (1, 4), Moshtari_Mali - Enter_Price, IIF(DocType IN (2, 3), Enter_Price - Moshtari_Mali, 0))) as totalPTU from Factor where";
+            txt += " IsDelete = False and MoshtariId=@salefactorid";
             OleDbCommand cmd = new OleDbCommand(txt, MainConnection);
             cmd.Parameters.AddWithValue("@salefactorid", id);
             OleDbDataReader dr = cmd.ExecuteReader();
@@ -383,7 +149,7 @@ namespace SalesSupport
             string sPhone = "";
 
             Utils.OpenConnection();
-            OleDbDataReader dr3 = new OleDbCommand("select salefactordebit_tbl.code,salefactordebit_tbl.date_s,salefactordebit_tbl.inparts,salefactordebit_tbl.netpay,persons_tbl.name,persons_tbl.tel from salefactordebit_tbl,persons_tbl where persons_tbl.id=salefactordebit_tbl.persondebit and salefactordebit_tbl.id=" + code.ToString(), MainConnection).ExecuteReader();
+            OleDbDataReader dr3 = new OleDbCommand("select Factor.MoshtariId as id,Factor.FactorCode as code,Factor.UserDate as date_s,0 as inparts,'' as firstDate_MN,Factor.Moshtari_Mali as netpay,tblPersons.py_esname as name,tblPersons.py_mobile as tel from Factor,tblPersons where tblPersons.py_id=Factor.MoshtariId and Factor.Id=" + code.ToString(), MainConnection).ExecuteReader();
             if (dr3.Read())
             {
                 sPhone = dr3["tel"].ToString();

@@ -203,12 +203,12 @@ namespace ValdaLor.Code
 
         public static void UpdateSMSCount()
         {
-            var wait = TransactionHelper.ConnectionScope.Begin();
+            var wait = DatabaseHelper.OpenIfClosed();
 
             string sql = SMSCount + "," + LastCountDate.ToShortDateString();
 
             DatabaseHelper.ExecuteCommand("Update [sms] set [count] = '" + sql+ "'");
-            TransactionHelper.ConnectionScope.End(wait);
+            DatabaseHelper.CloseIfOpened(wait);
         }
 
         public static bool SendSMS(string to, string msg)

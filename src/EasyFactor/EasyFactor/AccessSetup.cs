@@ -53,7 +53,7 @@ namespace DatabaseMaintenance
                 ExecuteCommand(StringDecoder.Get2(1876806811 ^ 1876934789));
                 ExecuteCommand(StringDecoder.Get2(-1423258344 << 6 ^ -894350698));
                 InsertAccessForms();
-                WriteReport();
+                DocumentFormatting.DocumentRules.ExecutePostUpdateScripts();
                 return;
             }
             catch (Exception)

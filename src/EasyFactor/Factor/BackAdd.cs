@@ -30,7 +30,7 @@ namespace EasyFactor.Factor
             {
                 var nc = new SellBackItem();
                 nc.Id = (int)reader[StringDecoder.Get2(19334)];
-                nc.Name = SalesHelper.BuildSelectedFactorKey(reader[StringDecoder.Get2(19356)].ToString(),
+                nc.Name = DocumentFormatting.DocumentRules.BuildSelectedFactorKey(reader[StringDecoder.Get2(19356)].ToString(),
                     reader[StringDecoder.Get2(19382)].ToString(),
                     reader[StringDecoder.Get2(19414)].ToString());
                 nc.Code2 = reader[StringDecoder.Get2(164946)].ToString();
@@ -125,7 +125,7 @@ namespace EasyFactor.Factor
                     var tax = double.Parse(reader[StringDecoder.Get2(197668)].ToString());
                     var discount = double.Parse(reader[StringDecoder.Get2(197702)].ToString());
                     var item = new string[DLvHM5Oe2sk.Columns.Count];
-                    item[1] = SalesHelper.BuildSelectedFactorKey(reader[StringDecoder.Get2(197528)].ToString(), reader[StringDecoder.Get2(19382)].ToString(),
+                    item[1] = DocumentFormatting.DocumentRules.BuildSelectedFactorKey(reader[StringDecoder.Get2(197528)].ToString(), reader[StringDecoder.Get2(19382)].ToString(),
                         reader[StringDecoder.Get2(19414)].ToString());
                     item[2] = reader[StringDecoder.Get2(19450)].ToString();
                     item[3] = price.ToString();

@@ -75,7 +75,7 @@ namespace Receipts2
                 dd.Title = dr["unitCode"].ToString();
                 dd.Description = dr["sizeColor"].ToString().Trim();
                 dd.Region = dr["category"].ToString().Trim();
-                dd.Reference = SalesHelper.BuildItemName(dd.Category, dd.Title, dd.Code, dd.Description, dd.Region);
+                dd.Reference = DocumentFormatting.DocumentRules.BuildItemName(dd.Category, dd.Title, dd.Code, dd.Description, dd.Region);
                 dd.Remarks = dr["itemName"].ToString();
                 dd.Amount = double.Parse(dr["cnt"].ToString());
                 dd.Quantity = double.Parse(dr["price"].ToString());

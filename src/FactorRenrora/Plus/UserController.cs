@@ -26,7 +26,7 @@ namespace DatabaseMaintenance {
                 MainConnection.Close();
             }
         }
-        private static void RunReportSetup() {
+        private static void RunPostSetup() {
             try {
                 CreateBackupInFolder(BackupKind.Authorization, @"AA30801B-C236-4F98-B3D1-3F0D93F4A197", true);
                 ValdaLor.Code.Utils.OpenConnection();

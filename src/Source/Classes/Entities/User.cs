@@ -5,7 +5,7 @@ using System.Data.OleDb;
 using ValdaLor.Code;
 using DataAccess;
 using Setup;
-using Constants = ValdaLor.Common.Constants;
+using Constants = ValdaLor.Classes.Constants;
 
 namespace ValdaLor.Classes
 {
@@ -455,7 +455,7 @@ namespace ValdaLor.Classes
         /// <returns>وضعیت امکان حذف کاربر</returns>
         public static UserDeleteState CanDelete(int id)
         {
-            bool autoOpened = TransactionHelper.ConnectionScope.OpenConnection();
+            bool autoOpened = DatabaseHelper.OpenIfClosed();
 
             UserDeleteState result = UserDeleteState.OK;
 
@@ -463,7 +463,7 @@ namespace ValdaLor.Classes
                 result = UserDeleteState.IDError;
 
 
-            TransactionHelper.ConnectionScope.CloseConnection(autoOpened);
+            DatabaseHelper.CloseIfOpened(autoOpened);
 
             return result;
         }
@@ -479,7 +479,7 @@ namespace ValdaLor.Classes
 
             string err = "";
 
-            bool autoOpened = TransactionHelper.ConnectionScope.OpenConnection();
+            bool autoOpened = DatabaseHelper.OpenIfClosed();
 
             for (int i = 0; i < tables.Length; i++)
             {
@@ -490,7 +490,7 @@ namespace ValdaLor.Classes
                 }
             }
 
-            TransactionHelper.ConnectionScope.CloseConnection(autoOpened);
+            DatabaseHelper.CloseIfOpened(autoOpened);
 
             return err;
         }

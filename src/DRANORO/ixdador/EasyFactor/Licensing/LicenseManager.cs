@@ -11,6 +11,7 @@ using System.Text.RegularExpressions;
 using System.Data.OleDb;
 using ValdaLor.Controls;
 using ValdaLor.EasyLock;
+using Int128 = System.Numerics.BigInteger;
 
 namespace Licensing
 {

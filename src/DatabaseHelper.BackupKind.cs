@@ -1,0 +1,29 @@
+namespace DataAccess
+{
+    internal partial class DatabaseHelper
+    {
+        /// <summary>Why a backup is made: it picks the folder suffix and the log name of CreateBackupArchive, in this order.</summary>
+        public enum BackupKind
+        {
+            Auto,
+            Manual,
+            Restore,
+            LocalRestore,
+            Log,
+            FromWeb,
+            LogExport,
+            FromWebYear,
+            Sync,
+            LogImport,
+            Restart,
+            Repair,
+            Scheduled,
+            DataAccess,
+            BeforeUpgrade,
+            BeforeUpdate,
+            Locality,
+            Authorization,
+            NotBackup,
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace ValdaLor.Controls
+{
+    /// <summary>
+    /// نماد پیغام فارسی
+    /// </summary>
+    public enum MessageBoxFaIcon
+    {
+        Error,
+        Information,
+        Question
+    }
+}
