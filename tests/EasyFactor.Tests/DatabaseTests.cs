@@ -171,5 +171,15 @@ namespace EasyFactor.Tests
             Assert.Equal(500, SalesSupport.SalesHelper.GetPreviousBalance(person));
             DatabaseHelper.MainConnection.Close();
         }
+
+        [Fact]
+        public void TheStartReadsEverySettingOfANewShop()
+        {
+            Utils.InitValues();
+            Assert.Equal("تومان", Utils.DisplayData.Currency);
+            Assert.False(SMS.Enable);
+            Assert.Equal("**nnnn**", Array.Find(AppConfiguration.Patterns, p => p.ID == (int)Constants.FactorPatterns.Sell).PatternCode);
+            Assert.Equal(System.Data.ConnectionState.Closed, DatabaseHelper.MainConnection.State);
+        }
     }
 }
