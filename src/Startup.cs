@@ -10,7 +10,7 @@ namespace Launcher
 {
     internal static class Startup
     {
-        public static Licensing.LicenseStore License = new Licensing.LicenseStore(Configuration.AppSettings.LoadLicenseData());
+        public static Licensing.LicenseManager License = new Licensing.LicenseManager(Setup.AppConfiguration.LoadLicenseData());
         public static EasyFactor.MainForm MainWindow;
         private static EasyFactor.SplashForm splash;
         private static Timer dayTimer = new Timer();
@@ -23,7 +23,7 @@ namespace Launcher
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            using (System.Threading.Mutex instanceMutex = new System.Threading.Mutex(false, Text.StringLookup.Get(~-1006453225 ^ 1006187534) + Configuration.AppSettings.StartupPath.Replace('\\', '_')))
+            using (System.Threading.Mutex instanceMutex = new System.Threading.Mutex(false, Text.StringLookup.Get(~-1006453225 ^ 1006187534) + Setup.AppConfiguration.StartupPath.Replace('\\', '_')))
             {
                 try
                 {
@@ -69,7 +69,7 @@ namespace Launcher
             ValdaLor.Code.Utils.InitSoftwareFonts();
 
             splash.IncreaseProgress();
-            if (!Session.SessionState.Load())
+            if (!DataAccess.DatabaseHelper.Load())
             {
                 CloseSplash();
                 return;
@@ -79,7 +79,7 @@ namespace Launcher
             Protection.Protector.Protect();
 
             splash.IncreaseProgress();
-            if (!License.Validate(Session.SessionState.DataPath))
+            if (!License.Validate(DataAccess.DatabaseHelper.DataPath))
             {
                 CloseSplash();
                 return;
@@ -133,40 +133,40 @@ namespace Launcher
 
         private static bool CheckDatabaseLicense()
         {
-            if (Configuration.AppSettings.StartupSoftware == Softwares.Accounting ||
-                Configuration.AppSettings.StartupSoftware == Softwares.AccountingPlus ||
-                Configuration.AppSettings.StartupSoftware == Softwares.AS ||
-                Configuration.AppSettings.StartupSoftware == Softwares.Inventory ||
-                Configuration.AppSettings.StartupSoftware == Softwares.Guard ||
-                Configuration.AppSettings.StartupSoftware == Softwares.Taxpayer)
+            if (Setup.AppConfiguration.StartupSoftware == Softwares.Accounting ||
+                Setup.AppConfiguration.StartupSoftware == Softwares.AccountingPlus ||
+                Setup.AppConfiguration.StartupSoftware == Softwares.AS ||
+                Setup.AppConfiguration.StartupSoftware == Softwares.Inventory ||
+                Setup.AppConfiguration.StartupSoftware == Softwares.Guard ||
+                Setup.AppConfiguration.StartupSoftware == Softwares.Taxpayer)
             {
-                if (!Session.SessionState.CheckDatabase())
+                if (!DataAccess.DatabaseHelper.CheckDatabase())
                 {
-                    Session.SessionState.Shutdown();
+                    DataAccess.DatabaseHelper.Shutdown();
                     return false;
                 }
 
-                if (Session.SessionState.LicenseRequired)
+                if (DataAccess.DatabaseHelper.LicenseRequired)
                 {
-                    if (!Licensing.LicenseStore.VerifyCertificate(Session.SessionState.Connection, Configuration.AppSettings.LicenseCert))
+                    if (!Licensing.LicenseManager.VerifyCertificate(DataAccess.DatabaseHelper.Connection, Setup.AppConfiguration.LicenseCert))
                     {
-                        Session.SessionState.Shutdown();
+                        DataAccess.DatabaseHelper.Shutdown();
                         return false;
                     }
 
-                    if (Configuration.AppSettings.StartupSoftware == Softwares.Taxpayer)
+                    if (Setup.AppConfiguration.StartupSoftware == Softwares.Taxpayer)
                     {
-                        if (!Session.SessionState.ValidateTaxpayer())
+                        if (!DataAccess.DatabaseHelper.ValidateTaxpayer())
                         {
-                            Session.SessionState.Shutdown();
+                            DataAccess.DatabaseHelper.Shutdown();
                             return false;
                         }
                     }
                     else
                     {
-                        if (!Session.SessionState.ValidateCompany())
+                        if (!DataAccess.DatabaseHelper.ValidateCompany())
                         {
-                            Session.SessionState.Shutdown();
+                            DataAccess.DatabaseHelper.Shutdown();
                             return false;
                         }
                     }
@@ -193,7 +193,7 @@ namespace Launcher
 
             try
             {
-                DateTime? lastDate = Licensing.LicenseStore.GetLastDate(Session.SessionState.DataPath);
+                DateTime? lastDate = Licensing.LicenseManager.GetLastDate(DataAccess.DatabaseHelper.DataPath);
                 if (!lastDate.HasValue || lastDate == DateTime.Today)
                 {
                     checkingDate = false;
@@ -209,7 +209,7 @@ namespace Launcher
                     }
                     else if (DateTime.Today > lastDate.Value)
                     {
-                        Licensing.LicenseStore.SaveLastDate(Session.SessionState.DataPath);
+                        Licensing.LicenseManager.SaveLastDate(DataAccess.DatabaseHelper.DataPath);
                         ValdaLor.Controls.MessageBoxFa.Show(Text.StringLookup.Get(~-1892261106 ^ 1892543035), Text.StringLookup.Get(-276525401 << 6 ^ -517758620), ValdaLor.Controls.MessageBoxFaButtons.OK, ValdaLor.Controls.MessageBoxFaIcon.Error);
                     }
                 }
@@ -251,14 +251,14 @@ namespace Launcher
                     ValdaLor.Code.Utils.OpenConnection();
 
                     bool hasRows = false;
-                    var reader = new OleDbCommand(Text.StringLookup.Get(unchecked(1466220695 + -927691020) ^ 538785819), Session.SessionState.Connection).ExecuteReader();
+                    var reader = new OleDbCommand(Text.StringLookup.Get(unchecked(1466220695 + -927691020) ^ 538785819), DataAccess.DatabaseHelper.Connection).ExecuteReader();
                     if (reader.HasRows)
                         hasRows = true;
                     reader.Close();
 
-                    Session.SessionState.Connection.Close();
+                    DataAccess.DatabaseHelper.Connection.Close();
                     
-                    if (hasRows && ValdaLor.Controls.MessageBoxFa.Show(Text.StringLookup.Get(-1810701452 ^ -1810457646), Configuration.AppSettings.Caption, ValdaLor.Controls.MessageBoxFaButtons.YesNo, ValdaLor.Controls.MessageBoxFaIcon.Question) == ValdaLor.Controls.MBFDialogResult.Yes)
+                    if (hasRows && ValdaLor.Controls.MessageBoxFa.Show(Text.StringLookup.Get(-1810701452 ^ -1810457646), Setup.AppConfiguration.Caption, ValdaLor.Controls.MessageBoxFaButtons.YesNo, ValdaLor.Controls.MessageBoxFaIcon.Question) == ValdaLor.Controls.MBFDialogResult.Yes)
                         return false;
                 }
             }

@@ -67,8 +67,9 @@ namespace ActivationUI
             DialogResult = DialogResult.OK;
         }
 
-        /// <summary>Rows 5 and 6 of the licence table hold the product code and the key; the table has no key column,
-        /// so its rows are written back in their order.</summary>
+        /// <summary>Rows 4 and 5 of the licence table hold the product code and the key, and rows 1 and 2 of Hashed_CPU
+        /// hold them for SystemHash's re-activation check; the tables have no key column, so their rows are written
+        /// back in their order.</summary>
         private void StoreKey(string productCode, string key)
         {
             connection.Open();
@@ -79,13 +80,30 @@ namespace ActivationUI
             reader.Close();
             while (rows.Count < 7)
                 rows.Add("");
-            rows[4] = productCode;
-            rows[5] = key;
+            rows[3] = productCode;
+            rows[4] = key;
             new OleDbCommand("DELETE FROM GtBw39stk0RP", connection).ExecuteNonQuery();
             foreach (string row in rows)
             {
                 var insert = new OleDbCommand("INSERT INTO GtBw39stk0RP (zV6wCwutRt) VALUES (?)", connection);
                 insert.Parameters.AddWithValue("@zV6wCwutRt", row);
+                insert.ExecuteNonQuery();
+            }
+            var hashes = new List<object[]>();
+            reader = new OleDbCommand("SELECT * FROM Hashed_CPU", connection).ExecuteReader();
+            while (reader.Read())
+                hashes.Add(new[] { reader[0], reader[1] });
+            reader.Close();
+            while (hashes.Count < 3)
+                hashes.Add(new object[] { "", false });
+            hashes[0][0] = productCode;
+            hashes[1][0] = key;
+            new OleDbCommand("DELETE FROM Hashed_CPU", connection).ExecuteNonQuery();
+            foreach (object[] row in hashes)
+            {
+                var insert = new OleDbCommand("INSERT INTO Hashed_CPU (MachineCodesHash, OnlineConfirmation) VALUES (?, ?)", connection);
+                insert.Parameters.AddWithValue("@MachineCodesHash", row[0]);
+                insert.Parameters.AddWithValue("@OnlineConfirmation", row[1]);
                 insert.ExecuteNonQuery();
             }
             connection.Close();

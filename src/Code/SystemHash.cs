@@ -106,7 +106,7 @@ namespace ValdaLor.Code
                 DatabaseHelper.LocalConnection.Open();
                 try
                 {
-                    OleDbCommand cmd = new OleDbCommand("Update Hashed_CPU Set MachineCodesHash=@a", DatabaseHelper.LocalConnection);
+                    OleDbCommand cmd = new OleDbCommand("Update Hashed_CPU Set MachineCodesHash=@a Where MachineCodesHash=@b", DatabaseHelper.LocalConnection);
 
                     if (LocalCHash == "")
                         value = cpuHash;
@@ -114,6 +114,7 @@ namespace ValdaLor.Code
                         value = LocalCHash + "#" + cpuHash;
 
                     cmd.Parameters.AddWithValue("a", value);
+                    cmd.Parameters.AddWithValue("b", LocalCHash);
                     cmd.ExecuteNonQuery();
                 }
                 catch

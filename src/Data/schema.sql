@@ -571,19 +571,19 @@ INSERT INTO sms (ID, panels, account, enable, count, sections) VALUES (2, '', ''
 INSERT INTO sms (ID, panels, account, enable, count, sections) VALUES (3, '', '', 'False', '', '');
 INSERT INTO sms (ID, panels, account, enable, count, sections) VALUES (4, '', '', 'False', '', '');
 
--- Licence, not activated. LicenseManager.CheckActivation skips rows 1-4, takes row 5 = product code,
--- row 6 = licence key, row 7 = days used encrypted with EncryptString(days, "5L2HhK604ZTt"); IsLicenseValid
--- (not run for the Factor edition) takes row 1 = key, row 2 = days; ReadExpiryDate takes row 1 as days.
--- Key rows (1, 6) and the product code (5) are empty, so the start shows the activation form; the day rows
--- hold EncryptString("0") (day 0 = 2015-01-01), which decrypts to an int as CheckActivation requires
--- before it looks at the key.
-INSERT INTO GtBw39stk0RP (zV6wCwutRt) VALUES ('');                         -- 1
+-- Licence, not activated. LicenseManager.CheckActivation reads rows 1-3, takes row 4 = product code,
+-- row 5 = licence key, row 6 = days used encrypted with EncryptString(days, "5L2HhK604ZTt"); IsLicenseValid
+-- (not run for the Factor edition) takes row 1 = key, row 2 = days; ReadExpiryDate (Startup's day counter)
+-- takes row 1 as days, so for this edition row 1 is a day row. The product code (4) and the key (5) are
+-- empty, so the start shows the activation form; the day rows hold EncryptString("0") (day 0 = 2015-01-01),
+-- which decrypts to an int as CheckActivation requires before it looks at the key.
+INSERT INTO GtBw39stk0RP (zV6wCwutRt) VALUES ('VXoSpl1XvStX72sdnKQgfg=='); -- 1
 INSERT INTO GtBw39stk0RP (zV6wCwutRt) VALUES ('VXoSpl1XvStX72sdnKQgfg=='); -- 2
 INSERT INTO GtBw39stk0RP (zV6wCwutRt) VALUES ('VXoSpl1XvStX72sdnKQgfg=='); -- 3
-INSERT INTO GtBw39stk0RP (zV6wCwutRt) VALUES ('VXoSpl1XvStX72sdnKQgfg=='); -- 4
-INSERT INTO GtBw39stk0RP (zV6wCwutRt) VALUES ('');                         -- 5 product code
-INSERT INTO GtBw39stk0RP (zV6wCwutRt) VALUES ('');                         -- 6 licence key
-INSERT INTO GtBw39stk0RP (zV6wCwutRt) VALUES ('VXoSpl1XvStX72sdnKQgfg=='); -- 7 days used
+INSERT INTO GtBw39stk0RP (zV6wCwutRt) VALUES ('');                         -- 4 product code
+INSERT INTO GtBw39stk0RP (zV6wCwutRt) VALUES ('');                         -- 5 licence key
+INSERT INTO GtBw39stk0RP (zV6wCwutRt) VALUES ('VXoSpl1XvStX72sdnKQgfg=='); -- 6 days used
+INSERT INTO GtBw39stk0RP (zV6wCwutRt) VALUES ('VXoSpl1XvStX72sdnKQgfg=='); -- 7
 
 -- SystemHash.CheckHash: row 1 product code, row 2 unlock code (both empty), row 3 machine hashes + not
 -- confirmed online.

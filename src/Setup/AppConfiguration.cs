@@ -32,6 +32,19 @@ namespace Setup
         /// <summary>The folder of the data file: the program's folder, or the server's in server mode.</summary>
         public static string AppDirectory = AppDirectoryPath;
         public static Softwares SelectedSoftware = Softwares.Factor;
+        /// <summary>The password licence keys are encrypted with.</summary>
+        public static string LookupTextEight = "V@ldaL0r-EasyFactor";
+        public static string Caption = "ایزی فاکتور";
+
+        // The names Startup reads the settings by.
+        public static string StartupPath { get { return AppDirectoryPath; } }
+        public static Softwares StartupSoftware { get { return SelectedSoftware; } }
+        public static string LicenseCert { get { return LookupTextEight; } }
+
+        public static string LoadLicenseData()
+        {
+            return LookupTextEight;
+        }
 
         public static Pattern[] Patterns =
         {

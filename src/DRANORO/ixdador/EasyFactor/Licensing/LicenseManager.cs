@@ -97,7 +97,7 @@ namespace Licensing
         {
             Int128 encodedId = Int128.Parse(EncodeDigitPairs(Int128.Parse(GetSystemUuid().Replace("-", ""), NumberStyles.HexNumber)));
 
-            string machineCode = ToBaseString(encodedId, 37);
+            string machineCode = ToBaseString(encodedId, 36);
 
             while (machineCode.Length < 25)
             {
@@ -228,10 +228,12 @@ namespace Licensing
             int days = (DateTime.Today - new DateTime(2015, 1, 1)).Days;
 
             string encryptedDays = EncryptString(days.ToString(), "5L2HhK604ZTt");
+            object storedDays = new OleDbCommand("SELECT * FROM GtBw39stk0RP", connection).ExecuteScalar();
 
-            OleDbCommand command = new OleDbCommand("UPDATE GtBw39stk0RP SET zV6wCwutRt =? ", connection);
+            OleDbCommand command = new OleDbCommand("UPDATE GtBw39stk0RP SET zV6wCwutRt =? WHERE zV6wCwutRt = ?", connection);
 
             command.Parameters.AddWithValue("zV6wCwutRt", encryptedDays);
+            command.Parameters.AddWithValue("stored", storedDays);
 
             command.ExecuteNonQuery();
 
@@ -322,6 +324,24 @@ namespace Licensing
         {
             keyPassword = password;
         }
+
+        // The names Startup and the screens read the licence by. Its tables are in the local data file.
+        public bool IsPermanent { get { return IsLifetime; } }
+        public bool HideFooterNote { get { return IsLifetime; } }
+        public bool Validate(string dataPath) { return CheckActivation(DataAccess.DatabaseHelper.LocalConnection); }
+        public static DateTime? GetLastDate(string dataPath) { return ReadExpiryDate(DataAccess.DatabaseHelper.LocalConnection); }
+        public static void SaveLastDate(string dataPath) { StoreElapsedDays(DataAccess.DatabaseHelper.LocalConnection); }
+        public static bool VerifyCertificate(OleDbConnection connection, string password) { return IsLicenseValid(connection, password); }
+
+        /// <summary>The SHA-256 of the non-empty fields of data (split by separator), as hex: one code for a machine.</summary>
+        public static string ComputeHash(string data, string separator)
+        {
+            string fields = string.Join(separator, data.Split(new[] { separator }, StringSplitOptions.RemoveEmptyEntries));
+            using (SHA256 sha = SHA256.Create())
+            {
+                return string.Concat(sha.ComputeHash(Encoding.UTF8.GetBytes(fields)).Select(b => b.ToString("x2")));
+            }
+        }
         public LicenseTypes.LicenseStatus ValidateLicenseKey(string licenseKey, string productCode)
         {
             if (licenseKey.Length != 64)
@@ -398,6 +418,7 @@ namespace Licensing
             string productCode;
             string licenseKey;
             string storedDays;
+            string storedCipher = "";
 
             try
             {
@@ -430,6 +451,7 @@ namespace Licensing
 
             try
             {
+                storedCipher = storedDays;
                 storedDays = DecryptString(storedDays, "5L2HhK604ZTt");
 
                 int days;
@@ -488,8 +510,9 @@ namespace Licensing
                         connection.Open();
 
                         string encryptedDays = EncryptString(DaysUsed.ToString(), "5L2HhK604ZTt");
-                        OleDbCommand command = new OleDbCommand("UPDATE GtBw39stk0RP SET zV6wCwutRt =? ", connection);
+                        OleDbCommand command = new OleDbCommand("UPDATE GtBw39stk0RP SET zV6wCwutRt =? WHERE zV6wCwutRt = ?", connection);
                         command.Parameters.AddWithValue("zV6wCwutRt", encryptedDays);
+                        command.Parameters.AddWithValue("stored", storedCipher);
                         command.ExecuteNonQuery();
 
                         connection.Close();
