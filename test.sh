@@ -4,10 +4,11 @@ set -e
 cd "$(dirname "$0")"
 dotnet build tests/EasyFactor.Tests/EasyFactor.Tests.csproj -c Release -nologo -v q
 set +e
+log=$(mktemp)
 xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe \
-  tests/EasyFactor.Tests/bin/Release/net48/EasyFactor.Tests.dll -noshadow -parallel none | tee /tmp/easyfactor-tests.log
+  tests/EasyFactor.Tests/bin/Release/net48/EasyFactor.Tests.dll -noshadow -parallel none | tee "$log"
 rc=${PIPESTATUS[0]}
-summary=$(grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*' /tmp/easyfactor-tests.log | tail -1)
+summary=$(grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*' "$log" | tail -1)
 total=$(echo "$summary" | sed -E 's/Total: ([0-9]+).*/\1/')
 errors=$(echo "$summary" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
 failed=$(echo "$summary" | sed -E 's/.*Failed: ([0-9]+).*/\1/')
