@@ -15,6 +15,7 @@ namespace EasyFactor.Backup {
     public class WebBackupLoadingForm : LocalForm {
         private string UploadMethod;
         private string SmtpServer;
+        private string FtpSite;
         private int Port;
         private bool Ssl;
         private string User;
@@ -31,8 +32,8 @@ namespace EasyFactor.Backup {
             UploadMethod = "Ftp";
             User = user;
             Pass = pass;
-            SmtpServer = site.ToLower().StartsWith("ftp://") ? site : "ftp://" + site;
-            if (!SmtpServer.EndsWith("/")) SmtpServer += "/";
+            FtpSite = site.ToLower().StartsWith("ftp://") ? site : "ftp://" + site;
+            if (!FtpSite.EndsWith("/")) FtpSite += "/";
             Manual = manual;
         }
         public WebBackupLoadingForm(string smtpServer, int port, bool ssl, string user, string pass, string mailSender, string mailReceiver, bool manual) {
@@ -55,7 +56,7 @@ namespace EasyFactor.Backup {
         private string MakeZipFromFile() {
             string fileName = AppConfiguration.LookupTextOne + "_" + DateTime.Now.ToString("yyyy_M_d") + ".zip";
             using (ZipFile zip = new ZipFile()) {
-                string file = Path.Combine(AppConfiguration.AppDirectory, AppConfiguration.LookupTextFive + ".mdf");
+                string file = Path.Combine(AppConfiguration.AppDirectory, AppConfiguration.LookupTextFive + ".mdb");
                 zip.AddFile(file, "");
                 zip.Save(BackupConstant.HostingDirectory + fileName);
             }
@@ -123,9 +124,9 @@ namespace EasyFactor.Backup {
             try {
                 switch (UploadMethod) {
                     case "Ftp":
-                        Upload_To_Web(SmtpServer, User, Pass);
+                        Upload_To_Web(FtpSite, User, Pass);
+                        Log.Insert(new Log() { Name = Manual ? BackupConstant.Backup : BackupConstant.AutoBackup, Type = LOG_TYPE.BACKUP, Desc = FtpSite + FileName });
                         if (Manual) {
-                            Log.Insert(new Log() { Name = Manual ? BackupConstant.Backup : BackupConstant.AutoBackup, Type = LOG_TYPE.BACKUP, Desc = SmtpServer + FileName });
                             MessageBoxFa.Show("Backup task has been completed successfully.", "Backup", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                         }
                         DialogResult = DialogResult.OK;

@@ -78,7 +78,7 @@ namespace ValdaLor.Code {
             var today = new TimeSpan(DateTime.Now.Ticks);
             var lastCheck = new TimeSpan(DisplayData.LastCheckUpdate.Ticks);
             if (today.Subtract(lastCheck).TotalDays > 1) {
-                DatabaseHelper.ExecuteCommand("send_daily_report.aspx?date=" + PersianFormatting.FormatMonthDayYear(DateTime.Today));
+                DatabaseHelper.ExecuteCommand("UPDATE DISPLAYINFOS SET [VALUE] = '" + PersianFormatting.FormatMonthDayYear(DateTime.Today) + "' WHERE ID = 12");
                 DisplayData.LastCheckUpdate = DateTime.Today;
                 var updateChecker = new Thread(() => {
                     if (VersionComparer.CheckNewUpdate(Assembly.GetExecutingAssembly().GetName().Version)) {

@@ -292,7 +292,7 @@ namespace EasyFactor
 				else if(BakStatus == -1)
 					DatabaseHelper.CreateBackupInFolder(
 						DatabaseHelper.BackupKind.NotBackup,
-						"پشتیبان گیری از اطلاعات تاکنون انجام نشده", true);
+						"", true);
 			}
 
 			//ارسال نسخه برنامه در وب
