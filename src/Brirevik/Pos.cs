@@ -121,7 +121,7 @@ namespace ValdaLor.Classes
             int i1 = c.IndexOf("<response>");
             if (i1 >= 0)
             {
-                c = c.Substring(i1 + 5);
+                c = c.Substring(i1 + 10);
                 int i2 = c.IndexOf("</response>");
                 if (i2 >= 0) c = c.Substring(0, i2);
             }
@@ -792,25 +792,27 @@ namespace ValdaLor.Classes
             System.Threading.Thread t = new System.Threading.Thread(
                 new System.Threading.ThreadStart(delegate()
                 {
+                    VPCPOS.clsCommunication comm;
                     if (ConType == 1)
                     {
                         string[] s = SplitIP(IP);
-                        VPCPOS.clsCommunication comm = new VPCPOS.clsCommunication() { ConnType = 1, TimeOut = 60, IPAddress = s[0] };
+                        comm = new VPCPOS.clsCommunication() { ConnType = 1, TimeOut = 60, IPAddress = s[0] };
                         comm.IPPort = s.Length > 1 ? int.Parse(s[1]) : 8020;
                     }
                     else
                     {
-                        VPCPOS.clsCommunication comm = new VPCPOS.clsCommunication();
+                        comm = new VPCPOS.clsCommunication();
                         comm.ConnType = 0;
                         comm.TimeOut = 60;
                         comm.BaundRate = 115200;
-                        comm.PortNumber = int.Parse(Com);
+                        comm.PortNumber = int.Parse("0" + new string(Array.FindAll(Com.ToCharArray(), char.IsDigit)));
                     }
                     try
                     {
                         VPCPOS.clsMessage msg = new VPCPOS.clsMessage()
                         {
                             CancelTimeout = 60,
+                            ccommunication = comm,
                             crequest = new VPCPOS.clsrequests()
                             {
                                 msgTyp = VPCPOS.clsMessage.MsgType.Sale,
@@ -823,7 +825,11 @@ namespace ValdaLor.Classes
                             }
                         };
                         int result = msg.SendMessage(1);
-                        if (result == 0) return;
+                        if (result == 0)
+                        {
+                            SendResult("تراكنش با موفقيت انجام شد");
+                            return;
+                        }
                         string res = "";
                         switch (result)
                         {
@@ -981,7 +987,7 @@ namespace ValdaLor.Classes
 
         public static bool CheckDuplicate(int id, string name)
         {
-            return DataAccess.DatabaseHelper.RecordExists("SELECT * FROM Pos", "Name", name.Trim(), "Id", id);
+            return DataAccess.DatabaseHelper.RecordExists("Pos", "Name", name.Trim(), "Id", id);
         }
         #endregion
 

@@ -565,8 +565,11 @@ INSERT INTO footer (ID, showDate, showLogo, showTel, showAddress, showEnName) VA
 
 INSERT INTO LocalSettings (ID, DataSource, IsServerMode) VALUES (1, '', 0);
 
--- SMS: no panel, sending off ([enable] is bool.Parse'd at start, so it must be 'False', not empty).
-INSERT INTO sms (ID, panels, account, enable, count, sections) VALUES (1, '', '', 'False', '', '');
+-- SMS: sending off ([enable] is bool.Parse'd at start, so it must be 'False', not empty). One panel, the SMS
+-- gateway stand-in (stubs/SmsGateway) on 127.0.0.1:8025: ID%$&Provider%$&RegisterLink%$&LogoLink%$&Separator%$&
+-- Type%$&SendPattern (tel, to, text, user, password, key)%$&ResultFunction (C# class SMS, GetResult(answer) gives
+-- "count\ntext" from the panel's answer "status;count;id").
+INSERT INTO sms (ID, panels, account, enable, count, sections) VALUES (1, '1%$&پنل پیامک محلی%$&http://127.0.0.1:8025/%$&%$&,%$&1%$&http://127.0.0.1:8025/send?from={0}&to={1}&text={2}&username={3}&password={4}&apikey={5}%$&public class SMS { public static string GetResult(string r) { string[] p = r.Trim().Split('';''); if (p.Length != 3) return ""; if (p[0] == "0") return p[1] + "\nپیامک با شناسه " + p[2] + " ارسال شد."; if (p[0] == "1") return "0\nنام کاربری پنل پیامک وارد نشده است."; if (p[0] == "2") return "0\nشماره گیرنده نامعتبر است."; return "0\nخطای پنل پیامک: " + p[0]; } }', '', 'False', '', '');
 INSERT INTO sms (ID, panels, account, enable, count, sections) VALUES (2, '', '', 'False', '', '');
 INSERT INTO sms (ID, panels, account, enable, count, sections) VALUES (3, '', '', 'False', '', '');
 INSERT INTO sms (ID, panels, account, enable, count, sections) VALUES (4, '', '', 'False', '', '');

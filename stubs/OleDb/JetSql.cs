@@ -8,6 +8,7 @@
 //   SELECT TOP n ...   -> SELECT ... LIMIT n
 //   Now() / Date()     -> datetime('now', 'localtime') / the same at the start of the day
 //   COUNTER (DDL)      -> INTEGER PRIMARY KEY AUTOINCREMENT
+//   Default (a column name outside DDL; a keyword in SQLite) -> [Default]
 //   Int(x), Nz(x[, y]) -> SQLite functions registered below.
 // IIF(c, a, b) and True/False are SQLite's own (3.32 and later).
 using System;
@@ -111,6 +112,10 @@ namespace System.Data.OleDb
                     {
                         bool primary = string.Compare(sql, next, "PRIMARY", 0, 7, StringComparison.OrdinalIgnoreCase) == 0;
                         sb.Append(primary ? "INTEGER" : "INTEGER PRIMARY KEY AUTOINCREMENT");
+                    }
+                    else if (word.Equals("Default", StringComparison.OrdinalIgnoreCase) && !sql.TrimStart().StartsWith("CREATE", StringComparison.OrdinalIgnoreCase) && !sql.TrimStart().StartsWith("ALTER", StringComparison.OrdinalIgnoreCase))
+                    {
+                        sb.Append("[Default]");
                     }
                     else
                     {

@@ -154,14 +154,14 @@ namespace ValdaLor.Code
 
         public static void SaveDB()
         {
-            string COLSEP = "~{7&";
+            string COLSEP = Utils.SepCol;
 
             Utils.OpenConnection();
 
             string sql = "";
             foreach (SMSPanel p in Panels)
             {
-                if (sql != "") sql += "}(25&";
+                if (sql != "") sql += Utils.SepRow;
                 sql += p.ID + COLSEP;
                 sql += p.Provider + COLSEP;
                 sql += p.RegisterLink + COLSEP;
@@ -191,7 +191,7 @@ namespace ValdaLor.Code
             {
                 sql += s.ID + COLSEP;
                 sql += s.AutoSend + COLSEP;
-                sql += s.Text + "}(25&";
+                sql += s.Text + Utils.SepRow;
             }
 
             OleDbCommand DBC2 = new OleDbCommand("Update [sms] Set [sections] = @Value", DatabaseHelper.MainConnection);
@@ -205,7 +205,7 @@ namespace ValdaLor.Code
         {
             var wait = DatabaseHelper.OpenIfClosed();
 
-            string sql = SMSCount + "," + LastCountDate.ToShortDateString();
+            string sql = SMSCount + Utils.SepCol + LastCountDate.ToShortDateString();
 
             DatabaseHelper.ExecuteCommand("Update [sms] set [count] = '" + sql+ "'");
             DatabaseHelper.CloseIfOpened(wait);
@@ -257,7 +257,7 @@ namespace ValdaLor.Code
             string response = "";
             try
             {
-                WebRequest r = WebRequest.Create(string.Format(p.SendPattern, TelNumber, to, msg, UserName, Password, ApiKey));
+                WebRequest r = WebRequest.Create(string.Format(p.SendPattern, TelNumber, to, Uri.EscapeDataString(msg), UserName, Password, ApiKey));
                 try
                 {
                     response = new StreamReader(r.GetResponse().GetResponseStream()).ReadToEnd();
