@@ -22,5 +22,17 @@ namespace ValdaLor.Classes
             }
             return number;
         }
+
+        /// <summary>The invisible mark (left-to-right mark) put after a barcode shown or exported, so Excel keeps it as text.</summary>
+        public static string AddHiddenChar()
+        {
+            return "\u200E";
+        }
+
+        /// <summary>The text with the invisible mark after it.</summary>
+        public static string AddHiddenChar(string text)
+        {
+            return text + AddHiddenChar();
+        }
     }
 }
