@@ -55,6 +55,8 @@ namespace ValdaLor.Code {
         public static string[] SepCols = {SepCol};
         public const string SepRow = "|*#";
         public const string SepCol = "%$&";
+        public const string DateSeperator = " [";   // a row title, then its date in brackets (ShowPriceForm)
+        public const string Dollar = " ";           // between the "-" of a missing value and its note (ShowPriceForm)
 
         public static bool AutoExit;
 

@@ -224,7 +224,7 @@ CREATE TABLE Product (
     Kind        INTEGER DEFAULT 0,     -- BackAdd reads it as (int)
     Barcode     TEXT,                  -- first barcode ("BarCode", UserController "Barcode")
     Barcode2    TEXT,                  -- second barcode
-    Unit        TEXT,                  -- unit name (Unit.Name)
+    UnitID      INTEGER DEFAULT 1,     -- Unit.ID (ProductAddForm's unit list; the Excel import's "واحد" column)
     Unit2       TEXT,                  -- package unit
     Unit2Rate   DOUBLE  DEFAULT 1,     -- count in package (ProductPriceReportForm "Product.Unit2Rate")
     Packing     TEXT,                  -- generic name (ProductPriceReportForm "Packing")

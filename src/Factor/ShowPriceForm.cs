@@ -7,6 +7,7 @@ using ValdaLor.Classes;
 using ValdaLor.Forms;
 using DataAccess;
 using PersianCalendarUtilities;
+using EasyFactor.Properties;
 
 namespace EasyFactor.Factor
 {
@@ -52,7 +53,7 @@ namespace EasyFactor.Factor
             Utils.OpenConnection();
             #region Get Information
             // General
-            OleDbDataReader dataReader = new OleDbCommand("SELECT SaleCost,SalePrice,BuyCost,BuyPrice FROM Productions WHERE ID=" + _id.ToString(), DatabaseHelper.MainConnection).ExecuteReader();
+            OleDbDataReader dataReader = new OleDbCommand("SELECT SaleCost,SalePrice,BuyCost,BuyPrice FROM Product WHERE ID=" + _id.ToString(), DatabaseHelper.MainConnection).ExecuteReader();
             if (dataReader.Read())
             {
                 costExport = Double.Parse(dataReader["SalePrice"].ToString()); profitExport = Double.Parse(dataReader["SalePrice"].ToString()) - Double.Parse(dataReader["SaleCost"].ToString());
@@ -60,7 +61,7 @@ namespace EasyFactor.Factor
             }
             // PrepaidStock
             dataReader.Close();
-            dataReader = new OleDbCommand("SELECT MAX(PurPrice) AS PurPrice, SalePrice, PurCost, Dates FROM Purchases, PurchasesDetails LEFT JOIN Productions ON PurchasesDetails.ProductionId = Productions.ID WHERE (ProductionId = " + _id.ToString() + ") AND (PurchasesDetails.InvId = Purchases.ID) AND (TypeId = 1) GROUP BY SalePrice, PurCost, Dates", DatabaseHelper.MainConnection).ExecuteReader();
+            dataReader = new OleDbCommand("SELECT MAX(Factor_Item.SalePrice) AS PurPrice, Product.SalePrice, Factor_Item.BuyPrice AS PurCost, UserDate AS Dates FROM Factor, Factor_Item LEFT JOIN Product ON Factor_Item.Item_Id = Product.ID WHERE (Item_Id = " + _id.ToString() + ") AND (Factor_Item.Kind = 0) AND (Factor_Item.Factor_Id = Factor.Id) AND (DocType = 1) GROUP BY Product.SalePrice, Factor_Item.BuyPrice, UserDate", DatabaseHelper.MainConnection).ExecuteReader();
             if (dataReader.Read())
             {
                 prepaidStock = Double.Parse(dataReader["PurPrice"].ToString()); profitPrepaidStock = Double.Parse(dataReader["SalePrice"].ToString()) - Double.Parse(dataReader["PurCost"].ToString());
@@ -68,7 +69,7 @@ namespace EasyFactor.Factor
             }
             // Report
             dataReader.Close();
-            dataReader = new OleDbCommand("SELECT MAX(PurPrice) AS PurPrice, PurCost, Dates FROM Purchases, PurchasesDetails WHERE (ProductionId = " + _id.ToString() + ") AND (PurchasesDetails.InvId = Purchases.ID) AND (TypeId = 2) GROUP BY PurCost, Dates", DatabaseHelper.MainConnection).ExecuteReader();
+            dataReader = new OleDbCommand("SELECT MAX(SalePrice) AS PurPrice, BuyPrice AS PurCost, UserDate AS Dates FROM Factor, Factor_Item WHERE (Item_Id = " + _id.ToString() + ") AND (Kind = 0) AND (Factor_Item.Factor_Id = Factor.Id) AND (DocType = 2) GROUP BY BuyPrice, UserDate", DatabaseHelper.MainConnection).ExecuteReader();
             if (dataReader.Read())
             {
                 report = Double.Parse(dataReader["PurPrice"].ToString());
@@ -77,7 +78,7 @@ namespace EasyFactor.Factor
             }
             // PrepaidExport
             dataReader.Close();
-            dataReader = new OleDbCommand("SELECT MAX(PurPrice) AS PurPrice, MAX(PurCost) AS PurCost FROM Purchases, PurchasesDetails WHERE (PurchasesDetails.InvId = Purchases.ID) AND (TypeId = 3) AND ProductionId = " + _id.ToString(), DatabaseHelper.MainConnection).ExecuteReader();
+            dataReader = new OleDbCommand("SELECT MAX(SalePrice) AS PurPrice, MAX(BuyPrice) AS PurCost FROM Factor, Factor_Item WHERE (Factor_Item.Factor_Id = Factor.Id) AND (DocType = 3) AND Kind = 0 AND Item_Id = " + _id.ToString(), DatabaseHelper.MainConnection).ExecuteReader();
             if (dataReader.Read() && dataReader["PurPrice"].ToString() != "")
             {
                 prepaidExport = Double.Parse(dataReader["PurPrice"].ToString());
@@ -85,7 +86,7 @@ namespace EasyFactor.Factor
             }
             // PrepaidImport
             dataReader.Close();
-            dataReader = new OleDbCommand("SELECT MAX(PurPrice) AS PurPrice, MAX(PurCost) AS PurCost FROM Purchases, PurchasesDetails WHERE (PurchasesDetails.InvId = Purchases.ID) AND (TypeId = 4) AND ProductionId = " + _id.ToString(), DatabaseHelper.MainConnection).ExecuteReader();
+            dataReader = new OleDbCommand("SELECT MAX(SalePrice) AS PurPrice, MAX(BuyPrice) AS PurCost FROM Factor, Factor_Item WHERE (Factor_Item.Factor_Id = Factor.Id) AND (DocType = 4) AND Kind = 0 AND Item_Id = " + _id.ToString(), DatabaseHelper.MainConnection).ExecuteReader();
             if (dataReader.Read() && dataReader["PurPrice"].ToString() != "")
             {
                 prepaidImport = Double.Parse(dataReader["PurPrice"].ToString());

@@ -164,6 +164,17 @@ namespace EasyFactor.Properties
 
         internal static Bitmap user16 { get { return Load("user16"); } }
 
+        // The texts of ShowPriceForm's rows (one product's prices): the product's own, its last sale and last purchase.
+        internal static string STR_GENERAL { get { return "قیمت کالا"; } }
+
+        internal static string STR_PREPAIDSTOCK { get { return "آخرین فروش"; } }
+
+        internal static string STR_CUSTOMERS { get { return "آخرین خرید"; } }
+
+        internal static string STR_NODATA { get { return "فروشی ثبت نشده"; } }
+
+        internal static string STR_TYPE { get { return "خریدی ثبت نشده"; } }
+
         private static Bitmap Load(string name)
         {
             // GDI+ reads the image from the stream for as long as the bitmap lives, so the stream stays open.

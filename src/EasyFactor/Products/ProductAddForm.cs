@@ -1,16 +1,11 @@
+using System;
+using System.Collections.Generic;
+using System.Data.OleDb;
 using System.Windows.Forms;
-using EasyDateTime.PersianDate;
-using EasyFactor.Logics;
-using EasyFactor.Logics.Products;
-using ValdaLor.AopWrapper;
-using ValdaLor.EasyMaskedTextBox;
-using ValdaLor.EasyReport;
+using DataAccess;
+using ValdaLor.Classes;
+using ValdaLor.Code;
 using ValdaLor.Forms;
-using ProductOperationCore;
-using Services;
-using Services.Modules.Products;
-using Services.Response;
-using Services.Response.Products;
 
 namespace EasyFactor.Products
 {
@@ -19,18 +14,110 @@ namespace EasyFactor.Products
     /// </summary>
     public partial class ProductAddForm : LocalForm
     {
+        /// <summary>
+        /// categoryId: گروه پیش فرض کالای جدید؛ productId: کالای ویرایشی؛ name و barcode: نام و بارکد کالای جدید؛
+        /// edit: خواندن کالای productId؛ title: عنوان فرم
+        /// </summary>
+        public ProductAddForm(int categoryId, int productId, string name, string barcode, bool edit, string title)
+        {
+            InitializeComponent();
+            ControlTools.SetFormFont(this);
+            mBszcOSJQ5 = productId;
+            if (!string.IsNullOrEmpty(title))
+                Text = title;
+            Utils.OpenConnection();
+            OleDbDataReader reader = new OleDbCommand("SELECT ID, title FROM groups WHERE type = 2 ORDER BY title", DatabaseHelper.MainConnection).ExecuteReader();
+            while (reader.Read())
+            {
+                ProductItem item = new ProductItem { Id = (int)reader[0], Name = reader[1].ToString() };
+                yjrzx5cce5.Add(item);
+                rlpzGtQfQr.Items.Add(item);
+            }
+            reader.Close();
+            reader = new OleDbCommand("SELECT ID, Name FROM Unit ORDER BY ID", DatabaseHelper.MainConnection).ExecuteReader();
+            while (reader.Read())
+                xcNzZVLEwk.Items.Add(new ProductItem { Id = (int)reader[0], Name = reader[1].ToString() });
+            reader.Close();
+            int groupId = categoryId, subGroupId = 0, unitId = 1;
+            ywOzsVXkCH.Text = name;
+            SYQzWwPwae.Text = barcode;
+            if (edit)
+            {
+                reader = new OleDbCommand("SELECT * FROM Product WHERE ID = " + productId, DatabaseHelper.MainConnection).ExecuteReader();
+                if (reader.Read())
+                {
+                    groupId = (int)reader["GroupID"];
+                    subGroupId = (int)reader["SubGroupID"];
+                    unitId = (int)reader["UnitID"];
+                    ywOzsVXkCH.Text = reader["Name"].ToString();
+                    rNlzEWYseb.Text = reader["Code"].ToString();
+                    SYQzWwPwae.Text = reader["Barcode"].ToString();
+                    aeazuowPYO.Text = reader["Barcode2"].ToString();
+                    for (int i = 0; i < PriceColumns.Length; i++)
+                        PriceBoxes[i].Text = reader[PriceColumns[i]].ToString();
+                }
+                reader.Close();
+            }
+            DatabaseHelper.MainConnection.Close();
+            SelectItem(rlpzGtQfQr, groupId);
+            SelectItem(miGzlL1rBV, subGroupId);
+            SelectItem(xcNzZVLEwk, unitId);
+        }
+
+        /// <summary>ستون های عددی کالا و جعبه های متن آن ها</summary>
+        private static readonly string[] PriceColumns = { "SalePrice", "SaleCost", "Discount", "BuyPrice", "BuyCost", "BuyDiscount", "ShopPrice", "Unit2Rate", "MinStock", "Tax" };
+
+        private TextBox[] PriceBoxes
+        {
+            get { return new TextBox[] { ePdzv5RiBh, LvDz6gWkiW, LirzPpKo5X, aO2zCVEKeu, CWEz7s9t5e, w4NzOCNNFZ, deIz0dbcWQ, PufHBHwZYb7, spJHBBY9PZB, y5gHBAD6tiG }; }
+        }
+
+        private static void SelectItem(ComboBox comboBox, int id)
+        {
+            for (int i = 0; i < comboBox.Items.Count; i++)
+                if (((ProductItem)comboBox.Items[i]).Id == id)
+                    comboBox.SelectedIndex = i;
+        }
+
+        private void SaveButton_Click(object sender, EventArgs e)
+        {
+            if (!validator.Validate())
+                return;
+            var columns = new List<string> { "Code", "Name", "GroupID", "SubGroupID", "UnitID", "Barcode", "Barcode2", "User_Ident" };
+            columns.AddRange(PriceColumns);
+            string sql = "UPDATE Product SET " + string.Join(" = ?, ", columns) + " = ? WHERE ID = ?";
+            Utils.OpenConnection();
+            if (mBszcOSJQ5 <= 0)
+            {
+                mBszcOSJQ5 = DatabaseHelper.GetNextId("Product", "ID");
+                sql = "INSERT INTO Product (" + string.Join(", ", columns) + ", ID) VALUES (" + string.Join(", ", columns.ConvertAll(c => "?")) + ", ?)";
+            }
+            OleDbCommand command = new OleDbCommand(sql, DatabaseHelper.MainConnection);
+            var values = new List<object> { rNlzEWYseb.Text.Trim(), ywOzsVXkCH.Text.Trim(), yjrzx5cce5[rlpzGtQfQr.SelectedIndex].Id, zedzVgGlS1[miGzlL1rBV.SelectedIndex].Id,
+                ((ProductItem)xcNzZVLEwk.SelectedItem).Id, SYQzWwPwae.Text.Trim(), aeazuowPYO.Text.Trim(), User.CurrentUser.ID };
+            foreach (TextBox box in PriceBoxes)
+                values.Add(double.Parse(box.Text.Trim()));
+            values.Add(mBszcOSJQ5);
+            foreach (object value in values)
+                command.Parameters.AddWithValue("?", value);
+            command.ExecuteNonQuery();
+            DatabaseHelper.MainConnection.Close();
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
         private struct ProductItem
         {
-            public int Id2;
+            public int Id;
 
             /// <summary>
             /// 显示在外的文本
             /// </summary>
-            public string Name2;
+            public string Name;
 
             public override string ToString()
             {
-                return Name2;
+                return Name;
             }
         }
 
@@ -40,7 +127,7 @@ namespace EasyFactor.Products
 
             internal bool MatchesProductId(ProductItem x)
             {
-                return x.Id2 == ProductId;
+                return x.Id == ProductId;
             }
         }
 
@@ -50,17 +137,17 @@ namespace EasyFactor.Products
 
             internal bool MatchesProductId(ProductItem n)
             {
-                return n.Id2 == ProductId;
+                return n.Id == ProductId;
             }
 
             internal bool IsSameProduct(ProductItem n)
             {
-                return n.Id2 == ProductId;
+                return n.Id == ProductId;
             }
 
             internal bool HasProductId(ProductItem n)
             {
-                return n.Id2 == ProductId;
+                return n.Id == ProductId;
             }
         }
     }

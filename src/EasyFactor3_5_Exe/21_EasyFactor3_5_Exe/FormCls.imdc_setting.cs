@@ -304,7 +304,7 @@ namespace ExcelImport
                         }
                         r.Close();
                         Records[i].Values[2] = ((string)Records[i].Values[2]).Replace(ValdaLor.Classes.StringTools.AddHiddenChar(), "");
-                        Records[i].Values[3] = ((string)Records[i].Values[3]).Replace(ValdaLor.Classes.StringTools.AddHiddenChar(), "");
+                        Records[i].Values[6] = ((string)Records[i].Values[6]).Replace(ValdaLor.Classes.StringTools.AddHiddenChar(), "");
 
                         if ((string)Records[i].Values[1] != "" && DatabaseHelper.RecordExistsKeepOpen(Res.Get2(-283428767 + 328521904 ^ 45258025), Res.Get2(-283428767 + 328521904 ^ 45258051), (string)Records[i].Values[1], Res.Get2(-9440286 << 3 ^ -75508586), cust_id_text, true))
                         {

@@ -42,9 +42,9 @@ namespace ValdaLor.Forms
             StartPosition = FormStartPosition.CenterParent;
             Controls.Add(new Label { Text = "فایل اکسل:", Bounds = new Rectangle(12, 15, 75, 23) });
             fileTextBox = new TextBox { Name = "fileTextBox", Bounds = new Rectangle(90, 12, 290, 23), RightToLeft = RightToLeft.No };
-            browseButton = new Button { Name = "browseButton", Text = "...", Bounds = new Rectangle(385, 11, 35, 25) };
-            readButton = new Button { Name = "readButton", Text = "خواندن فایل", Bounds = new Rectangle(425, 11, 100, 25) };
-            templateButton = new Button { Name = "templateButton", Text = "فایل نمونه", Bounds = new Rectangle(530, 11, 118, 25) };
+            browseButton = new Button { Name = "browseButton", Text = "...", Bounds = new Rectangle(385, 9, 35, 28) };
+            readButton = new Button { Name = "readButton", Text = "خواندن فایل", Bounds = new Rectangle(425, 9, 100, 28) };
+            templateButton = new Button { Name = "templateButton", Text = "فایل نمونه", Bounds = new Rectangle(530, 9, 118, 28) };
             Controls.AddRange(new Control[] { fileTextBox, browseButton, readButton, templateButton });
 
             var mapPanel = new TableLayoutPanel { Name = "mapPanel", Bounds = new Rectangle(12, 45, 636, 260), AutoScroll = true, ColumnCount = 3 };

@@ -2,7 +2,6 @@
 using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Controls;
-using ValdaLor.DBPanels;
 using ValdaLor.Forms;
 using System;
 using System.Data.OleDb;
