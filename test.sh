@@ -5,7 +5,7 @@ cd "$(dirname "$0")"
 dotnet build tests/EasyFactor.Tests/EasyFactor.Tests.csproj -c Release -nologo -v q
 set +e
 log=$(mktemp)
-xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe \
+timeout 1800 xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe \
   tests/EasyFactor.Tests/bin/Release/net48/EasyFactor.Tests.dll -noshadow -parallel none | tee "$log"
 rc=${PIPESTATUS[0]}
 summary=$(grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*' "$log" | tail -1)

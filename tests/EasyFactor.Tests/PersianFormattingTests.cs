@@ -9,7 +9,8 @@ namespace EasyFactor.Tests
     {
         public PersianFormattingTests()
         {
-            Utils.DisplayData = new DisplayInfo { FormatMoney = 0 };
+            Assert.NotNull(TestData.Folder);
+            Utils.ReadDisplayInfo();
         }
 
         [Fact]

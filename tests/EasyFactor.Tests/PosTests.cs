@@ -14,6 +14,7 @@ namespace EasyFactor.Tests
         public PosTests()
         {
             Assert.NotNull(TestData.Folder);
+            ValdaLor.Code.Utils.ReadDisplayInfo();
         }
 
         private static string Send(Pos pos, double price)
