@@ -154,14 +154,14 @@ namespace ValdaLor.Code
 
         public static void SaveDB()
         {
-            string COLSEP = "~{7&";
+            string COLSEP = Utils.SepCol;
 
             Utils.OpenConnection();
 
             string sql = "";
             foreach (SMSPanel p in Panels)
             {
-                if (sql != "") sql += "}(25&";
+                if (sql != "") sql += Utils.SepRow;
                 sql += p.ID + COLSEP;
                 sql += p.Provider + COLSEP;
                 sql += p.RegisterLink + COLSEP;
@@ -191,7 +191,7 @@ namespace ValdaLor.Code
             {
                 sql += s.ID + COLSEP;
                 sql += s.AutoSend + COLSEP;
-                sql += s.Text + "}(25&";
+                sql += s.Text + Utils.SepRow;
             }
 
             OleDbCommand DBC2 = new OleDbCommand("Update [sms] Set [sections] = @Value", DatabaseHelper.MainConnection);
