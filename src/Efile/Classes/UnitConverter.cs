@@ -180,6 +180,7 @@ namespace ValdaLor.Classes
             {
                 new UnitConverter(UnitGroup.UnitGroups[1], "t", "تن متریک", "t", 1),
                 new UnitConverter(UnitGroup.UnitGroups[1], "k", "کیلوگرم", "kg", 0.001),
+                new UnitConverter(UnitGroup.UnitGroups[1], "g", "گرم", "g", 0.000001),
                 new UnitConverter(UnitGroup.UnitGroups[1], "d", "دسی‌گرم", "dg", 0.0000001),
                 new UnitConverter(UnitGroup.UnitGroups[1], "c", "سانتی‌گرم", "cg", 0.00000001),
                 new UnitConverter(UnitGroup.UnitGroups[1], "m", "میلی‌گرم", "mg", 0.000000001),

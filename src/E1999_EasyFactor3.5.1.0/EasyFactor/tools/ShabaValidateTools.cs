@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using ValdaLor.Controls;
 using ValdaLor.EasyLock;
+using Int128 = System.Numerics.BigInteger;
 
 namespace ValdaLor.ToolsUC {
 		public class ShabaValidateTools: UserControl{
@@ -13,7 +14,7 @@ namespace ValdaLor.ToolsUC {
 			private TextBox textSource;
 			private GroupBox groupBox;
 			private Label labelSource;
-			private ValidatorExtender textValidatorExtender;
+			private ErrorProvider textValidatorExtender;
 			private Label labelVali;
 			private TextBox textVali;
 			private Label labelAccount;
@@ -30,7 +31,7 @@ namespace ValdaLor.ToolsUC {
 
 			private void btnValidate_Click(object c, EventArgs e) 
 			{
-				if(!textValidatorExtender.Validate())return ;
+				if(!ValidateSource())return ;
 				string sSource=this.textSource.Text.Trim();
 				
 				string sCheckKey=GetCodeFromChar(sSource[0])+GetCodeFromChar(sSource[1]);
@@ -38,11 +39,11 @@ namespace ValdaLor.ToolsUC {
 				string sTemplate=sSource.Substring(4,22)+sCheckKey+sBranchKey;
 				Int128 iNumber=Int128.Parse(sTemplate);
 				if((iNumber%97) ==1){
-					this.textVali.Text="有效的sheba号码";
+					this.textVali.Text="شماره شبا معتبر است";
 					this.textBank.Text=GetBankName(sSource.Substring(4,3));
 					this.textAccount.Text=sSource.Substring(8,18);
 				}else{
-					this.textVali.Text="无效的sheba号码";
+					this.textVali.Text="شماره شبا معتبر نیست";
 					this.textBank.Text="";
 					this.textAccount.Text="";
 				}
@@ -54,23 +55,32 @@ namespace ValdaLor.ToolsUC {
 				if(e.Control.Name=="textSource"){
 					e.PerformDefault=false;
 					if(textSource.Text.Trim()==""){
-						e.ErrorString="请输入要验证的号";
+						e.ErrorString="شماره شبا را وارد کنید";
 						e.ValidateOK=false;
 						return ;
 					}		
 					if(textSource.Text.Trim().Length !=26){
-						e.ErrorString="号码长度错误";
+						e.ErrorString="شماره شبا باید ۲۶ حرف باشد";
 						e.ValidateOK=false;
 						return ;
 					}				
 					if(!CheckFormat(textSource.Text.Trim())){					
-						e.ErrorString="号码格式错误";
+						e.ErrorString="قالب شماره شبا نادرست است";
 						e.ValidateOK=false;
 						return ;
 					}
 				}
 			}
 			
+			// ErrorProvider به جای ValidatorExtender: همان بررسی ValidatePro و نمایش خطای آن کنار فیلد
+			private bool ValidateSource()
+			{
+				ValidateProEventArgs e=new ValidateProEventArgs(textSource);
+				textValidatorExtender_ValidatePro(textValidatorExtender,e);
+				textValidatorExtender.SetError(textSource,e.ValidateOK?"":e.ErrorString);
+				return e.ValidateOK;
+			}
+
 			private string GetCodeFromChar(char cSource)
 			{
 				int getCode=Convert.ToInt32(cSource)-65;
@@ -186,7 +196,7 @@ namespace ValdaLor.ToolsUC {
 				this.labelVali=new Label();
 				this.labelSource=new Label();
 				this.textVali=new TextBox();
-				this.textValidatorExtender=new ValidatorExtender(this.components);
+				this.textValidatorExtender=new ErrorProvider(this.components);
 				this.groupBox.SuspendLayout();
 				this.SuspendLayout();
 
@@ -194,14 +204,13 @@ namespace ValdaLor.ToolsUC {
 				this.btnValidate.Name="btnValidate";
 				this.btnValidate.Size=new Size(218,45);
 				this.btnValidate.TabIndex=1;
-				this.btnValidate.Text="验证";
+				this.btnValidate.Text="بررسی";
 				this.btnValidate.UseVisualStyleBackColor=true;
 				this.btnValidate.Click+=new EventHandler(this.btnValidate_Click);
 
 				this.textSource.BackColor=Color.White;
 				this.textSource.Location=new Point(24,24);
 				this.textSource.Name="textSource";
-				this.textValidatorExtender.SetRequired(this.textSource,true);
 				this.textSource.RightToLeft=RightToLeft.No;
 				this.textSource.Size=new Size(218,21);
 				this.textSource.TabIndex=0;
@@ -221,21 +230,21 @@ namespace ValdaLor.ToolsUC {
 				this.groupBox.Size=new Size(378,197);
 				this.groupBox.TabIndex=5;
 				this.groupBox.TabStop=false;
-				this.groupBox.Text="sheba号码验证";
+				this.groupBox.Text="بررسی شماره شبا";
 
 				this.labelAccount.AutoSize=true;
 				this.labelAccount.Location=new Point(248,132);
 				this.labelAccount.Name="labelAccount";
 				this.labelAccount.Size=new Size(120,13);
 				this.labelAccount.TabIndex=9;
-				this.labelAccount.Text="账号";
+				this.labelAccount.Text="شماره حساب";
 
 				this.labelBank.AutoSize=true;
 				this.labelBank.Location=new Point(248,159);
 				this.labelBank.Name="labelBank";
 				this.labelBank.Size=new Size(47,13);
 				this.labelBank.TabIndex=10;
-				this.labelBank.Text="银行";
+				this.labelBank.Text="بانک";
 
 				this.textAccount.BackColor=Color.FromArgb(255,255,192);
 				this.textAccount.Location=new Point(24,129);
@@ -257,14 +266,14 @@ namespace ValdaLor.ToolsUC {
 				this.labelVali.Name="labelVali";
 				this.labelVali.Size=new Size(35,13);
 				this.labelVali.TabIndex=7;
-				this.labelVali.Text="结果";
+				this.labelVali.Text="نتیجه";
 
 				this.labelSource.AutoSize=true;
 				this.labelSource.Location=new Point(248,27);
 				this.labelSource.Name="labelSource";
 				this.labelSource.Size=new Size(62,13);
 				this.labelSource.TabIndex=7;
-				this.labelSource.Text="sheba号码";
+				this.labelSource.Text="شماره شبا";
 
 				this.textVali.BackColor=Color.FromArgb(255,255,192);
 				this.textVali.Location=new Point(24,102);
@@ -272,8 +281,6 @@ namespace ValdaLor.ToolsUC {
 				this.textVali.ReadOnly=true;
 				this.textVali.Size=new Size(218,21);
 				this.textVali.TabIndex=2;
-
-				this.textValidatorExtender.ValidatePro+=new EventHandler<ValidateProEventArgs>(this.textValidatorExtender_ValidatePro);
 
 				this.AutoScaleDimensions=new SizeF(6F,13F);
 				this.AutoScaleMode=AutoScaleMode.Font;

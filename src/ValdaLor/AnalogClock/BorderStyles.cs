@@ -1,0 +1,8 @@
+namespace ValdaLor.AnalogClock
+{
+    /// <summary>The frame of the dial.</summary>
+    public enum BorderStyles
+    {
+        SingleBorder, Round
+    }
+}
