@@ -62,8 +62,10 @@ namespace EasyFactor.Tests
                 Assert.Equal("شماره شبا معتبر نیست", CheckSheba(tool, "IR060170000000123456789012"));
                 Assert.Equal("", Ui.Field<TextBox>(tool, "textBank").Text);
                 Ui.Field<TextBox>(tool, "textVali").Text = "";
-                Assert.Equal("", CheckSheba(tool, ""));
-                Assert.Equal("شماره شبا را وارد کنید", Ui.Field<ErrorProvider>(tool, "textValidatorExtender").GetError(Ui.Field<TextBox>(tool, "textSource")));
+                string result = null;
+                var shown = TestData.AnswerDialogs(() => result = CheckSheba(tool, ""));
+                Assert.Equal("", result);
+                Assert.Contains(shown, text => text.Contains("شماره شبا را وارد کنید"));
             }
         }
 

@@ -14,7 +14,7 @@ namespace ValdaLor.ToolsUC {
 			private TextBox textSource;
 			private GroupBox groupBox;
 			private Label labelSource;
-			private ErrorProvider textValidatorExtender;
+			private ValidatorExtender textValidatorExtender;
 			private Label labelVali;
 			private TextBox textVali;
 			private Label labelAccount;
@@ -31,7 +31,7 @@ namespace ValdaLor.ToolsUC {
 
 			private void btnValidate_Click(object c, EventArgs e) 
 			{
-				if(!ValidateSource())return ;
+				if(!textValidatorExtender.Validate())return ;
 				string sSource=this.textSource.Text.Trim();
 				
 				string sCheckKey=GetCodeFromChar(sSource[0])+GetCodeFromChar(sSource[1]);
@@ -72,15 +72,6 @@ namespace ValdaLor.ToolsUC {
 				}
 			}
 			
-			// ErrorProvider به جای ValidatorExtender: همان بررسی ValidatePro و نمایش خطای آن کنار فیلد
-			private bool ValidateSource()
-			{
-				ValidateProEventArgs e=new ValidateProEventArgs(textSource);
-				textValidatorExtender_ValidatePro(textValidatorExtender,e);
-				textValidatorExtender.SetError(textSource,e.ValidateOK?"":e.ErrorString);
-				return e.ValidateOK;
-			}
-
 			private string GetCodeFromChar(char cSource)
 			{
 				int getCode=Convert.ToInt32(cSource)-65;
@@ -196,7 +187,7 @@ namespace ValdaLor.ToolsUC {
 				this.labelVali=new Label();
 				this.labelSource=new Label();
 				this.textVali=new TextBox();
-				this.textValidatorExtender=new ErrorProvider(this.components);
+				this.textValidatorExtender=new ValidatorExtender(this.components);
 				this.groupBox.SuspendLayout();
 				this.SuspendLayout();
 
@@ -211,6 +202,7 @@ namespace ValdaLor.ToolsUC {
 				this.textSource.BackColor=Color.White;
 				this.textSource.Location=new Point(24,24);
 				this.textSource.Name="textSource";
+				this.textValidatorExtender.SetRequired(this.textSource,true);
 				this.textSource.RightToLeft=RightToLeft.No;
 				this.textSource.Size=new Size(218,21);
 				this.textSource.TabIndex=0;
@@ -281,6 +273,8 @@ namespace ValdaLor.ToolsUC {
 				this.textVali.ReadOnly=true;
 				this.textVali.Size=new Size(218,21);
 				this.textVali.TabIndex=2;
+
+				this.textValidatorExtender.ValidatePro+=new EventHandler<ValidateProEventArgs>(this.textValidatorExtender_ValidatePro);
 
 				this.AutoScaleDimensions=new SizeF(6F,13F);
 				this.AutoScaleMode=AutoScaleMode.Font;

@@ -13,9 +13,9 @@ namespace ValdaLor.ToolsUC
 		{
 			this.InitializeComponent();
 			this.Init();
-			this.lbl_ShamsiDate.Font = Code.Utils.DisplayData.SoftwareFont;
-			this.lbl_QamariDate.Font = Code.Utils.DisplayData.SoftwareFont;
-			this.lbl_Time.Font = Code.Utils.DisplayData.SoftwareFont;
+			this.lbl_ShamsiDate.Font = Classes.ControlTools.GetSoftwareFontSmall();
+			this.lbl_QamariDate.Font = Classes.ControlTools.GetSoftwareFontSmall();
+			this.lbl_Time.Font = Classes.ControlTools.GetSoftwareFontSmall();
 			this.timer1.Start();
 		}
 
