@@ -1,7 +1,6 @@
 using System.Data.OleDb;
 using System.Windows.Forms;
 using ValdaLor.Controls;
-using ValdaLor.Functions;
 using ValdaLor.Forms;
 
 namespace EasyFactor.Framework

@@ -54,8 +54,8 @@
 --     factor_purchasefactor_tbl -> Factor; factor_salefactordetail_tbl, posfactor_detail_tbl -> Factor_Item;
 --     persons_tbl -> tblPersons; accounting_*, order_*, report_*, other factor_* tables: no counterpart
 --     (accounting/order editions; their methods have no caller)
---   Windows/PersonListForm.cs: familydefaultview -> tblPersons ("py_id.1" -> py_id); flastworkdaysbrief:
---     no counterpart (salary editions only)
+--   Windows/PersonListForm.cs: familydefaultview -> tblPersons ("py_id.1" -> py_id); flastworkdaysbrief
+--     stays (its own table, salary editions only)
 --   ProductPriceReportForm: Invoice -> Factor (InvoiceID -> Id, Date -> UserDate, Confirm=True ->
 --     IsDelete=0), Product -> Product
 --   Factor/ShowPriceForm: Productions -> Product, Purchases -> Factor, PurchasesDetails -> Factor_Item
@@ -202,6 +202,27 @@ CREATE TABLE tblPersons (
     py_userid            INTEGER  DEFAULT 0,  -- SecurityLogin.UserID that saved it
     py_active            BIT      DEFAULT 1,  -- PersonListForm:176,342
     py_account           BIT      DEFAULT 1   -- has an account (PersonListForm:87 "py_account型 = true")
+);
+
+-- Salary editions only (Salary, SalaryPlus, AS): the pay items PersonAddForm.SaveFactorRecords picks by Type
+-- and the items it writes per person; the work-days summary PersonListForm deletes with a person.
+CREATE TABLE SalaryItems (
+    ID       INTEGER PRIMARY KEY,
+    Name     TEXT,
+    Type     TEXT,
+    VALUE    DOUBLE  DEFAULT 0
+);
+
+CREATE TABLE PersonSalaryItems (
+    ID       INTEGER PRIMARY KEY,
+    Name     TEXT,
+    py_id    INTEGER DEFAULT 0,
+    VALUE    DOUBLE  DEFAULT 0
+);
+
+CREATE TABLE flastworkdaysbrief (
+    ID       INTEGER PRIMARY KEY,
+    py_id    INTEGER DEFAULT 0
 );
 
 -- groups: Code/Utils.cs:548-555 inserts (title,type,idGroup) without an id.

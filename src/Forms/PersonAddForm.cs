@@ -39,9 +39,9 @@ namespace EasyFactor.Framework
         private TabPage contactTab;
         private NumericTextBox extraNumberBox;
         private TextBox postalCodeTextBox;
-        private ComboBox statusComboBox;
+        private ComboBox KindComboBox;
         private TextBox referenceTextBox;
-        private string photoPath;
+        private string ImagePath = "";
         private List<PersonItem> personTypes;
         private List<PersonItem> persons;
 
@@ -169,7 +169,7 @@ namespace EasyFactor.Framework
             if (this.photoDialog.ShowDialog() == DialogResult.OK)
             {
                 File.Copy(this.photoDialog.FileName, Setup.AppConfiguration.AppDirectory + Get2(unchecked(-1257772556 - 389405695) ^ -1646613343), true);
-                this.photoPath = this.photoBox.ImageLocation = Setup.AppConfiguration.AppDirectory + Get2(340096699 ^ 340645871);
+                this.ImagePath = this.photoBox.ImageLocation = Setup.AppConfiguration.AppDirectory + Get2(340096699 ^ 340645871);
             }
         }
 
@@ -179,7 +179,7 @@ namespace EasyFactor.Framework
             {
                 File.Delete(Setup.AppConfiguration.AppDirectory + Get2(223768260 ^ 224326974) + this.personId.ToString() + Get2(-1143144413 << 4 ^ -1110186926));
                 this.photoBox.Image = Resources.Emp;
-                this.photoPath = "";
+                this.ImagePath = "";
             }
         }
 
@@ -203,7 +203,7 @@ namespace EasyFactor.Framework
         }
         private void UpdateFieldStates(object c, System.EventArgs e)
         {
-            if (((System.Windows.Forms.ListControl)this.statusComboBox).SelectedIndex != 1)
+            if (((System.Windows.Forms.ListControl)this.KindComboBox).SelectedIndex != 1)
             {
                 ((System.Windows.Forms.Control)this.typeLabel).Text = Get2(unchecked(-(-1611020476)) ^ 1611030212);
                 ((System.Windows.Forms.Control)this.hintLabel).Text = Get2(-1042894586 ^ -1042411330);
@@ -211,7 +211,7 @@ namespace EasyFactor.Framework
                 this.categoryComboBox.Enabled = true;
                 return;
             }
-            if (((System.Windows.Forms.ListControl)this.statusComboBox).SelectedIndex == 1)
+            if (((System.Windows.Forms.ListControl)this.KindComboBox).SelectedIndex == 1)
             {
                 ((System.Windows.Forms.Control)this.typeLabel).Text = Get2(-1984293461 ^ -1984777113);
                 ((System.Windows.Forms.Control)this.hintLabel).Text = Get2(786820408 ^ 1531673916 ^ 1973826022);

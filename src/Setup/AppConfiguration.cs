@@ -32,6 +32,8 @@ namespace Setup
         /// <summary>The folder of the data file: the program's folder, or the server's in server mode.</summary>
         public static string AppDirectory = AppDirectoryPath;
         public static Softwares SelectedSoftware = Softwares.Factor;
+        /// <summary>The edition's feature names (e.g. "LoanPosting", "TotalSoftware"); empty for the plain edition.</summary>
+        public static string LookupTextTen = "";
         /// <summary>The password licence keys are encrypted with.</summary>
         public static string LookupTextEight = "V@ldaL0r-EasyFactor";
         public static string Caption = "ایزی فاکتور";
