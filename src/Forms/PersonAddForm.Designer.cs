@@ -15,10 +15,10 @@ namespace EasyFactor.Framework
     public partial class PersonAddForm
     {
         private readonly int groupId;
-        private TextBox FieldBox02, FieldBox05, FieldBox06, FieldBox07, FieldBox08, FieldBox10, FieldBox11, FieldBox12, FieldBox13, FieldBox14,
-            FieldBox15, FieldBox16, FieldBox19, FieldBox20, FieldBox21, FieldBox22, FieldBox23, FieldBox24, FieldBox25, FieldBox26, FieldBox27,
-            FieldBox29, FieldBox30, FieldBox31, FieldBox32, FieldBox33, FieldBox34, FieldBox35, FieldBox36, FieldBox37, FieldBox38, FieldBox39,
-            FieldBox40, FieldBox41, FieldBox42, FieldBox43, FieldBox44, FieldBox45, FieldBox46, FieldBox47;
+        private TextBox FieldBox02, FieldBox04, FieldBox05, FieldBox06, FieldBox07, FieldBox08, FieldBox10, FieldBox11, FieldBox12, FieldBox13,
+            FieldBox14, FieldBox16, FieldBox19, FieldBox20, FieldBox21, FieldBox22, FieldBox23, FieldBox24, FieldBox25, FieldBox26, FieldBox27,
+            FieldBox28, FieldBox29, FieldBox30, FieldBox31, FieldBox32, FieldBox33, FieldBox34, FieldBox35, FieldBox36, FieldBox37, FieldBox38,
+            FieldBox39, FieldBox40, FieldBox41, FieldBox42, FieldBox43, FieldBox45, FieldBox46, FieldBox47;
         private EasyDateTime DatePicker01, DatePicker02, DatePicker03;
         private ComboBox nameComboBox;
         private ValidatorExtender FormValidator;
@@ -125,11 +125,11 @@ namespace EasyFactor.Framework
             postalCodeTextBox = new TextBox { Name = "postalCodeTextBox", MaxLength = 6 };
             QuantityTextBox = new NumericTextBox { Name = "QuantityTextBox", Text = "0" };
             extraNumberBox = new NumericTextBox();
-            FieldBox02 = new TextBox(); FieldBox05 = new TextBox(); FieldBox06 = new TextBox(); FieldBox07 = new TextBox(); FieldBox08 = new TextBox(); FieldBox10 = new TextBox(); FieldBox11 = new TextBox(); FieldBox12 = new TextBox();
-            FieldBox13 = new TextBox(); FieldBox14 = new TextBox(); FieldBox15 = new TextBox(); FieldBox16 = new TextBox(); FieldBox19 = new TextBox(); FieldBox20 = new TextBox(); FieldBox21 = new TextBox(); FieldBox22 = new TextBox();
-            FieldBox23 = new TextBox(); FieldBox24 = new TextBox(); FieldBox25 = new TextBox(); FieldBox26 = new TextBox(); FieldBox27 = new TextBox(); FieldBox29 = new TextBox(); FieldBox30 = new TextBox(); FieldBox31 = new TextBox();
-            FieldBox32 = new TextBox(); FieldBox33 = new TextBox(); FieldBox34 = new TextBox(); FieldBox35 = new TextBox(); FieldBox36 = new TextBox(); FieldBox37 = new TextBox(); FieldBox38 = new TextBox(); FieldBox39 = new TextBox();
-            FieldBox40 = new TextBox(); FieldBox41 = new TextBox(); FieldBox42 = new TextBox(); FieldBox43 = new TextBox(); FieldBox44 = new TextBox(); FieldBox45 = new TextBox(); FieldBox46 = new TextBox(); FieldBox47 = new TextBox();
+            FieldBox02 = new TextBox(); FieldBox04 = new TextBox(); FieldBox05 = new TextBox(); FieldBox06 = new TextBox(); FieldBox07 = new TextBox(); FieldBox08 = new TextBox(); FieldBox10 = new TextBox(); FieldBox11 = new TextBox();
+            FieldBox12 = new TextBox(); FieldBox13 = new TextBox(); FieldBox14 = new TextBox(); FieldBox16 = new TextBox(); FieldBox19 = new TextBox(); FieldBox20 = new TextBox(); FieldBox21 = new TextBox(); FieldBox22 = new TextBox();
+            FieldBox23 = new TextBox(); FieldBox24 = new TextBox(); FieldBox25 = new TextBox(); FieldBox26 = new TextBox(); FieldBox27 = new TextBox(); FieldBox28 = new TextBox(); FieldBox29 = new TextBox(); FieldBox30 = new TextBox();
+            FieldBox31 = new TextBox(); FieldBox32 = new TextBox(); FieldBox33 = new TextBox(); FieldBox34 = new TextBox(); FieldBox35 = new TextBox(); FieldBox36 = new TextBox(); FieldBox37 = new TextBox(); FieldBox38 = new TextBox();
+            FieldBox39 = new TextBox(); FieldBox40 = new TextBox(); FieldBox41 = new TextBox(); FieldBox42 = new TextBox(); FieldBox43 = new TextBox(); FieldBox45 = new TextBox(); FieldBox46 = new TextBox(); FieldBox47 = new TextBox();
             DatePicker01 = new EasyDateTime();
             DatePicker02 = new EasyDateTime();
             DatePicker03 = new EasyDateTime();
@@ -151,27 +151,27 @@ namespace EasyFactor.Framework
             memberCodeTextBox.Width = 110;
             AddField(mainTab, typeLabel, "نام:", codeTextBox, "py_name");
             AddField(mainTab, surnameLabel, "نام خانوادگی:", surnameTextBox, "py_family");
-            AddField(mainTab, "نام پدر:", FieldBox02, "py_father");
-            AddField(mainTab, hintLabel, "کد ملی:", firstNameTextBox, "py_nationalcode");
-            AddField(mainTab, "شماره شناسنامه:", referenceTextBox, "py_shsh");
+            AddField(mainTab, hintLabel, "نام پدر:", firstNameTextBox, "py_father");
+            AddField(mainTab, "کد ملی:", referenceTextBox, "py_nationalcode");
+            AddField(mainTab, "شماره شناسنامه:", FieldBox10, "py_shsh");
             AddField(mainTab, "تاریخ تولد:", DatePicker01);
-            AddField(mainTab, "محل صدور:", FieldBox05, "py_printplace");
+            AddField(mainTab, "محل صدور:", FieldBox41, "py_printplace");
             AddField(mainTab, "تاریخ صدور:", DatePicker02);
-            AddField(mainTab, "شماره جواز:", FieldBox06, "py_license");
+            AddField(mainTab, "شماره جواز:", FieldBox04, "py_license");
             AddField(mainTab, "شماره همراه:", FieldBox08, "py_mobile");
             AddField(mainTab, "کد خانواده:", postalCodeTextBox, "py_familycode");
             AddField(mainTab, "سرپرست خانواده:", nameComboBox);
             mainTab.Controls.AddRange(new Control[] { generateButton, photoBox, browseButton, deletePhotoButton });
 
-            AddField(familyTab, "نام خانواده:", FieldBox10, "py_familyname");
+            AddField(familyTab, "نام خانواده:", FieldBox02, "py_familyname");
             AddField(familyTab, "شماره حساب:", FieldBox11, "py_accountno");
             AddField(familyTab, "شماره همراه خانواده:", FieldBox12, "py_familymobile");
             AddField(familyTab, "شماره تماس خانواده:", FieldBox13, "py_tel");
             AddField(familyTab, "تاریخ انقضاء:", DatePicker03);
             AddField(familyTab, "عنوان پست:", FieldBox07, "py_post");
-            AddField(familyTab, "عنوان بند:", FieldBox14, "py_band");
+            AddField(familyTab, "عنوان بند:", FieldBox36, "py_band");
             AddField(familyTab, "عنوان اداره:", FieldBox21, "py_office");
-            AddField(familyTab, "شماره همکاری:", FieldBox15, "py_coopno");
+            AddField(familyTab, "شماره همکاری:", FieldBox14, "py_coopno");
             AddField(familyTab, "نام مدیر خانواده:", FieldBox16, "py_headname");
             AddField(familyTab, "سمت مدیر خانواده:", FieldBox19, "py_headpost");
             AddField(familyTab, "نام جایگزین مدیر:", FieldBox20, "py_altname");
@@ -186,15 +186,15 @@ namespace EasyFactor.Framework
             AddField(extraInfoTab, "بستانکاری موجودی:", FieldBox27, "py_creditbalance");
             AddField(extraInfoTab, "مبلغ موجودی خانواده:", FieldBox35, "py_familybalance");
             AddField(extraInfoTab, "بدهی های وام:", FieldBox32, "py_loandebt");
-            AddField(extraInfoTab, "تعداد اقساط:", FieldBox36, "py_installments");
+            AddField(extraInfoTab, "تعداد اقساط:", FieldBox31, "py_installments");
             AddField(extraInfoTab, "درصد سهم:", FieldBox33, "py_sharepercent");
             AddField(extraInfoTab, "کارمزد:", FieldBox34, "py_fee");
             AddField(extraInfoTab, "آدرس:", FieldBox30, "py_address");
-            AddField(extraInfoTab, "توضیحات مالی:", FieldBox31, "py_financedesc");
+            AddField(extraInfoTab, "توضیحات مالی:", FieldBox06, "py_financedesc");
 
-            AddField(contactTab, "بانک:", FieldBox41, "py_bank");
+            AddField(contactTab, "بانک:", FieldBox05, "py_bank");
             AddField(contactTab, "ش حساب:", FieldBox29, "py_bankaccount");
-            AddField(contactTab, "نام حساب:", FieldBox46, "py_accountname");
+            AddField(contactTab, "نام حساب:", FieldBox28, "py_accountname");
             AddField(contactTab, "جزئیات حساب:", FieldBox47, "py_accountdetail");
             AddField(contactTab, "سقف اعتبار:", FieldBox37, "py_creditlimit");
             AddField(contactTab, "سقف اعتبار خانواده:", FieldBox43, "py_familycreditlimit");
@@ -202,7 +202,7 @@ namespace EasyFactor.Framework
             AddField(contactTab, "امتیاز اعتبار:", FieldBox39, "py_score2");
             AddField(contactTab, "امتیاز ماندگاری:", FieldBox40, "py_score3");
             AddField(contactTab, "امتیاز اعتماد:", FieldBox42, "py_score4");
-            AddField(contactTab, "امتیاز خانواده:", FieldBox44, "py_score5");
+            AddField(contactTab, "امتیاز خانواده:", FieldBox46, "py_score5");
             AddField(contactTab, "امتیاز مالی:", FieldBox45, "py_score6");
 
             foreach (Control box in new Control[] { codeTextBox, surnameTextBox, firstNameTextBox, memberCodeTextBox, QuantityTextBox, referenceTextBox, postalCodeTextBox })

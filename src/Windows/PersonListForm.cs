@@ -10,6 +10,7 @@ using DatabaseMaintenance;
 using FieldMapping;
 using PersianCalendarUtilities;
 using Setup;
+using Constants = ValdaLor.Classes.Constants;
  
 namespace EasyFactor.Framework
 {
@@ -84,7 +85,7 @@ namespace EasyFactor.Framework
             personListView.Visible = false;
             personComboBox.Items.Add("همه");
             Utils.OpenConnection();
-            OleDbDataReader R = new OleDbCommand("select py_id,py_esname from tblpersons where py_account型 = true order by py_esname", DatabaseHelper.MainConnection).ExecuteReader();
+            OleDbDataReader R = new OleDbCommand("select py_id,py_esname from tblpersons where py_account = true order by py_esname", DatabaseHelper.MainConnection).ExecuteReader();
             while (R.Read())
             {
                 PersonRecord p;
@@ -136,7 +137,7 @@ namespace EasyFactor.Framework
 
             Utils.OpenConnection();
             string Order = GetOrderClause();
-            OleDbDataReader OCB_DATA = new OleDbCommand("select * from familydefaultview where 1=1" + where + Order, DatabaseHelper.MainConnection).ExecuteReader();
+            OleDbDataReader OCB_DATA = new OleDbCommand("select * from tblPersons where 1=1" + where + Order, DatabaseHelper.MainConnection).ExecuteReader();
             while (OCB_DATA.Read())
             {
                 int i = 0;
@@ -172,7 +173,7 @@ namespace EasyFactor.Framework
                 }
                 var active = (bool)OCB_DATA["py_active"];
                 var li = new ListViewItem(strArr);
-                li.Tag = (int)OCB_DATA["py_id.1"];
+                li.Tag = (int)OCB_DATA["py_id"];
                 if (!active)
                     li.BackColor = Color.Silver;
                 itemList.Add(li);
@@ -679,6 +680,7 @@ namespace EasyFactor.Framework
             statusStrip.TabIndex = 0;
 
             countCaptionLabel.Name = "countCaptionLabel";
+            countCaptionLabel.Text = "تعداد:";
             countCaptionLabel.Size = new Size(77, 17);
 
             countLabel.Name = "countLabel";
@@ -694,6 +696,7 @@ namespace EasyFactor.Framework
             newButton.ImageScaling = ToolStripItemImageScaling.None;
             newButton.ImageTransparentColor = Color.Magenta;
             newButton.Name = "newButton";
+            newButton.Text = "جدید";
             newButton.Size = new Size(52, 66);
             newButton.TextImageRelation = TextImageRelation.ImageAboveText;
             newButton.Click += new EventHandler(NewToolStripComponentClick);
@@ -703,6 +706,7 @@ namespace EasyFactor.Framework
             editButton.ImageScaling = ToolStripItemImageScaling.None;
             editButton.ImageTransparentColor = Color.Magenta;
             editButton.Name = "editButton";
+            editButton.Text = "ویرایش";
             editButton.Size = new Size(52, 66);
             editButton.TextImageRelation = TextImageRelation.ImageAboveText;
             editButton.Click += new EventHandler(EditToolStripComponentClick);
@@ -712,6 +716,7 @@ namespace EasyFactor.Framework
             deleteButton.ImageScaling = ToolStripItemImageScaling.None;
             deleteButton.ImageTransparentColor = Color.Magenta;
             deleteButton.Name = "deleteButton";
+            deleteButton.Text = "حذف";
             deleteButton.Size = new Size(52, 66);
             deleteButton.TextImageRelation = TextImageRelation.ImageAboveText;
             deleteButton.Click += new EventHandler(DeleteToolStripComponentClick);
@@ -721,6 +726,7 @@ namespace EasyFactor.Framework
             printButton.ImageScaling = ToolStripItemImageScaling.None;
             printButton.ImageTransparentColor = Color.Magenta;
             printButton.Name = "printButton";
+            printButton.Text = "چاپ";
             printButton.Size = new Size(52, 66);
             printButton.TextImageRelation = TextImageRelation.ImageAboveText;
             printButton.Click += new EventHandler(PrintClick);
@@ -730,6 +736,7 @@ namespace EasyFactor.Framework
             activationButton.ImageScaling = ToolStripItemImageScaling.None;
             activationButton.ImageTransparentColor = Color.Magenta;
             activationButton.Name = "activationButton";
+            activationButton.Text = "فعال / غیرفعال";
             activationButton.Size = new Size(82, 66);
             activationButton.TextImageRelation = TextImageRelation.ImageAboveText;
             activationButton.Click += new EventHandler(ToggleActiveClick);
@@ -738,6 +745,7 @@ namespace EasyFactor.Framework
             excelButton.ImageScaling = ToolStripItemImageScaling.None;
             excelButton.ImageTransparentColor = Color.Magenta;
             excelButton.Name = "excelButton";
+            excelButton.Text = "ورود از اکسل";
             excelButton.Size = new Size(77, 66);
             excelButton.TextImageRelation = TextImageRelation.ImageAboveText;
             excelButton.Click += new EventHandler(ExcelImportClick);
@@ -747,6 +755,7 @@ namespace EasyFactor.Framework
             secondExcelButton.ImageScaling = ToolStripItemImageScaling.None;
             secondExcelButton.ImageTransparentColor = Color.Magenta;
             secondExcelButton.Name = "secondExcelButton";
+            secondExcelButton.Text = "ورود کامل از اکسل";
             secondExcelButton.Size = new Size(77, 66);
             secondExcelButton.TextImageRelation = TextImageRelation.ImageAboveText;
             secondExcelButton.Visible = false;
@@ -757,6 +766,7 @@ namespace EasyFactor.Framework
             financialButton.ImageScaling = ToolStripItemImageScaling.None;
             financialButton.ImageTransparentColor = Color.Magenta;
             financialButton.Name = "financialButton";
+            financialButton.Text = "گزارش مالی";
             financialButton.Size = new Size(112, 66);
             financialButton.TextImageRelation = TextImageRelation.ImageAboveText;
             financialButton.Visible = false;
@@ -767,6 +777,7 @@ namespace EasyFactor.Framework
             infoButton.ImageScaling = ToolStripItemImageScaling.None;
             infoButton.ImageTransparentColor = Color.Magenta;
             infoButton.Name = "infoButton";
+            infoButton.Text = "اطلاعات";
             infoButton.Size = new Size(83, 66);
             infoButton.TextImageRelation = TextImageRelation.ImageAboveText;
             infoButton.Visible = false;
@@ -777,6 +788,7 @@ namespace EasyFactor.Framework
             extraPrintButton.ImageScaling = ToolStripItemImageScaling.None;
             extraPrintButton.ImageTransparentColor = Color.Magenta;
             extraPrintButton.Name = "extraPrintButton";
+            extraPrintButton.Text = "چاپ کارت";
             extraPrintButton.Size = new Size(69, 66);
             extraPrintButton.TextImageRelation = TextImageRelation.ImageAboveText;
             extraPrintButton.Click += new EventHandler(ExtraPrintClick);
@@ -875,6 +887,7 @@ namespace EasyFactor.Framework
             searchToolStrip.TabIndex = 4;
 
             searchCaptionLabel.Name = "searchCaptionLabel";
+            searchCaptionLabel.Text = "جستجو:";
             searchCaptionLabel.Size = new Size(49, 22);
 
             searchTextBox.BorderStyle = BorderStyle.FixedSingle;
@@ -885,6 +898,7 @@ namespace EasyFactor.Framework
             searchButton.Image = Properties.Resources.Search_16;
             searchButton.ImageTransparentColor = Color.Magenta;
             searchButton.Name = "searchButton";
+            searchButton.Text = "جستجو";
             searchButton.Size = new Size(65, 22);
             searchButton.Visible = false;
             searchButton.Click += new EventHandler(SearchButtonClick);
@@ -894,6 +908,7 @@ namespace EasyFactor.Framework
             searchHintLabel.Visible = false;
 
             personCaptionLabel.Name = "personCaptionLabel";
+            personCaptionLabel.Text = "شخص:";
             personCaptionLabel.Size = new Size(71, 22);
 
             personComboBox.DropDownHeight = 300;
@@ -907,6 +922,7 @@ namespace EasyFactor.Framework
             refreshButton.Image = Properties.Resources.Refresh_16;
             refreshButton.ImageTransparentColor = Color.Magenta;
             refreshButton.Name = "refreshButton";
+            refreshButton.Text = "تازه سازی";
             refreshButton.Size = new Size(91, 22);
             refreshButton.Click += new EventHandler(RefreshButtonClick);
 
@@ -916,6 +932,7 @@ namespace EasyFactor.Framework
             toggleToolbarButton.ImageScaling = ToolStripItemImageScaling.None;
             toggleToolbarButton.ImageTransparentColor = Color.Magenta;
             toggleToolbarButton.Name = "toggleToolbarButton";
+            toggleToolbarButton.ToolTipText = "نوار ابزار";
             toggleToolbarButton.Size = new Size(23, 22);
             toggleToolbarButton.Click += new EventHandler(ToggleToolbarClick);
 
@@ -925,6 +942,7 @@ namespace EasyFactor.Framework
             autoSizeButton.ImageScaling = ToolStripItemImageScaling.None;
             autoSizeButton.ImageTransparentColor = Color.Magenta;
             autoSizeButton.Name = "autoSizeButton";
+            autoSizeButton.ToolTipText = "اندازه خودکار ستون ها";
             autoSizeButton.Size = new Size(23, 22);
             autoSizeButton.Click += new EventHandler(AutoSizeColumnsClick);
 
@@ -934,6 +952,7 @@ namespace EasyFactor.Framework
             settingsButton.ImageScaling = ToolStripItemImageScaling.None;
             settingsButton.ImageTransparentColor = Color.Magenta;
             settingsButton.Name = "settingsButton";
+            settingsButton.ToolTipText = "تنظیمات نمایش";
             settingsButton.Size = new Size(23, 22);
             settingsButton.Click += new EventHandler(SettingsClick);
 
@@ -947,6 +966,7 @@ namespace EasyFactor.Framework
             Icon = (Icon)resources.GetObject("$this.Icon");
             KeyPreview = true;
             Name = "PersonListForm";
+            Text = "اشخاص";
             Load += new EventHandler(PersonListFormLoad);
             KeyDown += new KeyEventHandler(FormKeyDown);
             statusStrip.ResumeLayout(false);

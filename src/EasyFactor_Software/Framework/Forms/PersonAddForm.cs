@@ -34,19 +34,19 @@ namespace EasyFactor.Framework
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(1775675355 >> 2 ^ 444044506), codeTextBox.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(unchecked(1442243195 - 1757296268) ^ -314907829), FieldBox02.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(unchecked(-(-1410287313)) ^ 1410169785), firstNameTextBox.Text.Trim());
-					cmd.Parameters.AddWithValue(StringDecoder.Get2(1579309698 ^ 1579160126), referenceTextBox.Text.Trim());
+					cmd.Parameters.AddWithValue(StringDecoder.Get2(1579309698 ^ 1579160126), FieldBox04.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(1308798499 ^ 1308681975), FieldBox05.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(168982294 ^ 168837094), FieldBox06.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(-939854242 ^ -939995874), iGroup);
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(1369725996 << 3 ^ -1927239574), FieldBox07.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(unchecked(-1016654968 + 150238231) ^ -866529603), FieldBox08.Text.Trim());
-					cmd.Parameters.AddWithValue(StringDecoder.Get2(unchecked(-609808427 + 1683974125) ^ 1074019968), postalCodeTextBox.Text.Trim());
+					cmd.Parameters.AddWithValue(StringDecoder.Get2(unchecked(-609808427 + 1683974125) ^ 1074019968), referenceTextBox.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(unchecked(-(575268988)) ^ -575381784), FieldBox10.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(997024041 ^ 997140655), FieldBox11.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(unchecked(-1016654968 + 150238231) ^ -866529741), FieldBox12.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(unchecked(336151720 - 614414412) ^ -278379122), FieldBox13.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(1579309698 ^ 1579160438), FieldBox14.Text.Trim());
-					cmd.Parameters.AddWithValue(StringDecoder.Get2(-583855799 ^ -583967917), FieldBox15.Text.Trim());
+					cmd.Parameters.AddWithValue(StringDecoder.Get2(-583855799 ^ -583967917), postalCodeTextBox.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(2121695152 ^ 2121545200), FieldBox16.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(unchecked(-493630174 + 2033355860) ^ 1539597682), memberCodeTextBox.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(~1463199591 ^ -1463065122), surnameTextBox.Text.Trim());
@@ -62,7 +62,7 @@ namespace EasyFactor.Framework
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(-317707171 ^ -317560865), FieldBox26.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(580859302 ^ 580746810), FieldBox27.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(1555794134 ^ 1555678056), ValdaLor.Classes.User.CurrentUser.ID);
-					cmd.Parameters.AddWithValue(StringDecoder.Get2(580859302 ^ 580746870), extraNumberBox.Text.Trim());
+					cmd.Parameters.AddWithValue(StringDecoder.Get2(580859302 ^ 580746870), FieldBox28.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(913758866 << 1 ^ 1827667676), FieldBox29.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(1891894455 << 1 ^ -511031988), FieldBox30.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(69192852 ^ 1312474285 ^ 1244087409), FieldBox31.Text.Trim());
@@ -87,7 +87,7 @@ namespace EasyFactor.Framework
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(-1569888118 ^ -1569783632), FieldBox41.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(1473892843 ^ 1474017667), FieldBox42.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(961487082 ^ 961366114), FieldBox43.Text.Trim());
-					cmd.Parameters.AddWithValue(StringDecoder.Get2(1579309698 ^ 1579168298), FieldBox44.Text.Trim());
+					cmd.Parameters.AddWithValue(StringDecoder.Get2(1579309698 ^ 1579168298), extraNumberBox.Text.Trim());
 					if (!DatePicker02.Value.HasValue)
 					{
 						DateTime na = new DateTime(1900, 1, 1);
@@ -125,19 +125,19 @@ namespace EasyFactor.Framework
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(-1400541911 ^ -1400418299), codeTextBox.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(unchecked(623854418 - 554834378) ^ 69165356), FieldBox02.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(-1143144413 << 4 ^ -1110294696), firstNameTextBox.Text.Trim());
-					cmd.Parameters.AddWithValue(StringDecoder.Get2(-1042894586 ^ -1043007046), referenceTextBox.Text.Trim());
+					cmd.Parameters.AddWithValue(StringDecoder.Get2(-1042894586 ^ -1043007046), FieldBox04.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(unchecked(158234570 - -2059050397) ^ -2077532749), FieldBox05.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(1061460707 ^ 1061605907), FieldBox06.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(168982294 ^ 168840278), iGroup);
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(1460697061 ^ -1635370403 ^ -913046350), FieldBox07.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(564380650 ^ 564234952), FieldBox08.Text.Trim());
-					cmd.Parameters.AddWithValue(StringDecoder.Get2(unchecked(-1292180926 - -2121180457) ^ 829148713), postalCodeTextBox.Text.Trim());
+					cmd.Parameters.AddWithValue(StringDecoder.Get2(unchecked(-1292180926 - -2121180457) ^ 829148713), referenceTextBox.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(-1105873325 ^ -1105723585), FieldBox10.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(720940510 ^ 721085528), FieldBox11.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(493197347 ^ -773045114 ^ -863267575), FieldBox12.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(unchecked(450612300 + -1010098139) ^ -559635037), FieldBox13.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(-939854242 ^ -939999318), FieldBox14.Text.Trim());
-					cmd.Parameters.AddWithValue(StringDecoder.Get2(176115720 ^ 175970834), FieldBox15.Text.Trim());
+					cmd.Parameters.AddWithValue(StringDecoder.Get2(176115720 ^ 175970834), postalCodeTextBox.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(786820408 ^ 1531673916 ^ 1974262340), FieldBox16.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(-914008597 ^ -913872401), memberCodeTextBox.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(unchecked(623854418 - 554834378) ^ 69145806), surnameTextBox.Text.Trim());
@@ -153,7 +153,7 @@ namespace EasyFactor.Framework
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(unchecked(1171668362 + 620960528) ^ 1792742168), FieldBox26.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(754567884 << 3 ^ 1741430268), FieldBox27.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(unchecked(-1292180926 - -2121180457) ^ 829148373), ValdaLor.Classes.User.CurrentUser.ID);
-					cmd.Parameters.AddWithValue(StringDecoder.Get2(1527906438 ^ 1527794518), extraNumberBox.Text.Trim());
+					cmd.Parameters.AddWithValue(StringDecoder.Get2(1527906438 ^ 1527794518), FieldBox28.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(1876806811 ^ 1876920163), FieldBox29.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(1275408909 ^ 1275559471), FieldBox30.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(1813535847 ^ 1813647407), FieldBox31.Text.Trim());
@@ -178,7 +178,7 @@ namespace EasyFactor.Framework
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(754567884 << 3 ^ 1741438554), FieldBox41.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(-778106205 ^ -778214709), FieldBox42.Text.Trim());
 					cmd.Parameters.AddWithValue(StringDecoder.Get2(-360762021 ^ -360882733), FieldBox43.Text.Trim());
-					cmd.Parameters.AddWithValue(StringDecoder.Get2(1061460707 ^ 1061614155), FieldBox44.Text.Trim());
+					cmd.Parameters.AddWithValue(StringDecoder.Get2(1061460707 ^ 1061614155), extraNumberBox.Text.Trim());
 					if (!DatePicker02.Value.HasValue)
 					{
 						DateTime na = new DateTime(1900, 1, 1);

@@ -19,7 +19,7 @@ namespace ExcelImport2
 					StringDecoder.Get2(1138015777 >> 5 ^ 35433173),
 					StringDecoder.Get2(1381694327 ^ 1381560001),
 					StringDecoder.Get2(-213156707 ^ -213297887),
-					StringDecoder.Get2(-583855799 ^ -583976829),
+					StringDecoder.Get2(-988135319 ^ -988141953),
 					StringDecoder.Get2(-9440286 << 3 ^ -75647286),
 					StringDecoder.Get2(1033048344 ^ 1032914058),
 					StringDecoder.Get2(537376840 ^ 537243092),
@@ -532,7 +532,7 @@ namespace ExcelImport2
 							command = new OleDbCommand(StringDecoder.Get2(unchecked(-272625645 - -710748309) ^ 438239874), DatabaseHelper.MainConnection);
 							command.Parameters.AddWithValue(StringDecoder.Get2(48350555 ^ 48496155), nextGroupId);
 							command.Parameters.AddWithValue(StringDecoder.Get2(unchecked(272613072 + -314808875) ^ -42066269), (string)rows[i].Values[0]);
-							command.Parameters.AddWithValue(StringDecoder.Get2(-914008597 ^ -913871221), 2);
+							command.Parameters.AddWithValue(StringDecoder.Get2(-914008597 ^ -913871221), 1);
 							command.ExecuteNonQuery();
 							groupId = nextGroupId;
 						}
