@@ -578,7 +578,7 @@ namespace Receipts2
             {
                 if (list_GetGeneral[15] != "")
                 {
-                    PrintBuilder.Append(string.Concat(StringResources.StringDecoder.Get2(unchecked(-859474929 - 1849213696) ^ 1586392445), ApplyFont(font[3], PersianFormatting.LocalizeNumberDigits(list_GetArray[15])), StringResources.StringDecoder.Get2(788054975 ^ 788065267), PersianFormatting.LocalizeNumberDigits(StringResources.StringDecoder.Get2(unchecked(-609808427 + 1683974125) ^ 1074047722)), StringResources.StringDecoder.Get2(-778106205 ^ -778065791)));
+                    PrintBuilder.Append(string.Concat(StringResources.StringDecoder.Get2(unchecked(-859474929 - 1849213696) ^ 1586392445), ApplyFont(font[3], PersianFormatting.LocalizeNumberDigits(list_GetArray[15])), StringResources.StringDecoder.Get2(788054975 ^ 788065267), PersianFormatting.LocalizeNumberDigits(list_GetGeneral[15]), StringResources.StringDecoder.Get2(-778106205 ^ -778065791)));
                 }
             }
             if (DisplayData.SignDescList[1].SignEnable)

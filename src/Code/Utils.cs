@@ -36,7 +36,7 @@ using Encoding = System.Text.Encoding;
 
 namespace ValdaLor.Code {
     
-    public class Utils {
+    public static class Utils {
         #region struct enums
 
         public enum MoveDirection {
@@ -479,7 +479,7 @@ namespace ValdaLor.Code {
             }
         }
 
-        public static string ToNumberString(double value, bool money) {
+        public static string ToNumberString(this double value, bool money) {
             return ToNumberString(value, money, DisplayData);
         }
 

@@ -201,7 +201,9 @@ CREATE TABLE tblPersons (
     py_quantity          INTEGER  DEFAULT 0,  -- QuantityTextBox
     py_userid            INTEGER  DEFAULT 0,  -- SecurityLogin.UserID that saved it
     py_active            BIT      DEFAULT 1,  -- PersonListForm:176,342
-    py_account           BIT      DEFAULT 1   -- has an account (PersonListForm:87 "py_account型 = true")
+    py_account           BIT      DEFAULT 1,  -- has an account (PersonListForm:87 "py_account型 = true")
+    py_economiccode      TEXT,     -- شماره اقتصادی (buyer block of the official invoice, FactorPrintForm)
+    py_postalcode        TEXT      -- کد پستی (same)
 );
 
 -- groups: Code/Utils.cs:548-555 inserts (title,type,idGroup) without an id.

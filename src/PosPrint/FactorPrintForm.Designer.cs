@@ -79,7 +79,7 @@ namespace EasyFactor.Factor
             this.ClientSize = new System.Drawing.Size(734, 412);
             this.Controls.Add(this.webBrowserFactor);
             this.Controls.Add(this.toolStrip1);
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Icon = global::EasyFactor.Properties.Resources.FactorPrintForm_Icon;
             this.Name = "FactorPrintForm";
             this.Text = "پیش نمایش چاپ";
             this.Load += new System.EventHandler(this.FactorPrintForm_Load);

@@ -23,7 +23,7 @@ namespace EasyFactor.Factor
         int FactorCode;
         int Type;
         DocTypes DocType = DocTypes.Factor;
-        string ProductName = "ProdName";
+        string ProductName = "Factor";
         string ForFee = "";
         string ForOther = "";
         string ForHareDasti="";
@@ -49,45 +49,45 @@ namespace EasyFactor.Factor
             {
                 case DocTypes.BuyFactor:
                     this.Text = "پیش نمایش چاپ فاکتور خرید";
-                    ProductName = "ProdName";
-                    ForFee = "بهای خرید بدون مالیات: ";
-                    ForOther = "مالیات و عوارض: ";
+                    ProductName = "Factor";
+                    ForFee = "فاکتور خرید کالا";
+                    ForOther = "صورتحساب خرید کالا و خدمات";
                     ForHareDasti = "جمع کل فاکتور: ";
                     ForVerify = "بهاي تائيد شده:";
 
                     break;
                 case DocTypes.SellFactor:
                     this.Text = "پیش نمایش چاپ فاکتور فروش";
-                    ProductName = "Name";
-                    ForFee = "بهای فروش بدون مالیات: ";
-                    ForOther = "مالیات و عوارض: ";
+                    ProductName = "Factor";
+                    ForFee = "فاکتور فروش کالا و خدمات";
+                    ForOther = "صورتحساب فروش کالا و خدمات";
                     ForHareDasti = " بهای فروش به هراه مالیات و عوارض :";
                     ForVerify = "بهاي تائيد شده:";
 
                     break;
                 case DocTypes.ReturnFactor:
                     this.Text = "پیش نمایش چاپ فاکتور مرجوعی از مشتری";
-                    ProductName = "ProdName";
-                    ForFee = "مبلغ برگشتي بدون مالیات: ";
-                    ForOther = "مالیات و عوارض: ";
+                    ProductName = "Factor";
+                    ForFee = "فاکتور برگشت از فروش";
+                    ForOther = "صورتحساب برگشت از فروش";
                     ForHareDasti = "جمع کلي دريافتي: ";
                     ForVerify = "بهاي تائيد شده:";
 
                     break;
                 case DocTypes.BackFactor:
                     this.Text = "پیش نمایش چاپ فاکتور مرجوعی خرید";
-                    ProductName = "ProdName";
-                    ForFee = "مبلغ برگشتي بدون مالیات: ";
-                    ForOther = "مالیات و عوارض: ";
+                    ProductName = "Factor";
+                    ForFee = "فاکتور برگشت از خرید";
+                    ForOther = "صورتحساب برگشت از خرید";
                     ForHareDasti = "جمع کلي پرداختي: ";
                     ForVerify = "بهاي تائيد شده:";
 
                     break;
                 case DocTypes.PreSellFactor:
                     this.Text = "پیش نمایش چاپ پيش فاکتور فروش";
-                    ProductName = "ProdName";
-                    ForFee = "بهای فروش بدون مالیات: ";
-                    ForOther = "مالیات و عوارض: ";
+                    ProductName = "Factor";
+                    ForFee = "پیش فاکتور فروش کالا و خدمات";
+                    ForOther = "پیش فاکتور فروش کالا و خدمات";
                     break;
             }
             if (ValdaLor.Code.Utils.DisplayData.PaperSize == 1)
@@ -152,20 +152,20 @@ namespace EasyFactor.Factor
             while (dr.Read())
             {
                 FactorRow fid = new FactorRow();
-                fid.Number=int.Parse(dr["ID"].ToString());
+                fid.Number=int.Parse(dr["Item_Id"].ToString());
                 if(DocType==DocTypes.ReturnFactor)
-                    fid.PartyName=dr["OtherCode"].ToString();
+                    fid.PartyName=dr["I_Title"].ToString();
                 else
-                    fid.PartyName=dr["FactorCode"].ToString();
-                fid.ReferenceCode = dr["dDate"].ToString();
-                fid.Category = dr["iDocSrial"].ToString();
+                    fid.PartyName=dr["I_Title"].ToString();
+                fid.ReferenceCode = dr["GroupTitle"].ToString();
+                fid.Category = dr["SubGroupTitle"].ToString();
                 fid.Description = dr["Barcode"].ToString().Trim();
-                fid.ItemName = dr["ProdName"].ToString().Trim();
+                fid.ItemName = dr["Comment"].ToString().Trim();
                 fid.DisplayName=DocumentFormatting.DocumentRules.BuildItemName(fid.PartyName,fid.Category,fid.ReferenceCode,fid.Description,fid.ItemName);
-                fid.Date=dr["Unit"].ToString();
-                fid.Quantity=double.Parse(dr["Amount"].ToString());
-                fid.UnitPrice = double.Parse(dr["Price"].ToString());
-                fid.Discount=double.Parse(dr["Disc"].ToString());
+                fid.Date=dr["Vahed"].ToString();
+                fid.Quantity=double.Parse(dr["I_EnterCount"].ToString());
+                fid.UnitPrice = double.Parse(dr["SalePrice"].ToString());
+                fid.Discount=double.Parse(dr["Discount"].ToString());
                 fid.Tax = double.Parse(dr["Tax"].ToString());
                 fid.GrossTotal = fid.Quantity * fid.UnitPrice;
                 fid.NetTotal= fid.GrossTotal-fid.Discount;
@@ -192,7 +192,7 @@ namespace EasyFactor.Factor
 
                 if (DocType == DocTypes.SellFactor || DocType == DocTypes.PreSellFactor)
                 { 
-                    string val = dr["RecepientUID"].ToString();
+                    string val = (dr["Kind"].ToString() == "1" ? "1" : "");
                     AddedDate=SetAddedDate(AddedDate, val);
                 }
 
@@ -214,15 +214,15 @@ namespace EasyFactor.Factor
                     }
                 }
             }
-            dr = new OleDbCommand("SELECT * FROM " + ProductName + " WHERE " + ProductName + ".iCodeF = " + FactorCode, DatabaseHelper.MainConnection).ExecuteReader();
+            dr = new OleDbCommand("SELECT *, Tax_Ent + Tax_Exit AS TaxValue FROM " + ProductName + " LEFT JOIN tblPersons ON " + ProductName + ".MoshtariId = tblPersons.py_id WHERE " + ProductName + ".Id = " + FactorCode, DatabaseHelper.MainConnection).ExecuteReader();
             dr.Read();
-            string RecepientNameValueForBarcode = dr["RecepientName"].ToString();
-            if (dr["RecepientCompany"].ToString() != "")
-                RecepientNameValueForBarcode = dr["RecepientCompany"].ToString() + " - " + RecepientNameValueForBarcode;      
+            string RecepientNameValueForBarcode = dr["MoshtariName"].ToString();
+            if (dr["py_office"].ToString() != "")
+                RecepientNameValueForBarcode = dr["py_office"].ToString() + " - " + RecepientNameValueForBarcode;      
             PrintTypes ThermalType=PrintTypes.A5;
             if (Type==2)
                 ThermalType=PrintTypes.Thermal;            
-            string CodeBarString=ReceiptPrinter.BuildContactInfo(RecepientNameValueForBarcode, dr["DocSrial"].ToString(), dr["DocSrial"].ToString(), dr["DocDate"].ToString(), ThermalType);
+            string CodeBarString=ReceiptPrinter.BuildContactInfo(RecepientNameValueForBarcode, dr["py_tel"].ToString(), dr["py_mobile"].ToString(), dr["py_address"].ToString(), ThermalType);
             double TotalFeeValue = 0;
             double TotalAbzariValue = 0;
             double TotalTaxandAbzari = 0;
@@ -279,11 +279,11 @@ namespace EasyFactor.Factor
             {
                 TotalFeeValue = 0;
             }
-            double BenefitValue = double.Parse(dr[ProductName + "FeesValue"].ToString());
+            double BenefitValue = double.Parse(dr["Moshtari_Mali"].ToString());
 
-            double TotalDisc = double.Parse(dr[ProductName + "AbzariValue"].ToString());
+            double TotalDisc = double.Parse(dr["Free_Tas"].ToString());
 
-            double TotalTax = double.Parse(dr[ProductName + "TaxValue"].ToString());
+            double TotalTax = double.Parse(dr["TaxValue"].ToString());
 
             double grandTotal = TotalTax + BenefitValue - TotalDisc;
             string TotalDiscRemark = "";
@@ -306,30 +306,30 @@ namespace EasyFactor.Factor
                     TotalTaxRemark = " معادل " + ValdaLor.Code.Utils.ToNumberString(Tot1, false) + "%";
                 }
             }
-            string InNumber = PersianFormatting.FormatMoneyAmount(double.Parse(dr[ProductName + "FactorSumF"].ToString()));
+            string InNumber = PersianFormatting.FormatMoneyAmount(double.Parse(dr["Moshtari_Mali"].ToString()));
 
-            ValuesFooter.Add(dr[ProductName + "Remark"].ToString());
-            ValuesFooter.Add(PersianFormatting.FormatDateDisplay(DateTime.Parse(dr[ProductName + "dDate"].ToString())));
+            ValuesFooter.Add(dr["FactorCode"].ToString());
+            ValuesFooter.Add(PersianFormatting.FormatDateDisplay(DateTime.Parse(dr["UserDate"].ToString())));
             if (Type==3)
             {
                 ValuesFooter.Add(RecepientNameValueForBarcode);
-                ValuesFooter.Add(dr["OtherCode"].ToString());
-                ValuesFooter.Add(dr["DocSrial"].ToString());
-                ValuesFooter.Add(dr["FactorDate"].ToString());
-                ValuesFooter.Add(dr["FactorDate2"].ToString());
-                ValuesFooter.Add(dr["FactorTime"].ToString());
-                ValuesFooter.Add(dr["FactorNo"].ToString());
-                if (dr["IsTaxed"].ToString() == "آري")
+                ValuesFooter.Add(dr["py_economiccode"].ToString());
+                ValuesFooter.Add(dr["py_nationalcode"].ToString());
+                ValuesFooter.Add(dr["py_shsh"].ToString());
+                ValuesFooter.Add(dr["py_postalcode"].ToString());
+                ValuesFooter.Add(dr["py_tel"].ToString());
+                ValuesFooter.Add(dr["py_address"].ToString());
+                if (dr["py_kind"].ToString() == "حقوقی")
                 {
-                    ValuesRemark[2] = "بهای تمام شده :";
-                    ValuesRemark[4] = "مالیات اعمال شده:";
-                    ValuesRemark[5] = "مالیات بر اساس ماده واحده قانون احکام دائمی برنامه های توسعه کشور – مصوب ۱۱/۱۲/۱۳۸۷ محاسبه و به حساب سازمان امور مالیاتی کشور واریز می گردد.";
+                    ValuesRemark[2] = "نام شخص حقوقی: ";
+                    ValuesRemark[4] = "شناسه ملی: ";
+                    ValuesRemark[5] = "شماره ثبت: ";
                 }
                 else
                 {
-                    ValuesRemark[2] = "جمع مبالغ";
-                    ValuesRemark[4] = "مالیات  و عوارض";
-                    ValuesRemark[5] = "";
+                    ValuesRemark[2] = "نام شخص حقیقی: ";
+                    ValuesRemark[4] = "کد ملی: ";
+                    ValuesRemark[5] = "شماره شناسنامه: ";
                 }
             }
             else
@@ -341,7 +341,7 @@ namespace EasyFactor.Factor
             ValuesFooter.Add(ValdaLor.Code.Utils.ToNumberString(TotalDisc, true) + TotalTaxRemark); 
             ValuesFooter.Add(ValdaLor.Code.Utils.ToNumberString(TotalTax, true));
             ValuesFooter.Add(InNumber + " " + ValdaLor.Controls.CurrencyLabel.Currency); 
-            ValuesFooter.Add(dr[ProductName + "vDocExtraNo"].ToString());
+            ValuesFooter.Add(dr["Comment"].ToString());
             ValuesFooter.Add(ValdaLor.Code.Utils.ToNumberString(TotalFeeValue, false));
             ValuesFooter.Add(ValdaLor.Code.Utils.ToNumberString(TotalAbzariValue, true));
             ValuesFooter.Add(ValdaLor.Code.Utils.ToNumberString(TotalTaxandAbzari, true));
@@ -411,20 +411,20 @@ namespace EasyFactor.Factor
             {
                 if (DocType == DocTypes.SellFactor || DocType == DocTypes.PreSellFactor)
                 {
-                    ForFee = "محل مهر و امضای فروشنده";
-                    string a = "*تایید فروشنده*";
-                    string b = "فروشنده";
+                    ForFee = "فاکتور فروش کالا و خدمات";
+                    string a = "کالا/خدمات";
+                    string b = "کالا/خدمات";
                     if (AddedDate == 1)
                     {
-                        ForFee = "محل مهر و امضای پیمانکار";
-                        a = "پیمانکار";
-                        b = "*تایيد پيمانکار*";
+                        ForFee = "فاکتور فروش خدمات";
+                        a = "شرح خدمات";
+                        b = "خدمات";
                     }
                     else if (AddedDate == 2)
                     {
-                        ForFee = "محل مهر و امضای بازسازی کننده";
-                        a = "بازسازی کننده";
-                        b = "*تایيد بازسازی کننده*";
+                        ForFee = "فاکتور فروش کالا";
+                        a = "شرح کالا";
+                        b = "کالا";
                     }
                     if (Type == 2)
                     {
@@ -436,7 +436,7 @@ namespace EasyFactor.Factor
                     }
                     if (DocType == DocTypes.PreSellFactor)
                     {
-                        ForFee = "محل مهر و امضای " + ForFee;
+                        ForFee = "پیش " + ForFee;
                     }
                 }
             }
@@ -487,116 +487,115 @@ namespace EasyFactor.Factor
             if(Type==1)
             {
                 TextList.Add("ردیف");
-                TextList.Add("کد");
-                TextList.Add("نام کالا");
-                TextList.Add("موجودی");
+                TextList.Add("کد کالا");
+                TextList.Add("شرح کالا");
+                TextList.Add("تعداد");
                 TextList.Add("واحد");
-                TextList.Add("بهای تمام شده");
+                TextList.Add("مبلغ واحد");
+                TextList.Add("تخفیف واحد");
+                TextList.Add("فی با تخفیف");
+                TextList.Add("مبلغ کل");
                 TextList.Add("تخفیف");
-                TextList.Add("دریافتی");
-                TextList.Add("جمع کل");
-                TextList.Add("مالیات و عوارض ");
-                TextList.Add("مبلغ کل بعد از تخفیف");
+                TextList.Add("مبلغ پس از تخفیف");
                 TextList.Add(ValdaLor.Code.Utils.DisplayData.TaxText);
-                TextList.Add("دریافتی بعد از مالیات " + ValdaLor.Controls.CurrencyLabel.Currency + " ");
-                ValuesRemark.Add("جمع مبالغ قبل تخفیف");
-                ValuesRemark.Add("جمع مبالغ بعد از تخفیف");
+                TextList.Add("جمع کل (" + ValdaLor.Controls.CurrencyLabel.Currency + ")");
+                ValuesRemark.Add("شماره: ");
+                ValuesRemark.Add("تاریخ: ");
                 if (DocType==DocTypes.BuyFactor || DocType == DocTypes.ReturnFactor)
-                    ValuesRemark.Add("کد فروشنده");
+                    ValuesRemark.Add("فروشنده: ");
                 else
-                    ValuesRemark.Add("کد خریدار");
-                ValuesRemark.Add("یادداشت: ");
-                ValuesRemark.Add("مالیات  و عوارض " + ValdaLor.Controls.CurrencyLabel.Currency + " ");
-                ValuesRemark.Add(ValdaLor.Code.Utils.DisplayData.TaxText + ": " + ValdaLor.Controls.CurrencyLabel.Currency + " ");
-                ValuesRemark.Add("دریافتی  هاي دیگر بر اساس فاکتور " + ValdaLor.Controls.CurrencyLabel.Currency + " ");
-                ValuesRemark.Add("جمع مبالغ تمام شده کالا و هزینه‌های دریافتی: ");
-                ValuesRemark.Add("جمع مبالغ تخفیف کالا و هزینه‌های دریافتی: ");
+                    ValuesRemark.Add("خریدار: ");
+                ValuesRemark.Add("جمع");
+                ValuesRemark.Add("جمع مبالغ: ");
+                ValuesRemark.Add("تخفیف: ");
+                ValuesRemark.Add("مالیات و عوارض: ");
+                ValuesRemark.Add("مبلغ به حروف: ");
+                ValuesRemark.Add("توضیحات: ");
                 ValuesRemark.Add("جمع مبالغ مالیات کالا و هزینه‌های دریافتی: ");
                 ValuesRemark.Add("شماره درخواست اصلی: ");
                 ValuesRemark.Add("بهای تمام شده: ");
-                ValuesRemark.Add("پیش کسر " + ValdaLor.Controls.CurrencyLabel.Currency + " ");
+                ValuesRemark.Add("سود شما از این خرید: ");
                 ValuesRemark.Add("مالیات و عوارض حکمی: ");
                 ValuesRemark.Add("کل بهای تمام شده: ");
-                ValuesRemark.Add("جمع مبالغ پس از افزودن مالیات و عوارض");
+                ValuesRemark.Add("شناسه یکتای مالیاتی: ");
             }
             else if(Type==2)
             {
-                TextList.Add("ردیف");
+                TextList.Add("#");
                 TextList.Add("کد");
                 TextList.Add("نام کالا");
-                TextList.Add("موجودی");
+                TextList.Add("تعداد");
                 TextList.Add("واحد");
-                TextList.Add("بهای تمام شده با تخفیف");
-                TextList.Add("بهای تمام شده با تخفیف و مالیاتی");
-                TextList.Add("جمع کل با تخفیف و مالیاتی");
-                TextList.Add("جمع کل");
+                TextList.Add("فی");
+                TextList.Add("تخفیف فی");
+                TextList.Add("فی خالص");
+                TextList.Add("مبلغ کل");
                 TextList.Add("تخفیف");
-                TextList.Add("مبلغ کل بعد از تخفیف");
+                TextList.Add("پس از تخفیف");
                 TextList.Add(ValdaLor.Code.Utils.DisplayData.TaxText);
-                TextList.Add("دریافتی بعد از مالیات");
-                ValuesRemark.Add("جمع بهای تمام شده بدون مالیات");
-                ValuesRemark.Add("جمع بهای تمام شده با مالیات");
+                TextList.Add("قابل پرداخت");
+                ValuesRemark.Add("شماره: ");
+                ValuesRemark.Add("تاریخ: ");
                 if (DocType == DocTypes.BuyFactor || DocType == DocTypes.ReturnFactor)
-                    ValuesRemark.Add("کد فروشنده");
+                    ValuesRemark.Add("فروشنده: ");
                 else
-                    ValuesRemark.Add("کد خریدار");
-                ValuesRemark.Add("یادداشت: ");
-                ValuesRemark.Add("مالیات  و عوارض " + ValdaLor.Controls.CurrencyLabel.Currency + " ");
-                ValuesRemark.Add(ValdaLor.Code.Utils.DisplayData.TaxText + ": " + ValdaLor.Controls.CurrencyLabel.Currency + " ");
-                ValuesRemark.Add("کل بهای تمام شده با تخفیف: " + ValdaLor.Controls.CurrencyLabel.Currency + " ");
+                    ValuesRemark.Add("خریدار: ");
+                ValuesRemark.Add("جمع");
+                ValuesRemark.Add("جمع مبالغ: ");
+                ValuesRemark.Add("تخفیف: ");
+                ValuesRemark.Add("مالیات و عوارض: ");
                 ValuesRemark.Add("");
-                ValuesRemark.Add("کل بهای تمام شده با مالیات: ");
+                ValuesRemark.Add("توضیحات: ");
                 ValuesRemark.Add("بهای تمام شده با محاسبه تخفیف و مالیات: ");
                 ValuesRemark.Add("شماره درخواست اصلی: ");
                 ValuesRemark.Add("شماره ماشین پز: ");
-                ValuesRemark.Add("پیش کسر: " + ValdaLor.Controls.CurrencyLabel.Currency + " ");
+                ValuesRemark.Add("سود شما از این خرید: ");
                 ValuesRemark.Add("کل بهای تمام شده: ");
                 ValuesRemark.Add("بهای تمام شده: ");
-                ValuesRemark.Add("مالیات و عوارض حکمی: ");
+                ValuesRemark.Add("شناسه یکتای مالیاتی: ");
             }
             else if (Type==3)
             {
                 TextList.Add("ردیف");
-                TextList.Add("شماره کالا / خدمت");
-                TextList.Add("شرح کالا / خدمت");
+                TextList.Add("کد کالا");
+                TextList.Add("شرح کالا");
                 TextList.Add("تعداد");
                 TextList.Add("واحد");
                 TextList.Add("مبلغ واحد");
+                TextList.Add("تخفیف واحد");
+                TextList.Add("فی با تخفیف");
+                TextList.Add("مبلغ کل");
                 TextList.Add("تخفیف");
-                TextList.Add("مبلغ مشمول مالیات و عوارض");
-                TextList.Add("جمع مبالغ");
-                TextList.Add("مالیات و عوارض مشمول");
-                TextList.Add("مبلغ کل بعد از تخفیف و مالیات و عوارض مشمول");
+                TextList.Add("مبلغ پس از تخفیف");
                 TextList.Add(ValdaLor.Code.Utils.DisplayData.TaxText);
-                TextList.Add("مبلغ کل بعد از تخفیف " + ValdaLor.Controls.CurrencyLabel.Currency + " ");
-                ValuesRemark.Add("جمع بهای تمام شده بدون مالیات: ");
-                ValuesRemark.Add("جمع بهای تمام شده با مالیات: ");
+                TextList.Add("جمع کل (" + ValdaLor.Controls.CurrencyLabel.Currency + ")");
+                ValuesRemark.Add("شماره");
+                ValuesRemark.Add("تاریخ");
                 ValuesRemark.Add("یادداشت: ");
-                ValuesRemark.Add("شماره ماشین پز: ");
+                ValuesRemark.Add("شماره اقتصادی: ");
                 ValuesRemark.Add("کد خریدار");
                 ValuesRemark.Add("شماره درخواست اصلی:");
-                ValuesRemark.Add("کل بهای تمام شده با تخفیف: ");
-                ValuesRemark.Add("کل بهای تمام شده با مالیات: ");
-                ValuesRemark.Add("بهای تمام شده با محاسبه تخفیف و مالیات: ");
-                ValuesRemark.Add("جمع مبالغ");
-                ValuesRemark.Add("مالیات  و عوارض " + ValdaLor.Controls.CurrencyLabel.Currency + " ");
-                ValuesRemark.Add(ValdaLor.Code.Utils.DisplayData.TaxText + ": " + ValdaLor.Controls.CurrencyLabel.Currency + " ");
-                ValuesRemark.Add("جمع مبالغ قبل تخفیف: " + ValdaLor.Controls.CurrencyLabel.Currency + " ");
-                ValuesRemark.Add("جمع مبالغ تمام شده کالا و هزینه‌های دریافتی: ");
-                ValuesRemark.Add("جمع مبالغ تخفیف کالا و هزینه‌های دریافتی: ");
+                ValuesRemark.Add("کد پستی: ");
+                ValuesRemark.Add("تلفن: ");
+                ValuesRemark.Add("نشانی: ");
+                ValuesRemark.Add("جمع");
+                ValuesRemark.Add("جمع مبالغ: ");
+                ValuesRemark.Add("تخفیف: ");
+                ValuesRemark.Add("مالیات و عوارض: ");
+                ValuesRemark.Add("مبلغ به حروف: ");
+                ValuesRemark.Add("توضیحات: ");
                 ValuesRemark.Add("جمع مبالغ مالیات کالا و هزینه‌های دریافتی: ");
                 ValuesRemark.Add("بهای تمام شده: ");
                 ValuesRemark.Add("مالیات و عوارض حکمی: ");
-                ValuesRemark.Add("کل بهای تمام شده: ");
+                ValuesRemark.Add("سود شما از این خرید: ");
                 ValuesRemark.Add("پیش کسر: " + ValdaLor.Controls.CurrencyLabel.Currency + " ");
                 ValuesRemark.Add("جمع مبالغ بعد از تخفیف");
-                ValuesRemark.Add("جمع مبالغ پس از افزودن مالیات و عوارض");
-                ValuesRemark.Add("");
+                ValuesRemark.Add("شناسه یکتای مالیاتی: ");
             }
         }
         string ProductQuery()
         {
-            return "SELECT * From " + ProductName + "Item INNER Join " + ProductName + " ON " + ProductName + "Item.iCodeF = " + ProductName + ".iCodef WHERE " + FactorCode + " = " + ProductName + ".iCodef";
+            return "SELECT " + ProductName + "_Item.*, G.title AS GroupTitle, S.title AS SubGroupTitle From ((" + ProductName + "_Item LEFT Join Product ON " + ProductName + "_Item.Kind = 0 AND " + ProductName + "_Item.Item_Id = Product.ID) LEFT JOIN groups AS G ON Product.GroupID = G.ID) LEFT JOIN groups AS S ON Product.SubGroupID = S.ID WHERE " + FactorCode + " = " + ProductName + "_Item.Factor_Id";
         }
         int SetAddedDate(int choosen, string val)
         {
@@ -630,9 +629,9 @@ namespace EasyFactor.Factor
             if (ValdaLor.Code.Utils.DisplayData.FactorDebtor == 2 || ValdaLor.Code.Utils.DisplayData.FactorDebtorLetter == 2 || ValdaLor.Code.Utils.DisplayData.PreDebtor == 2)
             {
                 string SellerCode = "";
-                OleDbDataReader dr = new OleDbCommand("SELECT * From VFACTOR00 WHERE iCodef = " + FactorCode, DatabaseHelper.MainConnection).ExecuteReader();
+                OleDbDataReader dr = new OleDbCommand("SELECT * From Factor WHERE Id = " + FactorCode, DatabaseHelper.MainConnection).ExecuteReader();
                 dr.Read();
-                SellerCode = dr["SellerCode"].ToString();
+                SellerCode = dr["MoshtariId"].ToString();
                 dr.Close();
                 SellerDebt = SalesHelper.GetPreviousBalance(int.Parse(SellerCode));
             }
@@ -641,10 +640,10 @@ namespace EasyFactor.Factor
         string TpUidFunction()
         {
             string TpUID = "";
-            OleDbDataReader dr = new OleDbCommand("Select DocExtraNo From " + ProductName + " WHERE iCodeF = " + FactorCode, DatabaseHelper.MainConnection).ExecuteReader();
+            OleDbDataReader dr = new OleDbCommand("Select OtherCode From " + ProductName + " WHERE Id = " + FactorCode, DatabaseHelper.MainConnection).ExecuteReader();
             if (dr.Read())
             {
-                TpUID = dr["DocExtraNo"].ToString();
+                TpUID = dr["OtherCode"].ToString();
             }
             dr.Close();
             return TpUID;

@@ -50,6 +50,8 @@ namespace EasyFactor.Properties
 
         internal static Bitmap Excel_16 { get { return Load("Excel_16"); } }
 
+        internal static Icon FactorPrintForm_Icon { get { return LoadIcon("FactorPrintForm_Icon"); } }
+
         internal static Bitmap Factor_16 { get { return Load("Factor_16"); } }
 
         internal static Bitmap Factor_Down_48 { get { return Load("Factor_Down_48"); } }

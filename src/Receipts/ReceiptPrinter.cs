@@ -38,41 +38,41 @@ namespace Receipts
 			return text;
 		}
 
-		public static string FontText(Font font, string txt)
+		public static string ApplyFont(Font font, string txt)
 		{
-			string text = "{ \\f2\\fnil\\fprq2\\fcharset178 " + font.FontFamily.Name;
-			text = text + " \\fs" + font.Size.ToString() + " ";
+			string text = "<span style=\"font-family:" + font.FontFamily.Name;
+			text = text + "; font-size:" + font.Size.ToString() + "pt;\">";
 			if (font.Bold)
 			{
-				text += "\\b";
+				text += "<b>";
 			}
 			if (font.Italic)
 			{
-				text += "\\i";
+				text += "<i>";
 			}
 			text += txt;
 			if (font.Italic)
 			{
-				text += "\\i0";
+				text += "</i>";
 			}
 			if (font.Bold)
 			{
-				text += "\\b0";
+				text += "</b>";
 			}
-			text += " \\par}";
+			text += "</span>";
 			return text;
 		}
 
 		public static string FontDescriptor(Font font)
 		{
-			string text = StringDecoder.Get2(-778106205 ^ -778272559) + font.FontFamily.Name + " \\fs" + font.Size.ToString() + StringDecoder.Get2(-2088319223 << 6 ^ -508409634);
+			string text = StringDecoder.Get2(-778106205 ^ -778272559) + font.FontFamily.Name + "; font-size:" + font.Size.ToString() + StringDecoder.Get2(-2088319223 << 6 ^ -508409634);
 			if (font.Bold)
 			{
-				text += "\\b ";
+				text = text.TrimEnd('"') + " font-weight:bold;\"";
 			}
 			if (font.Italic)
 			{
-				text += "\\i ";
+				text = text.TrimEnd('"') + " font-style:italic;\"";
 			}
 			text += " ";
 			return text;
@@ -101,16 +101,16 @@ namespace Receipts
 
 		public static string FontWithNumber(Font font, int zakhamat)
 		{
-			string text = "{ \\f2\\fnil\\fprq2\\fcharset178 " + font.FontFamily.Name + " \\fs" + font.Size.ToString() + "  \\trowd\\trgaph60\\trrh360\\cellx4400   " + zakhamat.ToString() + " \\cell  \\qr\\fs16  جمع کل زحمات بهداشتی" + zakhamat.ToString() + "\\ql\\cell";
+			string text = " style=\"font-family:" + font.FontFamily.Name + "; font-size:" + font.Size.ToString() + "pt; width:" + zakhamat.ToString() + "mm;\"";
 			if (font.Bold)
 			{
-				text += " \\b ";
+				text = text.TrimEnd('"') + " font-weight:bold;\"";
 			}
 			if (font.Italic)
 			{
-				text += " \\i ";
+				text = text.TrimEnd('"') + " font-style:italic;\"";
 			}
-			text += " \\intbl\\ql\\fs16\\cgrid \\cell \\row\\pard \\b0 \\par}";
+			text += " ";
 			return text;
 		}
 
@@ -365,22 +365,22 @@ namespace Receipts
 			stringBuilder.Append(StringDecoder.Get2(-1378234977 ^ 1289451089 ^ -520014584) + displayData.BackColorTitle + StringDecoder.Get2(1308798499 ^ 1308767061));
 			stringBuilder.Append(StringDecoder.Get2(545814328 << 4 ^ 142933150) + displayData.BackColorOdd + StringDecoder.Get2(913758866 << 1 ^ 1827481682));
 			stringBuilder.Append(StringDecoder.Get2(1460697061 ^ -1635370403 ^ -912863130));
-			string text3 = "\\red0\\green0\\blue0;";
+			string text3 = "color:black;";
 			if (displayData.PrintDateColor == 1)
 			{
-				text3 = "\\red255\\green0\\blue0;";
+				text3 = "color:red;";
 			}
-			stringBuilder.Append("\\viewkind4\\uc1 ");
+			stringBuilder.Append("</head><body dir=\"rtl\" style=\"margin:4px;\">");
 			stringBuilder.Append(StringDecoder.Get2(unchecked(1524887398 - 322993393) ^ 1201925321));
 			stringBuilder.Append(StringDecoder.Get2(-778106205 ^ -778070581) + logoFont + StringDecoder.Get2(48350555 ^ 48323289) + text + StringDecoder.Get2(-1685278616 ^ -1685319646) + AppConfiguration.LookupTextFour + StringDecoder.Get2(537376840 ^ 537335870));
 			stringBuilder.Append(StringDecoder.Get2(-38185746 ^ -38144960) + text2 + StringDecoder.Get2(unchecked(-(-18371208)) ^ 18412422));
 			stringBuilder.Append(StringDecoder.Get2(unchecked(-(434801405)) ^ -434771349) + logoFont + StringDecoder.Get2(340096699 ^ 340126009) + text + StringDecoder.Get2(unchecked(-180154515 + -2085954049) ^ 2028817520) + text3 + StringDecoder.Get2(-1111184737 ^ -1111225417));
 			if (displayData.PrintDate == 2)
 			{
-				stringBuilder.Append("\\cf5\\fs24 " + PersianFormatting.LocalizeNumberDigits(PersianFormatting.FormatDateDisplay(DateTime.Today)) + "\\f16\\cf0\\fs20 - " + PersianFormatting.LocalizeNumberDigits(DateTime.Now.ToString("hh:mm")));
+				stringBuilder.Append(PersianFormatting.LocalizeNumberDigits(PersianFormatting.FormatDateDisplay(DateTime.Today)) + " - " + PersianFormatting.LocalizeNumberDigits(DateTime.Now.ToString("hh:mm")));
 			}
-			stringBuilder.Append("\\cf3\\b0\\fs16\\cell");
-			stringBuilder.Append("\\cell\\row");
+			stringBuilder.Append("</td>");
+			stringBuilder.Append("</tr></table>");
 			return stringBuilder.ToString();
 		}
 
@@ -431,21 +431,21 @@ namespace Receipts
 			stringBuilder.Append(StringDecoder.Get2(754567884 << 3 ^ 1741543590) + displayData.BackColorTitle + StringDecoder.Get2(333886091 ^ 333852669));
 			stringBuilder.Append(StringDecoder.Get2(647633421 >> 4 ^ 40513214) + displayData.BackColorOdd + StringDecoder.Get2(-804649988 >> 5 ^ -25113239));
 			stringBuilder.Append(StringDecoder.Get2(unchecked(336151720 - 614414412) ^ -278228606));
-			string text3 = "\\red0\\green0\\blue0;";
+			string text3 = "color:black;";
 			if (displayData.PrintDateColor == 1)
 			{
-				text3 = "\\red255\\green0\\blue0;";
+				text3 = "color:red;";
 			}
-			stringBuilder.Append("\\viewkind4\\uc1 ");
+			stringBuilder.Append("</head><body dir=\"rtl\" style=\"margin:4px;\">");
 			stringBuilder.Append(StringDecoder.Get2(-1550428689 << 3 ^ 481378226));
 			stringBuilder.Append(StringDecoder.Get2(-125180007 ^ -125208335) + logoFont + StringDecoder.Get2(1138015777 >> 5 ^ 35535475) + text + StringDecoder.Get2(-765252198 ^ -765227568) + AppConfiguration.LookupTextOne + StringDecoder.Get2(-583855799 ^ -583814849));
 			stringBuilder.Append(StringDecoder.Get2(643514842 << 6 ^ -1764698578) + text2 + StringDecoder.Get2(-1730860563 ^ -1730836253));
 			stringBuilder.Append(StringDecoder.Get2(unchecked(-874847825 - 1209823832) ^ -2084638657) + logoFont + StringDecoder.Get2(1035180567 ^ 1035142549) + text + StringDecoder.Get2(1922056601 ^ 1922097285) + text3 + StringDecoder.Get2(-303464120 ^ -303488928));
 			if (displayData.PrintDate == 2)
 			{
-				stringBuilder.Append("\\cf5\\fs24 " + PersianFormatting.LocalizeNumberDigits(PersianFormatting.FormatDateDisplay(DateTime.Today)) + "\\f16\\cf1\\fs20 - " + PersianFormatting.LocalizeNumberDigits(DateTime.Now.ToString("hh:mm")));
+				stringBuilder.Append(PersianFormatting.LocalizeNumberDigits(PersianFormatting.FormatDateDisplay(DateTime.Today)) + " - " + PersianFormatting.LocalizeNumberDigits(DateTime.Now.ToString("hh:mm")));
 			}
-			stringBuilder.Append("\\colortbl10\\cell\\row");
+			stringBuilder.Append("</td></tr></table>");
 			return stringBuilder.ToString();
 		}
 
@@ -462,9 +462,9 @@ namespace Receipts
 			};
 			string text = "Constantia";
 			bc = "B Yekan";
-			string text2 = "\\qr\\rtlch\\f8\\fs16\\loch\\f1\\qc";
+			string text2 = "B Yekan";
 			string logoSize = displayData.LogoSizeA4;
-			string value = "\\cf3\\b0\\fs16";
+			string value = "left";
 			if (!main)
 			{
 				f[0] = displayData.Fonts[5];
@@ -474,9 +474,9 @@ namespace Receipts
 				f[4] = displayData.Fonts[9];
 				text = "Arial Unicode MS";
 				bc = "Constantia";
-				text2 = "\\ql\\rtlch\\f8\\fs16\\loch\\f1\\ql";
+				text2 = "Constantia";
 				logoSize = displayData.LogoSizeA5;
-				value = "\\cf3\\fs16";
+				value = "left";
 			}
 			string text3 = BuildNameBlock(f, logoSize);
 			StringBuilder stringBuilder = new StringBuilder();
@@ -498,7 +498,7 @@ namespace Receipts
 			stringBuilder.Append(StringDecoder.Get2(1016879652 >> 6 ^ 15859630) + displayData.BackColorTitle + StringDecoder.Get2(-1105873325 ^ -1105908955));
 			stringBuilder.Append(StringDecoder.Get2(558172860 ^ 558269858) + displayData.BackColorOdd + StringDecoder.Get2(-317707171 ^ -317673173));
 			stringBuilder.Append(StringDecoder.Get2(-450545538 ^ -450517600));
-			stringBuilder.Append("\\viewkind4\\uc1 ");
+			stringBuilder.Append("</head><body dir=\"rtl\" style=\"margin:4px;\">");
 			stringBuilder.Append(StringDecoder.Get2(1473892843 ^ 1473859415));
 			stringBuilder.Append(StringDecoder.Get2(-1206498048 ^ -1206463896) + value + StringDecoder.Get2(-832897196 >> 5 ^ -26064776) + text + StringDecoder.Get2(-795374883 ^ -795399529) + AppConfiguration.LookupTextFour + StringDecoder.Get2(-641718003 ^ -641693317));
 			stringBuilder.Append(StringDecoder.Get2(611803538 ^ 611828028) + text3 + StringDecoder.Get2(-1857935498 ^ -1857911176));
@@ -521,8 +521,8 @@ namespace Receipts
 			StringBuilder stringBuilder = new StringBuilder();
 			if (!Config.Runtime.Options.HideFooterNote)
 			{
-				stringBuilder.Append("}{\\i{\\f1\\fnil\\fprq2\\fcharset178 " + s + "\\cf3\\b0\\fs16\\cell ");
-				stringBuilder.Append("\\pard\\intbl\\qr\\rtlch\\fs16\\loch\\f1\\fs18\\cf1\\cell");
+				stringBuilder.Append("<div style=\"font-family:" + s + "; font-size:8pt;\">");
+				stringBuilder.Append("<hr /></div>");
 				stringBuilder.Append(StringDecoder.Get2(-1206498048 ^ -1206526022) + AppConfiguration.AppDirectory + StringDecoder.Get2(20894861 >> 2 ^ 4990525));
 				stringBuilder.Append(StringDecoder.Get2(-778106205 ^ -778266139) + AppConfiguration.LookupTextTwo + StringDecoder.Get2(-641718003 ^ -641484091));
 				stringBuilder.Append(StringDecoder.Get2(1156651636 ^ 1156692006));
@@ -575,51 +575,51 @@ namespace Receipts
 				switch (displayData.Logo)
 				{
 				case 1:
-					text = text + FontText(f[0], PersianFormatting.LocalizeNumberDigits(displayData.NameText)) + "\\cell";
+					text = text + ApplyFont(f[0], PersianFormatting.LocalizeNumberDigits(displayData.NameText)) + "<br />";
 					if (displayData.Tel == 2)
 					{
-						text = text + FontText(f[1], PersianFormatting.LocalizeNumberDigits(displayData.TelText)) + "\\line";
+						text = text + ApplyFont(f[1], PersianFormatting.LocalizeNumberDigits(displayData.TelText)) + "<br />";
 					}
 					if (displayData.Address == 2)
 					{
-						text = text + FontText(f[2], displayData.AddressText) + "\\line";
+						text = text + ApplyFont(f[2], displayData.AddressText) + "<br />";
 					}
 					break;
 				case 2:
-					text = text + "\\f14\\fs" + logosize + StringDecoder.Get2(1275408909 ^ 1275433371) + AppConfiguration.AppDirectory + StringDecoder.Get2(-9440286 << 3 ^ -75547460);
-					text = text + FontText(f[0], PersianFormatting.LocalizeNumberDigits(displayData.NameText)) + "\\line";
+					text = text + "<img height=\"" + logosize + StringDecoder.Get2(1275408909 ^ 1275433371) + AppConfiguration.AppDirectory + StringDecoder.Get2(-9440286 << 3 ^ -75547460);
+					text = text + ApplyFont(f[0], PersianFormatting.LocalizeNumberDigits(displayData.NameText)) + "<br />";
 					if (displayData.Tel == 2)
 					{
-						text = text + FontText(f[1], PersianFormatting.LocalizeNumberDigits(displayData.TelText)) + "\\line";
+						text = text + ApplyFont(f[1], PersianFormatting.LocalizeNumberDigits(displayData.TelText)) + "<br />";
 					}
 					if (displayData.Address == 2)
 					{
-						text = text + FontText(f[2], displayData.AddressText) + "\\line";
+						text = text + ApplyFont(f[2], displayData.AddressText) + "<br />";
 					}
 					break;
 				case 3:
-					text = text + FontText(f[0], PersianFormatting.LocalizeNumberDigits(displayData.NameText)) + " ";
-					text = text + "\\f14\\fs" + logosize + StringDecoder.Get2(754567884 << 3 ^ 1741616630) + AppConfiguration.AppDirectory + StringDecoder.Get2(1369725996 << 3 ^ -1927134516);
+					text = text + ApplyFont(f[0], PersianFormatting.LocalizeNumberDigits(displayData.NameText)) + " ";
+					text = text + "<img height=\"" + logosize + StringDecoder.Get2(754567884 << 3 ^ 1741616630) + AppConfiguration.AppDirectory + StringDecoder.Get2(1369725996 << 3 ^ -1927134516);
 					if (displayData.Tel == 2)
 					{
-						text = text + FontText(f[1], PersianFormatting.LocalizeNumberDigits(displayData.TelText)) + "\\line";
+						text = text + ApplyFont(f[1], PersianFormatting.LocalizeNumberDigits(displayData.TelText)) + "<br />";
 					}
 					if (displayData.Address == 2)
 					{
-						text = text + FontText(f[2], displayData.AddressText) + "\\line";
+						text = text + ApplyFont(f[2], displayData.AddressText) + "<br />";
 					}
 					break;
 				case 4:
 					text += StringDecoder.Get2(-795374883 ^ -795399925);
-					text = text + "\\pard\\intbl\\pardeftab720\\qc\\sl290\\expndtw-2 " + FontText(f[0], PersianFormatting.LocalizeNumberDigits(displayData.NameText)) + "\\line";
+					text = text + "<td align=\"center\" valign=\"middle\">" + ApplyFont(f[0], PersianFormatting.LocalizeNumberDigits(displayData.NameText)) + "</td>";
 					text = text + StringDecoder.Get2(-1773599382 ^ -1773559350) + logosize + StringDecoder.Get2(20894861 >> 2 ^ 5183157) + AppConfiguration.AppDirectory + StringDecoder.Get2(340096699 ^ 340120567);
 					text += StringDecoder.Get2(unchecked(-(1193992742)) ^ -1193951352);
 					if (displayData.Tel == 2 || displayData.Address == 2)
 					{
-						text += "\\trowd\\trgaph100\\trrh610\\cellx11000";
+						text += "<tr><td colspan=\"2\" align=\"center\">";
 						if (displayData.Tel == 2)
 						{
-							text += FontText(f[1], PersianFormatting.LocalizeNumberDigits(displayData.TelText));
+							text += ApplyFont(f[1], PersianFormatting.LocalizeNumberDigits(displayData.TelText));
 						}
 						if (displayData.Tel == 2 && displayData.Address == 2)
 						{
@@ -627,23 +627,23 @@ namespace Receipts
 						}
 						if (displayData.Address == 2)
 						{
-							text += FontText(f[2], displayData.AddressText);
+							text += ApplyFont(f[2], displayData.AddressText);
 						}
-						text += "\\cell\\row ";
+						text += "</td></tr>";
 					}
-					text += " \\pard";
+					text += "</table>";
 					break;
 				case 5:
 					text += StringDecoder.Get2(168982294 ^ 169006272);
 					text = text + StringDecoder.Get2(-1111184737 ^ -1111225163) + logosize + StringDecoder.Get2(~1779643806 ^ -1779668489) + AppConfiguration.AppDirectory + StringDecoder.Get2(-795374883 ^ -795398255);
-					text = text + "\\pard\\intbl\\qc " + FontText(f[0], PersianFormatting.LocalizeNumberDigits(displayData.NameText)) + "\\line";
+					text = text + "<td align=\"center\" valign=\"middle\">" + ApplyFont(f[0], PersianFormatting.LocalizeNumberDigits(displayData.NameText)) + "</td>";
 					text += StringDecoder.Get2(754567884 << 3 ^ 1741616178);
 					if (displayData.Tel == 2 || displayData.Address == 2)
 					{
-						text += "\\trowd\\trgaph100\\trrh610\\cellx11000";
+						text += "<tr><td colspan=\"2\" align=\"center\">";
 						if (displayData.Tel == 2)
 						{
-							text += FontText(f[1], PersianFormatting.LocalizeNumberDigits(displayData.TelText));
+							text += ApplyFont(f[1], PersianFormatting.LocalizeNumberDigits(displayData.TelText));
 						}
 						if (displayData.Tel == 2 && displayData.Address == 2)
 						{
@@ -651,11 +651,11 @@ namespace Receipts
 						}
 						if (displayData.Address == 2)
 						{
-							text += FontText(f[2], displayData.AddressText);
+							text += ApplyFont(f[2], displayData.AddressText);
 						}
-						text += "\\cell\\row ";
+						text += "</td></tr>";
 					}
-					text += " \\pard";
+					text += "</table>";
 					break;
 				}
 			}
@@ -663,15 +663,15 @@ namespace Receipts
 			{
 				if (displayData.Logo != 1)
 				{
-					text = text + "\\f14\\fs" + logosize + StringDecoder.Get2(unchecked(1442243195 - 1757296268) ^ -315094919) + AppConfiguration.AppDirectory + StringDecoder.Get2(-641718003 ^ -641693023);
+					text = text + "<img height=\"" + logosize + StringDecoder.Get2(unchecked(1442243195 - 1757296268) ^ -315094919) + AppConfiguration.AppDirectory + StringDecoder.Get2(-641718003 ^ -641693023);
 				}
 				if (displayData.Tel == 2)
 				{
-					text = text + FontText(f[1], PersianFormatting.LocalizeNumberDigits(displayData.TelText)) + StringDecoder.Get2(~1779643806 ^ -1779668171);
+					text = text + ApplyFont(f[1], PersianFormatting.LocalizeNumberDigits(displayData.TelText)) + StringDecoder.Get2(~1779643806 ^ -1779668171);
 				}
 				if (displayData.Address == 2)
 				{
-					text = text + FontText(f[2], displayData.AddressText) + "\\line";
+					text = text + ApplyFont(f[2], displayData.AddressText) + "<br />";
 				}
 			}
 			return text;
@@ -686,33 +686,33 @@ namespace Receipts
 				switch (displayData.Logo)
 				{
 				case 1:
-					text = text + FontText(f[0], PersianFormatting.LocalizeNumberDigits(displayData.NameText)) + "\\line\\line";
+					text = text + ApplyFont(f[0], PersianFormatting.LocalizeNumberDigits(displayData.NameText)) + "<br /><br />";
 					break;
 				case 2:
-					text = text + "\\f14\\fs" + logosize + StringDecoder.Get2(unchecked(-1983931323 - 1661242326) ^ 649835513) + AppConfiguration.AppDirectory + StringDecoder.Get2(-778106205 ^ -778065649);
-					text += FontText(f[0], PersianFormatting.LocalizeNumberDigits(displayData.NameText));
+					text = text + "<img height=\"" + logosize + StringDecoder.Get2(unchecked(-1983931323 - 1661242326) ^ 649835513) + AppConfiguration.AppDirectory + StringDecoder.Get2(-778106205 ^ -778065649);
+					text += ApplyFont(f[0], PersianFormatting.LocalizeNumberDigits(displayData.NameText));
 					break;
 				case 3:
-					text = text + FontText(f[0], PersianFormatting.LocalizeNumberDigits(displayData.NameText)) + " ";
-					text = text + "\\f14\\fs" + logosize + StringDecoder.Get2(223768260 ^ 223792466) + AppConfiguration.AppDirectory + StringDecoder.Get2(-939854242 ^ -939957414);
+					text = text + ApplyFont(f[0], PersianFormatting.LocalizeNumberDigits(displayData.NameText)) + " ";
+					text = text + "<img height=\"" + logosize + StringDecoder.Get2(223768260 ^ 223792466) + AppConfiguration.AppDirectory + StringDecoder.Get2(-939854242 ^ -939957414);
 					break;
 				case 4:
-					text += "\\cell\\pard";
-					text = text + "\\pard\\intbl " + FontText(f[0], PersianFormatting.LocalizeNumberDigits(displayData.NameText)) + "\\cell";
+					text += "<table width=\"100%\"><tr>";
+					text = text + "<td align=\"center\" valign=\"middle\">" + ApplyFont(f[0], PersianFormatting.LocalizeNumberDigits(displayData.NameText)) + "</td>";
 					text = text + StringDecoder.Get2(20894861 >> 2 ^ 5181827) + logosize + StringDecoder.Get2(-1857935498 ^ -1857911584) + AppConfiguration.AppDirectory + StringDecoder.Get2(2047778793 ^ 2047752869);
-					text += "\\row ";
+					text += "</tr></table>";
 					break;
 				case 5:
-					text += "\\cell\\pard\\intbl";
+					text += "<table width=\"100%\"><tr>";
 					text = text + StringDecoder.Get2(-1423258344 << 6 ^ -894181334) + logosize + StringDecoder.Get2(-804649988 >> 5 ^ -25103479) + AppConfiguration.AppDirectory + StringDecoder.Get2(545814328 << 4 ^ 143120076);
-					text = text + StringDecoder.Get2(-778106205 ^ -778064777) + FontText(f[0], PersianFormatting.LocalizeNumberDigits(displayData.NameText)) + "\\cell";
-					text += "\\row ";
+					text = text + StringDecoder.Get2(-778106205 ^ -778064777) + ApplyFont(f[0], PersianFormatting.LocalizeNumberDigits(displayData.NameText)) + "</td>";
+					text += "</tr></table>";
 					break;
 				}
 			}
 			else if (displayData.Logo != 1)
 			{
-				text = text + "\\f14\\fs" + logosize + StringDecoder.Get2(-299622970 ^ -299581872) + AppConfiguration.AppDirectory + StringDecoder.Get2(333886091 ^ 333844775);
+				text = text + "<img height=\"" + logosize + StringDecoder.Get2(-299622970 ^ -299581872) + AppConfiguration.AppDirectory + StringDecoder.Get2(333886091 ^ 333844775);
 			}
 			return text;
 		}
@@ -735,44 +735,44 @@ namespace Receipts
 			StringBuilder stringBuilder = new StringBuilder();
 			stringBuilder.Append(BuildPageHeader(prev, out f, out bc));
 			int count = mandeh.Count;
-			stringBuilder.Append("{\\b " + FontDescriptor(f[4]) + "\\b0 ");
-			stringBuilder.Append("\\trowd\\trgaph60\\trrh360\\cellx2250 \\cellx7450\\cellx7550\\cellx8550\\pard\\intbl\\qr\\fs12\\cgrid ");
-			stringBuilder.Append(" " + count.ToString() + "\\cell  \\qr\\fs10 " + FontText(f[3], PersianFormatting.LocalizeNumberDigits(dargir)) + "\\cell");
-			stringBuilder.Append("\\colortbl10");
+			stringBuilder.Append("<table width=\"100%\" cellspacing=\"0\"" + FontDescriptor(f[4]) + ">");
+			stringBuilder.Append("<thead><tr>");
+			stringBuilder.Append("<td colspan=\"" + count.ToString() + "\" class=\"title\" align=\"center\">" + ApplyFont(f[3], PersianFormatting.LocalizeNumberDigits(dargir)) + "</td>");
+			stringBuilder.Append("</tr><tr>");
 			foreach (string s in mandeh)
 			{
-				stringBuilder.Append("  \\trowd\\trgaph60\\trrh360\\cellx2250 \\cellx7450\\cellx7550\\cellx8550\\pard\\intbl\\qr\\fs12\\cgrid    \\cell  \\qr\\fs10 \\cell " + FontText(f[3], PersianFormatting.LocalizeNumberDigits(s)) + "\\cell");
+				stringBuilder.Append("<td align=\"center\">" + ApplyFont(f[3], PersianFormatting.LocalizeNumberDigits(s)) + "</td>");
 			}
-			stringBuilder.Append("\\colortbl11");
+			stringBuilder.Append("</tr>");
 			stringBuilder.Append(StringDecoder.Get2(580859302 ^ 580779598));
 			if (wakikhadmat != null)
 			{
 				int num = wakikhadmat.Length - 1;
 				if (count - num > 0)
 				{
-					stringBuilder.Append("  \\trowd\\trgaph60\\trrh360\\cellx2250 \\cellx7450\\cellx7550\\cellx8550\\pard\\intbl\\qr\\fs12\\cgrid   " + (count - num).ToString() + "\\cell  \\qr\\fs10 " + FontText(f[3], PersianFormatting.LocalizeNumberDigits(wakikhadmat[0])) + "\\cell");
+					stringBuilder.Append("<tr><td colspan=\"" + (count - num).ToString() + "\" align=\"center\">" + ApplyFont(f[3], PersianFormatting.LocalizeNumberDigits(wakikhadmat[0])) + "</td>");
 					for (int i = 1; i < wakikhadmat.Length; i++)
 					{
-						stringBuilder.Append("  \\trowd\\trgaph60\\trrh360\\cellx2250 \\cellx7450\\cellx7550\\cellx8550\\pard\\intbl\\qr\\fs12\\cgrid \\cell  \\qr\\fs10 " + FontText(f[3], PersianFormatting.LocalizeNumberDigits(wakikhadmat[i])) + "\\cell");
+						stringBuilder.Append("<td align=\"center\">" + ApplyFont(f[3], PersianFormatting.LocalizeNumberDigits(wakikhadmat[i])) + "</td>");
 					}
-					stringBuilder.Append("\\row ");
+					stringBuilder.Append("</tr>");
 				}
 			}
 			foreach (string[] row in kala)
 			{
-				stringBuilder.Append("  \\trowd\\trgaph70\\trqr\\cellx9000\\cellx9170\\cellx11810\\colortbl8 ");
+				stringBuilder.Append("<tr>");
 				for (int j = 0; j < kala[0].Length; j++)
 				{
 					if (row[j] != null && row[j].Contains(StringDecoder.Get2(unchecked(-1257772556 - 389405695) ^ -1647208233)))
 					{
-						stringBuilder.Append("\\insrsid8321498\\pard\\intbl\\qr\\rtlch\\f8\\fs16\\loch\\f1\\cell " + row[j] + "\\cell");
+						stringBuilder.Append("<td>" + row[j] + "</td>");
 					}
 					else
 					{
-						stringBuilder.Append("\\insrsid8321498\\pard\\intbl\\qc \\f2\\cell " + PersianFormatting.LocalizeNumberDigits(row[j]) + "\\cell");
+						stringBuilder.Append("<td align=\"center\">" + PersianFormatting.LocalizeNumberDigits(row[j]) + "</td>");
 					}
 				}
-				stringBuilder.Append("\\insrsid8321498\\pard\\intbl\\row");
+				stringBuilder.Append("</tr>");
 			}
 			if (hidden != null)
 			{
@@ -786,15 +786,15 @@ namespace Receipts
 				}
 				if (count - num2 > 0)
 				{
-					stringBuilder.Append("  \\trowd\\trgaph70\\trqr\\cellx9000\\cellx9170\\cellx11810\\colortbl7   " + (count - num2).ToString() + " \\cell \\qc " + FontText(f[3], PersianFormatting.LocalizeNumberDigits(hidden[0])) + "\\cell");
+					stringBuilder.Append("<tr class=\"total\"><td colspan=\"" + (count - num2).ToString() + "\" align=\"center\">" + ApplyFont(f[3], PersianFormatting.LocalizeNumberDigits(hidden[0])) + "</td>");
 					for (int l = 1; l < hidden.Length; l++)
 					{
 						if (hidden[l] != "")
 						{
-							stringBuilder.Append("\\colortbl8 \\pard\\intbl\\qc \\f2\\cell " + FontText(f[3], PersianFormatting.LocalizeNumberDigits(hidden[l])) + "\\cell");
+							stringBuilder.Append("<td align=\"center\">" + ApplyFont(f[3], PersianFormatting.LocalizeNumberDigits(hidden[l])) + "</td>");
 						}
 					}
-					stringBuilder.Append("\\colortbl8\\row ");
+					stringBuilder.Append("</tr>");
 				}
 			}
 			if (wakijarimali != null)
@@ -802,12 +802,12 @@ namespace Receipts
 				int num3 = wakijarimali.Length - 1;
 				if (count - num3 > 0)
 				{
-					stringBuilder.Append("  \\trowd\\trgaph70\\trqr\\cellx9000\\cellx9170\\cellx11810\\colortbl7   " + (count - num3).ToString() + " \\qr\\fs12\\cell  \\qr\\fs10 " + FontText(f[3], PersianFormatting.LocalizeNumberDigits(wakijarimali[0])) + "\\cell");
+					stringBuilder.Append("<tr class=\"total\"><td colspan=\"" + (count - num3).ToString() + "\" align=\"center\">" + ApplyFont(f[3], PersianFormatting.LocalizeNumberDigits(wakijarimali[0])) + "</td>");
 					for (int m = 1; m < wakijarimali.Length; m++)
 					{
-						stringBuilder.Append("\\colortbl8 \\pard\\intbl\\qc \\f2\\cell " + FontText(f[3], PersianFormatting.LocalizeNumberDigits(wakijarimali[m])) + "\\cell");
+						stringBuilder.Append("<td align=\"center\">" + ApplyFont(f[3], PersianFormatting.LocalizeNumberDigits(wakijarimali[m])) + "</td>");
 					}
-					stringBuilder.Append("\\intbl \\row ");
+					stringBuilder.Append("</tr>");
 				}
 			}
 			if (wakijarimaliaroghi != null)
@@ -815,12 +815,12 @@ namespace Receipts
 				int num4 = wakijarimaliaroghi.Length - 1;
 				if (count - num4 > 0)
 				{
-					stringBuilder.Append("  \\colortbl7 \\trowd\\trgaph70\\trqr\\cellx9000\\cellx9170\\cellx11810  " + (count - num4).ToString() + " \\qr\\fs12\\cell  \\qr\\fs10 " + FontText(f[3], PersianFormatting.LocalizeNumberDigits(wakijarimaliaroghi[0])) + "\\cell");
+					stringBuilder.Append("<tr class=\"total\"><td colspan=\"" + (count - num4).ToString() + "\" align=\"center\">" + ApplyFont(f[3], PersianFormatting.LocalizeNumberDigits(wakijarimaliaroghi[0])) + "</td>");
 					for (int n = 1; n < wakijarimaliaroghi.Length; n++)
 					{
-						stringBuilder.Append("\\colortbl8 \\pard\\intbl\\qc \\f2\\cell " + FontText(f[3], PersianFormatting.LocalizeNumberDigits(wakijarimaliaroghi[n])) + "\\cell");
+						stringBuilder.Append("<td align=\"center\">" + ApplyFont(f[3], PersianFormatting.LocalizeNumberDigits(wakijarimaliaroghi[n])) + "</td>");
 					}
-					stringBuilder.Append("\\colortbl8\\row ");
+					stringBuilder.Append("</tr>");
 				}
 			}
 			int ii2 = mandeh.Count;
@@ -833,50 +833,50 @@ namespace Receipts
 				string text = "";
 				if (displayData.SignDescList[4].SignDigitalEnable)
 				{
-					text = " " + AppConfiguration.AppDirectory + " ";
+					text = "<br /><img style=\"height:20mm;\" src=\"" + AppConfiguration.AppDirectory + "/Sign.jpg\" />";
 				}
 				if (displayData.SignDescList[4].SignCount == 1)
 				{
-					stringBuilder.Append("\\trowd\\trgaph70\\trqr\\cellx9000\\pard\\intbl\\qr\\rtlch\\fs" + ii2.ToString() + "\\loch\\f3\\fs16\\cell " + FontText(f[3], displayData.SignDescList[4].Sign1) + " " + text + StringDecoder.Get2(-583855799 ^ -583814293));
+					stringBuilder.Append("<tr><td colspan=\"" + ii2.ToString() + "\" align=\"center\" valign=\"top\">" + ApplyFont(f[3], displayData.SignDescList[4].Sign1) + " " + text + StringDecoder.Get2(-583855799 ^ -583814293));
 				}
 				else if (displayData.SignDescList[4].SignCount == 2)
 				{
-					stringBuilder.Append("\\trowd\\trgaph70\\trrh210\\trqr\\cellx5000\\cellx9000\\pard\\intbl\\qr\\rtlch\\fs" + ii2.ToString() + "\\loch\\f3\\cell " + FontText(f[3], displayData.SignDescList[4].Sign1) + " " + text + StringDecoder.Get2(304955306 ^ 304979336));
-					stringBuilder.Append("\\pard\\intbl\\qr\\rtlch\\fs" + ii2.ToString() + "\\loch\\f3" + FontText(f[3], displayData.SignDescList[4].Sign2) + "\\cell\\row \\row ");
+					stringBuilder.Append("<tr><td colspan=\"" + ii2.ToString() + "\" align=\"center\" valign=\"top\">" + ApplyFont(f[3], displayData.SignDescList[4].Sign1) + " " + text + StringDecoder.Get2(304955306 ^ 304979336));
+					stringBuilder.Append("<tr><td colspan=\"" + ii2.ToString() + "\" align=\"center\" valign=\"top\">" + ApplyFont(f[3], displayData.SignDescList[4].Sign2) + "</td></tr>");
 				}
 				else if (displayData.SignDescList[4].SignCount == 3)
 				{
-					stringBuilder.Append("\\trowd\\trgaph70\\trrh210\\trqr\\cellx3000\\cellx6000\\cellx9000\\pard\\intbl\\qr\\rtlch\\fs" + ii2.ToString() + "\\loch\\f3\\cell " + FontText(f[3], displayData.SignDescList[4].Sign1) + " " + text + StringDecoder.Get2(-215354698 ^ -215396204));
-					stringBuilder.Append(StringDecoder.Get2(unchecked(-(-1717520517)) ^ 1717561713) + ii2.ToString() + StringDecoder.Get2(340096699 ^ 340189319) + FontText(f[3], displayData.SignDescList[4].Sign2) + StringDecoder.Get2(-929602541 ^ -929762651));
-					stringBuilder.Append(StringDecoder.Get2(unchecked(-272625645 - -710748309) ^ 438147420) + ii2.ToString() + StringDecoder.Get2(825172446 ^ 825014242) + FontText(f[3], displayData.SignDescList[4].Sign3) + StringDecoder.Get2(340096699 ^ 340189197));
+					stringBuilder.Append("<tr><td colspan=\"" + ii2.ToString() + "\" align=\"center\" valign=\"top\">" + ApplyFont(f[3], displayData.SignDescList[4].Sign1) + " " + text + StringDecoder.Get2(-215354698 ^ -215396204));
+					stringBuilder.Append(StringDecoder.Get2(unchecked(-(-1717520517)) ^ 1717561713) + ii2.ToString() + StringDecoder.Get2(340096699 ^ 340189319) + ApplyFont(f[3], displayData.SignDescList[4].Sign2) + StringDecoder.Get2(-929602541 ^ -929762651));
+					stringBuilder.Append(StringDecoder.Get2(unchecked(-272625645 - -710748309) ^ 438147420) + ii2.ToString() + StringDecoder.Get2(825172446 ^ 825014242) + ApplyFont(f[3], displayData.SignDescList[4].Sign3) + StringDecoder.Get2(340096699 ^ 340189197));
 				}
 				else if (displayData.SignDescList[4].SignCount == 4)
 				{
-					stringBuilder.Append("\\trowd\\trgaph70\\trrh210\\trqr\\cellx3000\\cellx6000\\cellx9000\\cellx12000\\pard\\intbl\\qr\\rtlch\\fs" + ii2.ToString() + "\\loch\\f3\\cell " + FontText(f[3], displayData.SignDescList[4].Sign1) + " " + text + StringDecoder.Get2(643514842 << 6 ^ -1764698974));
-					stringBuilder.Append(StringDecoder.Get2(-545115440 ^ -545090780) + ii2.ToString() + StringDecoder.Get2(unchecked(450612300 + -1010098139) ^ -559580595) + FontText(f[3], displayData.SignDescList[4].Sign2) + StringDecoder.Get2(1016879652 >> 6 ^ 15853534));
-					stringBuilder.Append("\\trowd\\trgaph70\\trrh210\\trqr\\cellx3000\\cellx6000\\cellx9000\\cellx12000\\pard\\intbl\\qr\\rtlch\\fs" + ii2.ToString() + "\\loch\\f3\\cell " + FontText(f[3], displayData.SignDescList[4].Sign3) + StringDecoder.Get2(-1984293461 ^ -1984330979));
-					stringBuilder.Append(StringDecoder.Get2(-1143144413 << 4 ^ -1110400060) + ii2.ToString() + StringDecoder.Get2(-1730860563 ^ -1730756655) + FontText(f[3], displayData.SignDescList[4].Sign4) + StringDecoder.Get2(611803538 ^ 611645220));
+					stringBuilder.Append("<tr><td colspan=\"" + ii2.ToString() + "\" align=\"center\" valign=\"top\">" + ApplyFont(f[3], displayData.SignDescList[4].Sign1) + " " + text + StringDecoder.Get2(643514842 << 6 ^ -1764698974));
+					stringBuilder.Append(StringDecoder.Get2(-545115440 ^ -545090780) + ii2.ToString() + StringDecoder.Get2(unchecked(450612300 + -1010098139) ^ -559580595) + ApplyFont(f[3], displayData.SignDescList[4].Sign2) + StringDecoder.Get2(1016879652 >> 6 ^ 15853534));
+					stringBuilder.Append("<tr><td colspan=\"" + ii2.ToString() + "\" align=\"center\" valign=\"top\">" + ApplyFont(f[3], displayData.SignDescList[4].Sign3) + StringDecoder.Get2(-1984293461 ^ -1984330979));
+					stringBuilder.Append(StringDecoder.Get2(-1143144413 << 4 ^ -1110400060) + ii2.ToString() + StringDecoder.Get2(-1730860563 ^ -1730756655) + ApplyFont(f[3], displayData.SignDescList[4].Sign4) + StringDecoder.Get2(611803538 ^ 611645220));
 				}
 			}
-			stringBuilder.Append("\\cf3\\b0\\fs16\\cell ");
+			stringBuilder.Append("</table>");
 			displayData.Read();
 			if (displayData.Tel == 3 || displayData.Address == 3)
 			{
 				string text2 = "";
 				if (displayData.Tel == 3)
 				{
-					text2 = text2 + FontText(f[1], PersianFormatting.LocalizeNumberDigits(displayData.TelText)) + "\\line ";
+					text2 = text2 + ApplyFont(f[1], PersianFormatting.LocalizeNumberDigits(displayData.TelText)) + "<br />";
 				}
 				if (displayData.Address == 3)
 				{
-					text2 = text2 + FontText(f[2], displayData.AddressText) + "\\line ";
+					text2 = text2 + ApplyFont(f[2], displayData.AddressText) + "<br />";
 				}
-				stringBuilder.Append("\\pard\\intbl\\qr\\rtlch\\fs16\\loch\\f1\\fs18\\cf1\\cell");
-				stringBuilder.Append("\\pard\\intbl\\qc \\f2\\cf1" + text2 + "\\cf3\\fs16\\cell");
-				stringBuilder.Append("\\pard\\intbl\\qr\\rtlch\\fs16\\loch\\f1\\fs18\\cf1\\cell");
+				stringBuilder.Append("<table class=\"head\" width=\"100%\"><tr>");
+				stringBuilder.Append("<td align=\"center\">" + text2 + "</td>");
+				stringBuilder.Append("</tr></table>");
 			}
 			stringBuilder.Append(BuildFooterNote(bc));
-			stringBuilder.Append("\\cell\\row");
+			stringBuilder.Append("</body></html>");
 			return stringBuilder.ToString();
 		}
 
@@ -907,15 +907,15 @@ namespace Receipts
 			string text2 = "";
 			if (ptype == ValdaLor.Code.PrintTypes.Thermal)
 			{
-				text2 = ((!(text == "")) ? (vahed + "\r\r\n" + text) : vahed);
+				text2 = ((!(text == "")) ? (vahed + "<br />" + text) : vahed);
 			}
 			else
 			{
-				text2 = ((!(text == "")) ? (vahed + "\r" + text + "\r") : vahed);
+				text2 = ((!(text == "")) ? (vahed + "<br />" + text + "<br />") : vahed);
 			}
 			if (personcode.Trim() != "" && ValdaLor.Code.Utils.DisplayData.PersonCode == 2)
 			{
-				text2 = text2 + "\r" + personcode.Trim() + " - ";
+				text2 = text2 + "<br />" + personcode.Trim() + " - ";
 			}
 			if (melliCode.Trim() != "" && ValdaLor.Code.Utils.DisplayData.PersonMelliCode == 2)
 			{

@@ -26,26 +26,26 @@ namespace Receipts2
 
             stringBuilder.Append(StringResources.StringDecoder.Get2(-1984293461 ^ -1984250817) + width.ToString() + StringResources.StringDecoder.Get2(-1730860563 ^ -1730838439) + FontWithNumber(fonts[4], width) + StringResources.StringDecoder.Get2(unchecked(-(1193992742)) ^ -1193952204));
             stringBuilder.Append(StringResources.StringDecoder.Get2(unchecked(-(-18371208)) ^ 18411698));
-            stringBuilder.Append(StringResources.StringDecoder.Get2(unchecked(-272625645 - -710748309) ^ 438293090) + TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(title)) + StringResources.StringDecoder.Get2(774274464 ^ 774298798));
+            stringBuilder.Append(StringResources.StringDecoder.Get2(unchecked(-272625645 - -710748309) ^ 438293090) + ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(title)) + StringResources.StringDecoder.Get2(774274464 ^ 774298798));
             stringBuilder.Append(StringResources.StringDecoder.Get2(-1143144413 << 4 ^ -1110400926));
             stringBuilder.Append(StringResources.StringDecoder.Get2(-317707171 ^ -317682073));
 
             if (displayInfo.FactorNumber == 2)
             {
                 stringBuilder.Append(StringResources.StringDecoder.Get2(unchecked(-1016654968 + 150238231) ^ -866441819));
-                stringBuilder.Append(StringResources.StringDecoder.Get2(unchecked(1442243195 - 1757296268) ^ -314949397) + TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(captions[0])) + PersianFormatting.LocalizeNumberDigits(values[0]) + StringResources.StringDecoder.Get2(969334008 ^ 969309686));
+                stringBuilder.Append(StringResources.StringDecoder.Get2(unchecked(1442243195 - 1757296268) ^ -314949397) + ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(captions[0])) + PersianFormatting.LocalizeNumberDigits(values[0]) + StringResources.StringDecoder.Get2(969334008 ^ 969309686));
                 stringBuilder.Append(StringResources.StringDecoder.Get2(2047778793 ^ 2047753659));
             }
 
             if (displayInfo.FactorDate == 2)
             {
                 stringBuilder.Append(StringResources.StringDecoder.Get2(1369725996 << 3 ^ -1927134374));
-                stringBuilder.Append(StringResources.StringDecoder.Get2(1473892843 ^ 1473985263) + TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(captions[1])) + PersianFormatting.LocalizeNumberDigits(values[1]) + StringResources.StringDecoder.Get2(-2101873943 ^ -2101914649));
+                stringBuilder.Append(StringResources.StringDecoder.Get2(1473892843 ^ 1473985263) + ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(captions[1])) + PersianFormatting.LocalizeNumberDigits(values[1]) + StringResources.StringDecoder.Get2(-2101873943 ^ -2101914649));
                 stringBuilder.Append(StringResources.StringDecoder.Get2(unchecked(-493630174 + 2033355860) ^ 1539767076));
             }
             stringBuilder.Append(StringResources.StringDecoder.Get2(-641718003 ^ -641692833));
             stringBuilder.Append(StringResources.StringDecoder.Get2(825172446 ^ 825197540));
-            stringBuilder.Append(StringResources.StringDecoder.Get2(-832897196 >> 5 ^ -26198786) + TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(captions[2])) + PersianFormatting.LocalizeNumberDigits(values[2]) + StringResources.StringDecoder.Get2(168982294 ^ 169006616));
+            stringBuilder.Append(StringResources.StringDecoder.Get2(-832897196 >> 5 ^ -26198786) + ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(captions[2])) + PersianFormatting.LocalizeNumberDigits(values[2]) + StringResources.StringDecoder.Get2(168982294 ^ 169006616));
             stringBuilder.Append(StringResources.StringDecoder.Get2(-9440286 << 3 ^ -75547326));
             int num1 = 1;
             if (displayInfo.FactorRow != 2) { num1 += 1; }
@@ -111,32 +111,32 @@ namespace Receipts2
                 {
                     if (displayInfo.FactorRow == 2)
                     {
-                        stringBuilder.Append(StringResources.StringDecoder.Get2(333886091 ^ 333731327) + TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(factorFeature)) + StringResources.StringDecoder.Get2(-303464120 ^ -303488954));
+                        stringBuilder.Append(StringResources.StringDecoder.Get2(333886091 ^ 333731327) + ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(factorFeature)) + StringResources.StringDecoder.Get2(-303464120 ^ -303488954));
                     }
                 }
                 else if (factorFeature == StringResources.StringDecoder.Get2(unchecked(623854418 - 554834378) ^ 69014366))
                 {
                     if (displayInfo.FactorProductCode == 2)
                     {
-                        stringBuilder.Append(StringResources.StringDecoder.Get2(unchecked(-493630174 + 2033355860) ^ 1539620550) + TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(factorFeature)) + StringResources.StringDecoder.Get2(781149436 ^ 781174258));
+                        stringBuilder.Append(StringResources.StringDecoder.Get2(unchecked(-493630174 + 2033355860) ^ 1539620550) + ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(factorFeature)) + StringResources.StringDecoder.Get2(781149436 ^ 781174258));
                     }
                 }
                 else if (factorFeature == StringResources.StringDecoder.Get2(-1714738866 ^ -1714744972) || factorFeature == StringResources.StringDecoder.Get2(-2025282747 ^ -2025175895) || factorFeature == StringResources.StringDecoder.Get2(1757448018 >> 5 ^ 54791018))
                 {
-                    stringBuilder.Append(StringResources.StringDecoder.Get2(-765252198 ^ -765335636) + num1.ToString() + StringResources.StringDecoder.Get2(20894861 >> 2 ^ 5070117) + TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(factorFeature)) + StringResources.StringDecoder.Get2(-1400541911 ^ -1400517593));
+                    stringBuilder.Append(StringResources.StringDecoder.Get2(-765252198 ^ -765335636) + num1.ToString() + StringResources.StringDecoder.Get2(20894861 >> 2 ^ 5070117) + ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(factorFeature)) + StringResources.StringDecoder.Get2(-1400541911 ^ -1400517593));
                 }
                 else if (factorFeature == StringResources.StringDecoder.Get2(unchecked(-859474929 - 1849213696) ^ 1586268523))
                 {
                     if (displayInfo.FactorCount == 2)
                     {
-                        stringBuilder.Append(StringResources.StringDecoder.Get2(-929602541 ^ -929714193) + TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(factorFeature)) + StringResources.StringDecoder.Get2(340096699 ^ 340121525));
+                        stringBuilder.Append(StringResources.StringDecoder.Get2(-929602541 ^ -929714193) + ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(factorFeature)) + StringResources.StringDecoder.Get2(340096699 ^ 340121525));
                     }
                 }
                 else if (factorFeature == StringResources.StringDecoder.Get2(-1166804069 ^ -1166818327))
                 {
                     if (displayInfo.FactorUnit == 2)
                     {
-                        stringBuilder.Append(StringResources.StringDecoder.Get2(unchecked(-493630174 + 2033355860) ^ 1539609226) + TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(factorFeature)) + StringResources.StringDecoder.Get2(unchecked(-(-18371208)) ^ 18412422));
+                        stringBuilder.Append(StringResources.StringDecoder.Get2(unchecked(-493630174 + 2033355860) ^ 1539609226) + ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(factorFeature)) + StringResources.StringDecoder.Get2(unchecked(-(-18371208)) ^ 18412422));
                     }
 
                 }
@@ -149,7 +149,7 @@ namespace Receipts2
                             stringBuilder.Append(StringResources.StringDecoder.Get2(-804649988 >> 5 ^ -24994845));
                             if (displayInfo.FactorAmountFi == 2)
                             {
-                                stringBuilder.Append(TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(factorFeature)));
+                                stringBuilder.Append(ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(factorFeature)));
                             }
                             if (displayInfo.FactorAmountFi == 2 && displayInfo.FactorStartTime == 2)
                             {
@@ -162,7 +162,7 @@ namespace Receipts2
                             {
                                 if (!PersianFormatting.IsSpecialDayCode(values[11]) || !PersianFormatting.IsSpecialDayCode(values[14]))
                                 {
-                                    stringBuilder.Append(TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(StringResources.StringDecoder.Get2(1527906438 ^ 1527921150))));
+                                    stringBuilder.Append(ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(StringResources.StringDecoder.Get2(1527906438 ^ 1527921150))));
                                 }
                             }
                             stringBuilder.Append(StringResources.StringDecoder.Get2(1138015777 >> 5 ^ 35521791));
@@ -175,7 +175,7 @@ namespace Receipts2
                             stringBuilder.Append(StringResources.StringDecoder.Get2(2121695152 ^ 2121577548));
                             if (displayInfo.FactorAmountFi == 2)
                             {
-                                stringBuilder.Append(TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(factorFeature)));
+                                stringBuilder.Append(ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(factorFeature)));
                             }
                             if (displayInfo.FactorAmountFi == 2 && displayInfo.DiscountUnit == 2 && !PersianFormatting.IsSpecialDayCode(values[11]))
                             {
@@ -183,7 +183,7 @@ namespace Receipts2
                             }
                             if (displayInfo.DiscountUnit == 2 && !PersianFormatting.IsSpecialDayCode(values[11]))
                             {
-                                stringBuilder.Append(TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(StringResources.StringDecoder.Get2(-1714738866 ^ -1714744940))));
+                                stringBuilder.Append(ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(StringResources.StringDecoder.Get2(-1714738866 ^ -1714744940))));
                             }
                             stringBuilder.Append(StringResources.StringDecoder.Get2(-1042894586 ^ -1042935800));
                         }
@@ -195,7 +195,7 @@ namespace Receipts2
                             stringBuilder.Append(StringResources.StringDecoder.Get2(1775675355 >> 2 ^ 444031498));
                             if (displayInfo.FactorAmountFi == 2)
                             {
-                                stringBuilder.Append(TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(factorFeature)));
+                                stringBuilder.Append(ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(factorFeature)));
                             }
                             if (displayInfo.FactorAmountFi == 2 && displayInfo.ShopPrice == 2 && !PersianFormatting.IsSpecialDayCode(values[11]))
                             {
@@ -203,7 +203,7 @@ namespace Receipts2
                             }
                             if (displayInfo.ShopPrice == 2 && !PersianFormatting.IsSpecialDayCode(values[11]))
                             {
-                                stringBuilder.Append(TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(StringResources.StringDecoder.Get2(969334008 ^ 969325920))));
+                                stringBuilder.Append(ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(StringResources.StringDecoder.Get2(969334008 ^ 969325920))));
                             }
                             stringBuilder.Append(StringResources.StringDecoder.Get2(102974910 ^ 103015600));
                         }
@@ -214,9 +214,9 @@ namespace Receipts2
                     if (displayInfo.FactorEndTime == 2 && !PersianFormatting.IsSpecialDayCode(values[11]))
                     {
                         stringBuilder.Append(StringResources.StringDecoder.Get2(-1714738866 ^ -1714822478));
-                        stringBuilder.Append(TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(factorFeature)));
+                        stringBuilder.Append(ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(factorFeature)));
                         stringBuilder.Append(StringResources.StringDecoder.Get2(1579309698 ^ 1579350998));
-                        stringBuilder.Append(TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(StringResources.StringDecoder.Get2(825172446 ^ 825170636))));
+                        stringBuilder.Append(ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(StringResources.StringDecoder.Get2(825172446 ^ 825170636))));
                         stringBuilder.Append(StringResources.StringDecoder.Get2(unchecked(-(1193992742)) ^ -1193952044));
                     }
                 }
@@ -232,7 +232,7 @@ namespace Receipts2
                             {
                                 if (!PersianFormatting.IsSpecialDayCode(values[11]) || !PersianFormatting.IsSpecialDayCode(values[14]))
                                 {
-                                    stringBuilder.Append(TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(factorFeature)));
+                                    stringBuilder.Append(ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(factorFeature)));
                                 }
                             }
                             if (displayInfo.FactorStartTime == 2)
@@ -247,7 +247,7 @@ namespace Receipts2
                             }
                             if (displayInfo.DiscountUnit == 2 && !PersianFormatting.IsSpecialDayCode(values[11]))
                             {
-                                stringBuilder.Append(TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(StringResources.StringDecoder.Get2(-2101873943 ^ -2101884421))));
+                                stringBuilder.Append(ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(StringResources.StringDecoder.Get2(-2101873943 ^ -2101884421))));
                             }
                             stringBuilder.Append(StringResources.StringDecoder.Get2(340096699 ^ 340121525));
                         }
@@ -262,7 +262,7 @@ namespace Receipts2
                             {
                                 if (!PersianFormatting.IsSpecialDayCode(values[11]) || !PersianFormatting.IsSpecialDayCode(values[14]))
                                 {
-                                    stringBuilder.Append(TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(factorFeature)));
+                                    stringBuilder.Append(ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(factorFeature)));
                                 }
                             }
                             if (displayInfo.FactorStartTime == 2)
@@ -277,7 +277,7 @@ namespace Receipts2
                             }
                             if (displayInfo.ShopPrice == 2 && !PersianFormatting.IsSpecialDayCode(values[11]))
                             {
-                                stringBuilder.Append(TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(StringResources.StringDecoder.Get2(961487082 ^ 961485816))));
+                                stringBuilder.Append(ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(StringResources.StringDecoder.Get2(961487082 ^ 961485816))));
                             }
                             stringBuilder.Append(StringResources.StringDecoder.Get2(unchecked(-609808427 + 1683974125) ^ 1074190028));
                         }
@@ -288,10 +288,10 @@ namespace Receipts2
                     stringBuilder.Append(StringResources.StringDecoder.Get2(1394496017 ^ 1394383341));
                     if (displayInfo.FactorServiceFi == 2 && !PersianFormatting.IsSpecialDayCode(values[14]))
                     {
-                        stringBuilder.Append(TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(Utils.DisplayData.TaxText)));
+                        stringBuilder.Append(ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(Utils.DisplayData.TaxText)));
                         stringBuilder.Append(StringResources.StringDecoder.Get2(1249832216 ^ 1249791052));
                     }
-                    stringBuilder.Append(TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(factorFeature)));
+                    stringBuilder.Append(ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(factorFeature)));
                     stringBuilder.Append(StringResources.StringDecoder.Get2(-1400541911 ^ -1400517593));
                 }
             }
@@ -307,32 +307,32 @@ namespace Receipts2
                     {
                         if (displayInfo.FactorRow == 2)
                         {
-                            stringBuilder.Append(StringResources.StringDecoder.Get2(304955306 ^ 305132630) + TextWithFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2])) + StringResources.StringDecoder.Get2(-1685278616 ^ -1685319322));
+                            stringBuilder.Append(StringResources.StringDecoder.Get2(304955306 ^ 305132630) + ApplyFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2])) + StringResources.StringDecoder.Get2(-1685278616 ^ -1685319322));
                         }
                     }
                     else if (headers[j2] == StringResources.StringDecoder.Get2(-1685278616 ^ -1685288258))
                     {
                         if (displayInfo.FactorProductCode == 2)
                         {
-                            stringBuilder.Append(StringResources.StringDecoder.Get2(unchecked(-(-1410287313)) ^ 1410174253) + TextWithFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2])) + StringResources.StringDecoder.Get2(997024041 ^ 997048359));
+                            stringBuilder.Append(StringResources.StringDecoder.Get2(unchecked(-(-1410287313)) ^ 1410174253) + ApplyFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2])) + StringResources.StringDecoder.Get2(997024041 ^ 997048359));
                         }
                     }
                     else if (headers[j2] == StringResources.StringDecoder.Get2(-1730860563 ^ -1730866729) || headers[j2] == StringResources.StringDecoder.Get2(781149436 ^ 781026064) || headers[j2] == StringResources.StringDecoder.Get2(558172860 ^ 558302700))
                     {
-                        stringBuilder.Append(StringResources.StringDecoder.Get2(-2059506949 >> 3 ^ -257620119) + num1.ToString() + StringResources.StringDecoder.Get2(-1400541911 ^ -1400517631) + TextWithFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2])) + StringResources.StringDecoder.Get2(unchecked(-(-18371208)) ^ 18412422));
+                        stringBuilder.Append(StringResources.StringDecoder.Get2(-2059506949 >> 3 ^ -257620119) + num1.ToString() + StringResources.StringDecoder.Get2(-1400541911 ^ -1400517631) + ApplyFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2])) + StringResources.StringDecoder.Get2(unchecked(-(-18371208)) ^ 18412422));
                     }
                     else if (headers[j2] == StringResources.StringDecoder.Get2(unchecked(450612300 + -1010098139) ^ -559492075))
                     {
                         if (displayInfo.FactorCount == 2)
                         {
-                            stringBuilder.Append(StringResources.StringDecoder.Get2(-317707171 ^ -317528159) + TextWithFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2])) + StringResources.StringDecoder.Get2(unchecked(-831825376 - 243525480) ^ -1075326026));
+                            stringBuilder.Append(StringResources.StringDecoder.Get2(-317707171 ^ -317528159) + ApplyFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2])) + StringResources.StringDecoder.Get2(unchecked(-831825376 - 243525480) ^ -1075326026));
                         }
                     }
                     else if (headers[j2] == StringResources.StringDecoder.Get2(-778106205 ^ -778095919))
                     {
                         if (displayInfo.FactorUnit == 2)
                         {
-                            stringBuilder.Append(StringResources.StringDecoder.Get2(-1681907950 ^ -767197099 ^ 1233605819) + TextWithFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2])) + StringResources.StringDecoder.Get2(unchecked(-609808427 + 1683974125) ^ 1074190028));
+                            stringBuilder.Append(StringResources.StringDecoder.Get2(-1681907950 ^ -767197099 ^ 1233605819) + ApplyFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2])) + StringResources.StringDecoder.Get2(unchecked(-609808427 + 1683974125) ^ 1074190028));
                         }
                     }
                     else if (headers[j2] == StringResources.StringDecoder.Get2(-2101873943 ^ -2101884873))
@@ -344,7 +344,7 @@ namespace Receipts2
                                 stringBuilder.Append(StringResources.StringDecoder.Get2(-795374883 ^ -795524831));
                                 if (displayInfo.FactorAmountFi == 2)
                                 {
-                                    stringBuilder.Append(TextWithFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2])));
+                                    stringBuilder.Append(ApplyFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2])));
                                 }
                                 if (displayInfo.FactorAmountFi == 2 && displayInfo.FactorStartTime == 2)
                                 {
@@ -357,7 +357,7 @@ namespace Receipts2
                                 {
                                     if (!PersianFormatting.IsSpecialDayCode(values[11]) || !PersianFormatting.IsSpecialDayCode(values[14]))
                                     {
-                                        stringBuilder.Append(TextWithFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2 + 3])));
+                                        stringBuilder.Append(ApplyFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2 + 3])));
                                     }
                                 }
 
@@ -371,7 +371,7 @@ namespace Receipts2
                                 stringBuilder.Append(StringResources.StringDecoder.Get2(unchecked(158234570 - -2059050397) ^ -2077499749));
                                 if (displayInfo.FactorAmountFi == 2)
                                 {
-                                    stringBuilder.Append(TextWithFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2])));
+                                    stringBuilder.Append(ApplyFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2])));
                                 }
                                 if (displayInfo.FactorAmountFi == 2 && displayInfo.DiscountUnit == 2 && !PersianFormatting.IsSpecialDayCode(values[11]))
                                 {
@@ -379,7 +379,7 @@ namespace Receipts2
                                 }
                                 if (displayInfo.DiscountUnit == 2 && !PersianFormatting.IsSpecialDayCode(values[11]))
                                 {
-                                    stringBuilder.Append(TextWithFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2 + 1])));
+                                    stringBuilder.Append(ApplyFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2 + 1])));
                                 }
                                 stringBuilder.Append(StringResources.StringDecoder.Get2(~1779643806 ^ -1779668113));
                             }
@@ -391,7 +391,7 @@ namespace Receipts2
                                 stringBuilder.Append(StringResources.StringDecoder.Get2(1033048344 ^ 1032968932));
                                 if (displayInfo.FactorAmountFi == 2)
                                 {
-                                    stringBuilder.Append(TextWithFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2])));
+                                    stringBuilder.Append(ApplyFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2])));
                                 }
                                 if (displayInfo.FactorAmountFi == 2 && displayInfo.ShopPrice == 2 && !PersianFormatting.IsSpecialDayCode(values[11]))
                                 {
@@ -399,7 +399,7 @@ namespace Receipts2
                                 }
                                 if (displayInfo.ShopPrice == 2 && !PersianFormatting.IsSpecialDayCode(values[11]))
                                 {
-                                    stringBuilder.Append(TextWithFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2 + 2])));
+                                    stringBuilder.Append(ApplyFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2 + 2])));
                                 }
                                 stringBuilder.Append(StringResources.StringDecoder.Get2(-145329897 << 2 ^ -581343918));
                             }
@@ -411,9 +411,9 @@ namespace Receipts2
                         if (displayInfo.FactorEndTime == 2 && !PersianFormatting.IsSpecialDayCode(values[11]))
                         {
                             stringBuilder.Append(StringResources.StringDecoder.Get2(-641718003 ^ -641539343));
-                            stringBuilder.Append(TextWithFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2])));
+                            stringBuilder.Append(ApplyFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2])));
                             stringBuilder.Append(StringResources.StringDecoder.Get2(unchecked(-831825376 - 243525480) ^ -1075325972));
-                            stringBuilder.Append(TextWithFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2 + 1])));
+                            stringBuilder.Append(ApplyFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2 + 1])));
                             stringBuilder.Append(StringResources.StringDecoder.Get2(-303464120 ^ -303488954));
                         }
                     }
@@ -429,7 +429,7 @@ namespace Receipts2
                                 {
                                     if (!PersianFormatting.IsSpecialDayCode(values[11]) || !PersianFormatting.IsSpecialDayCode(values[14]))
                                     {
-                                        stringBuilder.Append(TextWithFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2])));
+                                        stringBuilder.Append(ApplyFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2])));
                                     }
                                 }
                                 if (displayInfo.FactorStartTime == 2)
@@ -444,7 +444,7 @@ namespace Receipts2
                                 }
                                 if (displayInfo.DiscountUnit == 2 && !PersianFormatting.IsSpecialDayCode(values[11]))
                                 {
-                                    stringBuilder.Append(TextWithFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2 + 2])));
+                                    stringBuilder.Append(ApplyFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2 + 2])));
                                 }
                                 stringBuilder.Append(StringResources.StringDecoder.Get2(unchecked(1524887398 - 322993393) ^ 1201918843));
                             }
@@ -459,7 +459,7 @@ namespace Receipts2
                                 {
                                     if (!PersianFormatting.IsSpecialDayCode(values[11]) || !PersianFormatting.IsSpecialDayCode(values[14]))
                                     {
-                                        stringBuilder.Append(TextWithFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2])));
+                                        stringBuilder.Append(ApplyFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2])));
                                     }
                                 }
                                 if (displayInfo.FactorStartTime == 2)
@@ -474,7 +474,7 @@ namespace Receipts2
                                 }
                                 if (displayInfo.ShopPrice == 2 && !PersianFormatting.IsSpecialDayCode(values[11]))
                                 {
-                                    stringBuilder.Append(TextWithFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2 + 2])));
+                                    stringBuilder.Append(ApplyFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2 + 2])));
                                 }
                                 stringBuilder.Append(StringResources.StringDecoder.Get2(1922056601 ^ 1922097303));
                             }
@@ -485,10 +485,10 @@ namespace Receipts2
                         stringBuilder.Append(StringResources.StringDecoder.Get2(-1105873325 ^ -1105756753));
                         if (displayInfo.FactorServiceFi == 2 && !PersianFormatting.IsSpecialDayCode(values[14]))
                         {
-                            stringBuilder.Append(TextWithFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2 - 1])));
+                            stringBuilder.Append(ApplyFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2 - 1])));
                             stringBuilder.Append(StringResources.StringDecoder.Get2(643514842 << 6 ^ -1764698156));
                         }
-                        stringBuilder.Append(TextWithFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2])));
+                        stringBuilder.Append(ApplyFont(fonts[4], PersianFormatting.LocalizeNumberDigits(rows[i2][j2])));
                         stringBuilder.Append(StringResources.StringDecoder.Get2(unchecked(1185710594 + -81407503) ^ 1104343805));
                     }
                 }
@@ -634,11 +634,11 @@ namespace Receipts2
                     }
                 }
                 stringBuilder.Append(StringResources.StringDecoder.Get2(unchecked(450612300 + -1010098139) ^ -559526325));
-                stringBuilder.Append(StringResources.StringDecoder.Get2(1555794134 ^ 1555645152) + num3.ToString() + StringResources.StringDecoder.Get2(1579309698 ^ 1579201156) + TextWithFont(fonts[3], captions[3]) + StringResources.StringDecoder.Get2(unchecked(-1257772556 - 389405695) ^ -1647137541));
+                stringBuilder.Append(StringResources.StringDecoder.Get2(1555794134 ^ 1555645152) + num3.ToString() + StringResources.StringDecoder.Get2(1579309698 ^ 1579201156) + ApplyFont(fonts[3], captions[3]) + StringResources.StringDecoder.Get2(unchecked(-1257772556 - 389405695) ^ -1647137541));
 
                 if (displayInfo.FactorCount == 2 && displayInfo.FactorDuration == 2 && !PersianFormatting.IsSpecialDayCode(values[9]))
                 {
-                    stringBuilder.Append(StringResources.StringDecoder.Get2(564380650 ^ 564201494) + TextWithFont(fonts[3], PersianFormatting.LocalizeNumberSeparators(values[9])) + StringResources.StringDecoder.Get2(unchecked(-1257772556 - 389405695) ^ -1647137541));
+                    stringBuilder.Append(StringResources.StringDecoder.Get2(564380650 ^ 564201494) + ApplyFont(fonts[3], PersianFormatting.LocalizeNumberSeparators(values[9])) + StringResources.StringDecoder.Get2(unchecked(-1257772556 - 389405695) ^ -1647137541));
 
                     if (Utils.DisplayData.FactorRoll == 2)
                     {
@@ -686,12 +686,12 @@ namespace Receipts2
                     {
                         if (!PersianFormatting.IsSpecialDayCode(values[11]) || !PersianFormatting.IsSpecialDayCode(values[14]))
                         {
-                            stringBuilder.Append(StringResources.StringDecoder.Get2(102974910 ^ 102862402) + TextWithFont(fonts[3], PersianFormatting.LocalizeNumberSeparators(values[10])) + StringResources.StringDecoder.Get2(-1691012628 << 6 ^ -850601458));
+                            stringBuilder.Append(StringResources.StringDecoder.Get2(102974910 ^ 102862402) + ApplyFont(fonts[3], PersianFormatting.LocalizeNumberSeparators(values[10])) + StringResources.StringDecoder.Get2(-1691012628 << 6 ^ -850601458));
                         }
                     }
                     if (displayInfo.FactorEndTime == 2 && !PersianFormatting.IsSpecialDayCode(values[11]))
                     {
-                        stringBuilder.Append(StringResources.StringDecoder.Get2(1016879652 >> 6 ^ 15776404) + TextWithFont(fonts[3], PersianFormatting.LocalizeNumberSeparators(values[13])) + StringResources.StringDecoder.Get2(1394496017 ^ 1394537247));
+                        stringBuilder.Append(StringResources.StringDecoder.Get2(1016879652 >> 6 ^ 15776404) + ApplyFont(fonts[3], PersianFormatting.LocalizeNumberSeparators(values[13])) + StringResources.StringDecoder.Get2(1394496017 ^ 1394537247));
                     }
                 }
                 else if (Utils.DisplayData.FactorRoll == 3)
@@ -703,7 +703,7 @@ namespace Receipts2
                         {
                             if (!PersianFormatting.IsSpecialDayCode(values[11]) || !PersianFormatting.IsSpecialDayCode(values[14]))
                             {
-                                stringBuilder.Append(TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(values[10])));
+                                stringBuilder.Append(ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(values[10])));
                             }
                         }
                         if (displayInfo.FactorStartTime == 2)
@@ -718,7 +718,7 @@ namespace Receipts2
                         }
                         if (displayInfo.DiscountUnit == 2 && !PersianFormatting.IsSpecialDayCode(values[11]))
                         {
-                            stringBuilder.Append(TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(values[13])));
+                            stringBuilder.Append(ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(values[13])));
                         }
 
                         stringBuilder.Append(StringResources.StringDecoder.Get2(unchecked(-(1121950504)) ^ -1121925674));
@@ -733,7 +733,7 @@ namespace Receipts2
                         {
                             if (!PersianFormatting.IsSpecialDayCode(values[11]) || !PersianFormatting.IsSpecialDayCode(values[14]))
                             {
-                                stringBuilder.Append(TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(values[10])));
+                                stringBuilder.Append(ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(values[10])));
                             }
                         }
                         if (displayInfo.FactorStartTime == 2)
@@ -749,7 +749,7 @@ namespace Receipts2
                         if (displayInfo.ShopPrice == 2 && !PersianFormatting.IsSpecialDayCode(values[11]))
                         {
 
-                            stringBuilder.Append(TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(values[13])));
+                            stringBuilder.Append(ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(values[13])));
                         }
 
                         stringBuilder.Append(StringResources.StringDecoder.Get2(564380650 ^ 564355812));
@@ -759,29 +759,29 @@ namespace Receipts2
 
                 if (displayInfo.FactorServiceFi == 2 && !PersianFormatting.IsSpecialDayCode(values[14]))
                 {
-                    stringBuilder.Append(TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(values[14])));
+                    stringBuilder.Append(ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(values[14])));
                     stringBuilder.Append(StringResources.StringDecoder.Get2(~1463199591 ^ -1463158324));
                 }
-                stringBuilder.Append(TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(values[3])));
+                stringBuilder.Append(ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(values[3])));
                 stringBuilder.Append(StringResources.StringDecoder.Get2(-662231444 ^ 1284178963 ^ -1811119247));
                 stringBuilder.Append(StringResources.StringDecoder.Get2(unchecked(-180154515 + -2085954049) ^ 2028818238));
             }
             if (!PersianFormatting.IsSpecialDayCode(values[4]))
             {
-                stringBuilder.Append(StringResources.StringDecoder.Get2(unchecked(1524887398 - 322993393) ^ 1201772893) + TextWithFont(fonts[3], PersianFormatting.LocalizeNumberSeparators(captions[4])) + StringResources.StringDecoder.Get2(-914008597 ^ -913851151) + PersianFormatting.LocalizeNumberSeparators(values[4]) + StringResources.StringDecoder.Get2(-303464120 ^ -303488150));
+                stringBuilder.Append(StringResources.StringDecoder.Get2(unchecked(1524887398 - 322993393) ^ 1201772893) + ApplyFont(fonts[3], PersianFormatting.LocalizeNumberSeparators(captions[4])) + StringResources.StringDecoder.Get2(-914008597 ^ -913851151) + PersianFormatting.LocalizeNumberSeparators(values[4]) + StringResources.StringDecoder.Get2(-303464120 ^ -303488150));
             }
             if (!PersianFormatting.IsSpecialDayCode(values[5]))
             {
-                stringBuilder.Append(StringResources.StringDecoder.Get2(1876806811 ^ 1876895667) + TextWithFont(fonts[3], PersianFormatting.LocalizeNumberSeparators(captions[5])) + StringResources.StringDecoder.Get2(~1779643806 ^ -1779555461) + PersianFormatting.LocalizeNumberSeparators(values[5]) + StringResources.StringDecoder.Get2(unchecked(-1257772556 - 389405695) ^ -1647136809));
+                stringBuilder.Append(StringResources.StringDecoder.Get2(1876806811 ^ 1876895667) + ApplyFont(fonts[3], PersianFormatting.LocalizeNumberSeparators(captions[5])) + StringResources.StringDecoder.Get2(~1779643806 ^ -1779555461) + PersianFormatting.LocalizeNumberSeparators(values[5]) + StringResources.StringDecoder.Get2(unchecked(-1257772556 - 389405695) ^ -1647136809));
             }
-            stringBuilder.Append(StringResources.StringDecoder.Get2(-1550428689 << 3 ^ 481313810) + TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(captions[6])) + StringResources.StringDecoder.Get2(unchecked(-1016654968 + 150238231) ^ -866554235) + TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(values[6])) + StringResources.StringDecoder.Get2(-321811407 ^ -321835501));
+            stringBuilder.Append(StringResources.StringDecoder.Get2(-1550428689 << 3 ^ 481313810) + ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(captions[6])) + StringResources.StringDecoder.Get2(unchecked(-1016654968 + 150238231) ^ -866554235) + ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(values[6])) + StringResources.StringDecoder.Get2(-321811407 ^ -321835501));
             if (displayInfo.FactorAmountLetter == 2)
             {
-                stringBuilder.Append(StringResources.StringDecoder.Get2(unchecked(-948750755 + -659130065) ^ -1607777248) + TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(captions[7])) + StringResources.StringDecoder.Get2(1156651636 ^ 1156657720) + PersianFormatting.LocalizeNumberDigits(values[7]) + StringResources.StringDecoder.Get2(1615516116 ^ 1615492086));
+                stringBuilder.Append(StringResources.StringDecoder.Get2(unchecked(-948750755 + -659130065) ^ -1607777248) + ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(captions[7])) + StringResources.StringDecoder.Get2(1156651636 ^ 1156657720) + PersianFormatting.LocalizeNumberDigits(values[7]) + StringResources.StringDecoder.Get2(1615516116 ^ 1615492086));
             }
             if (displayInfo.ShowYourProfit == 2 && !PersianFormatting.IsSpecialDayCode(values[12]))
             {
-                stringBuilder.Append(StringResources.StringDecoder.Get2(2121695152 ^ 2121569432) + TextWithFont(fonts[3], PersianFormatting.LocalizeNumberSeparators(captions[12])) + StringResources.StringDecoder.Get2(unchecked(336151720 - 614414412) ^ -278338234) + TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(values[12])) + StringResources.StringDecoder.Get2(48350555 ^ 48326521));
+                stringBuilder.Append(StringResources.StringDecoder.Get2(2121695152 ^ 2121569432) + ApplyFont(fonts[3], PersianFormatting.LocalizeNumberSeparators(captions[12])) + StringResources.StringDecoder.Get2(unchecked(336151720 - 614414412) ^ -278338234) + ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(values[12])) + StringResources.StringDecoder.Get2(48350555 ^ 48326521));
             }
             stringBuilder.Append(extraText);
 
@@ -789,20 +789,20 @@ namespace Receipts2
             {
                 if (displayInfo.FactorDebtor == 2)
                 {
-                    stringBuilder.Append(StringResources.StringDecoder.Get2(unchecked(-(-1221883274)) ^ 1222024804) + TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(captions[16])) + StringResources.StringDecoder.Get2(-2025282747 ^ -2025174361) + TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(values[16])) + StringResources.StringDecoder.Get2(223768260 ^ 223792358));
+                    stringBuilder.Append(StringResources.StringDecoder.Get2(unchecked(-(-1221883274)) ^ 1222024804) + ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(captions[16])) + StringResources.StringDecoder.Get2(-2025282747 ^ -2025174361) + ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(values[16])) + StringResources.StringDecoder.Get2(223768260 ^ 223792358));
                 }
                 if (displayInfo.FactorDebtor == 2 && displayInfo.FactorDebtorLetter == 2)
                 {
-                    stringBuilder.Append(StringResources.StringDecoder.Get2(-1857935498 ^ -1858024230) + TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(captions[17])) + StringResources.StringDecoder.Get2(720940510 ^ 720930194) + PersianFormatting.LocalizeNumberDigits(values[17]) + StringResources.StringDecoder.Get2(-1166804069 ^ -1166845511));
+                    stringBuilder.Append(StringResources.StringDecoder.Get2(-1857935498 ^ -1858024230) + ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(captions[17])) + StringResources.StringDecoder.Get2(720940510 ^ 720930194) + PersianFormatting.LocalizeNumberDigits(values[17]) + StringResources.StringDecoder.Get2(-1166804069 ^ -1166845511));
                 }
                 else if (displayInfo.FactorDebtorLetter == 2)
                 {
-                    stringBuilder.Append(StringResources.StringDecoder.Get2(-1300382216 ^ -1300277676) + TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(captions[16])) + StringResources.StringDecoder.Get2(1891894455 << 1 ^ -511172318) + PersianFormatting.LocalizeNumberDigits(values[16]) + StringResources.StringDecoder.Get2(-125180007 ^ -125221445));
+                    stringBuilder.Append(StringResources.StringDecoder.Get2(-1300382216 ^ -1300277676) + ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(captions[16])) + StringResources.StringDecoder.Get2(1891894455 << 1 ^ -511172318) + PersianFormatting.LocalizeNumberDigits(values[16]) + StringResources.StringDecoder.Get2(-125180007 ^ -125221445));
                 }
             }
             if (displayInfo.FactorDesc == 2 && values[8] != "")
             {
-                stringBuilder.Append(StringResources.StringDecoder.Get2(-1588605008 ^ 1442777094 ^ -189650042) + TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(captions[8])) + StringResources.StringDecoder.Get2(1308798499 ^ 1308788335) + PersianFormatting.LocalizeNumberDigits(values[8].Replace(StringResources.StringDecoder.Get2(304955306 ^ 304961446), StringResources.StringDecoder.Get2(1035180567 ^ 1035156291))) + StringResources.StringDecoder.Get2(unchecked(1442243195 - 1757296268) ^ -315094579));
+                stringBuilder.Append(StringResources.StringDecoder.Get2(-1588605008 ^ 1442777094 ^ -189650042) + ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(captions[8])) + StringResources.StringDecoder.Get2(1308798499 ^ 1308788335) + PersianFormatting.LocalizeNumberDigits(values[8].Replace(StringResources.StringDecoder.Get2(304955306 ^ 304961446), StringResources.StringDecoder.Get2(1035180567 ^ 1035156291))) + StringResources.StringDecoder.Get2(unchecked(1442243195 - 1757296268) ^ -315094579));
             }
             if (displayInfo.SignDescList[1].DescEnable && displayInfo.SignDescList[1].Desc != "")
             {
@@ -810,7 +810,7 @@ namespace Receipts2
             }
             if (displayInfo.TpUID == 2 && values[15] != "")
             {
-                stringBuilder.Append(StringResources.StringDecoder.Get2(unchecked(336151720 - 614414412) ^ -278339476) + TextWithFont(fonts[3], PersianFormatting.LocalizeNumberDigits(captions[15])) + StringResources.StringDecoder.Get2(unchecked(623854418 - 554834378) ^ 69009860) + PersianFormatting.LocalizeNumberDigits(values[15]) + StringResources.StringDecoder.Get2(69192852 ^ 1312474285 ^ 1243982363));
+                stringBuilder.Append(StringResources.StringDecoder.Get2(unchecked(336151720 - 614414412) ^ -278339476) + ApplyFont(fonts[3], PersianFormatting.LocalizeNumberDigits(captions[15])) + StringResources.StringDecoder.Get2(unchecked(623854418 - 554834378) ^ 69009860) + PersianFormatting.LocalizeNumberDigits(values[15]) + StringResources.StringDecoder.Get2(69192852 ^ 1312474285 ^ 1243982363));
             }
 
 
@@ -825,42 +825,42 @@ namespace Receipts2
                 {
                     if (displayInfo.SignDescList[1].SignCount == 1)
                     {
-                        stringBuilder.Append(StringResources.StringDecoder.Get2(19266126 ^ 1587355094 ^ 1606028228) + TextWithFont(fonts[3], displayInfo.SignDescList[1].Sign1) + StringResources.StringDecoder.Get2(~1779643806 ^ -1779668171) + js2 + StringResources.StringDecoder.Get2(493197347 ^ -773045114 ^ -863293051));
+                        stringBuilder.Append(StringResources.StringDecoder.Get2(19266126 ^ 1587355094 ^ 1606028228) + ApplyFont(fonts[3], displayInfo.SignDescList[1].Sign1) + StringResources.StringDecoder.Get2(~1779643806 ^ -1779668171) + js2 + StringResources.StringDecoder.Get2(493197347 ^ -773045114 ^ -863293051));
                     }
                     else if (displayInfo.SignDescList[1].SignCount == 2)
                     {
-                        stringBuilder.Append(StringResources.StringDecoder.Get2(-662231444 ^ 1284178963 ^ -1810969053) + TextWithFont(fonts[3], displayInfo.SignDescList[1].Sign1) + StringResources.StringDecoder.Get2(102974910 ^ 103015658) + js2 + StringResources.StringDecoder.Get2(~-837411601 ^ 837487974) + TextWithFont(fonts[3], displayInfo.SignDescList[1].Sign2) + StringResources.StringDecoder.Get2(1249832216 ^ 1249656350));
+                        stringBuilder.Append(StringResources.StringDecoder.Get2(-662231444 ^ 1284178963 ^ -1810969053) + ApplyFont(fonts[3], displayInfo.SignDescList[1].Sign1) + StringResources.StringDecoder.Get2(102974910 ^ 103015658) + js2 + StringResources.StringDecoder.Get2(~-837411601 ^ 837487974) + ApplyFont(fonts[3], displayInfo.SignDescList[1].Sign2) + StringResources.StringDecoder.Get2(1249832216 ^ 1249656350));
                     }
                     else if (displayInfo.SignDescList[1].SignCount == 3)
                     {
-                        stringBuilder.Append(StringResources.StringDecoder.Get2(-929602541 ^ -929724337) + TextWithFont(fonts[3], displayInfo.SignDescList[1].Sign1) + StringResources.StringDecoder.Get2(-125180007 ^ -125221171) + js2 + StringResources.StringDecoder.Get2(~1779643806 ^ -1779555305) + TextWithFont(fonts[3], displayInfo.SignDescList[1].Sign2) + StringResources.StringDecoder.Get2(1527906438 ^ 1527829376));
+                        stringBuilder.Append(StringResources.StringDecoder.Get2(-929602541 ^ -929724337) + ApplyFont(fonts[3], displayInfo.SignDescList[1].Sign1) + StringResources.StringDecoder.Get2(-125180007 ^ -125221171) + js2 + StringResources.StringDecoder.Get2(~1779643806 ^ -1779555305) + ApplyFont(fonts[3], displayInfo.SignDescList[1].Sign2) + StringResources.StringDecoder.Get2(1527906438 ^ 1527829376));
 
-                        stringBuilder.Append(StringResources.StringDecoder.Get2(564380650 ^ 564211638) + TextWithFont(fonts[3], displayInfo.SignDescList[1].Sign3) + StringResources.StringDecoder.Get2(2121695152 ^ 2121568312));
+                        stringBuilder.Append(StringResources.StringDecoder.Get2(564380650 ^ 564211638) + ApplyFont(fonts[3], displayInfo.SignDescList[1].Sign3) + StringResources.StringDecoder.Get2(2121695152 ^ 2121568312));
                     }
                     else if (displayInfo.SignDescList[1].SignCount == 4)
                     {
-                        stringBuilder.Append(StringResources.StringDecoder.Get2(1579309698 ^ 1579202270) + TextWithFont(fonts[3], displayInfo.SignDescList[1].Sign1) + StringResources.StringDecoder.Get2(-939854242 ^ -939895030) + js2 + StringResources.StringDecoder.Get2(1579309698 ^ 1579201780) + TextWithFont(fonts[3], displayInfo.SignDescList[1].Sign2) + StringResources.StringDecoder.Get2(unchecked(-859474929 - 1849213696) ^ 1586389513));
-                        stringBuilder.Append(StringResources.StringDecoder.Get2(2121695152 ^ 2121569260) + TextWithFont(fonts[3], displayInfo.SignDescList[1].Sign3) + StringResources.StringDecoder.Get2(-1423258344 << 6 ^ -894322930) + TextWithFont(fonts[3], displayInfo.SignDescList[1].Sign4) + StringResources.StringDecoder.Get2(969334008 ^ 969150462));
+                        stringBuilder.Append(StringResources.StringDecoder.Get2(1579309698 ^ 1579202270) + ApplyFont(fonts[3], displayInfo.SignDescList[1].Sign1) + StringResources.StringDecoder.Get2(-939854242 ^ -939895030) + js2 + StringResources.StringDecoder.Get2(1579309698 ^ 1579201780) + ApplyFont(fonts[3], displayInfo.SignDescList[1].Sign2) + StringResources.StringDecoder.Get2(unchecked(-859474929 - 1849213696) ^ 1586389513));
+                        stringBuilder.Append(StringResources.StringDecoder.Get2(2121695152 ^ 2121569260) + ApplyFont(fonts[3], displayInfo.SignDescList[1].Sign3) + StringResources.StringDecoder.Get2(-1423258344 << 6 ^ -894322930) + ApplyFont(fonts[3], displayInfo.SignDescList[1].Sign4) + StringResources.StringDecoder.Get2(969334008 ^ 969150462));
                     }
                 }
                 else if (displayInfo.SignDescList[1].SignCount == 1)
                 {
-                    stringBuilder.Append(StringResources.StringDecoder.Get2(69192852 ^ 1312474285 ^ 1244128357) + TextWithFont(fonts[3], displayInfo.SignDescList[1].Sign1) + StringResources.StringDecoder.Get2(825172446 ^ 825196682) + js2 + StringResources.StringDecoder.Get2(-299622970 ^ -299437850));
+                    stringBuilder.Append(StringResources.StringDecoder.Get2(69192852 ^ 1312474285 ^ 1244128357) + ApplyFont(fonts[3], displayInfo.SignDescList[1].Sign1) + StringResources.StringDecoder.Get2(825172446 ^ 825196682) + js2 + StringResources.StringDecoder.Get2(-299622970 ^ -299437850));
                 }
                 else if (displayInfo.SignDescList[1].SignCount == 2)
                 {
-                    stringBuilder.Append(StringResources.StringDecoder.Get2(-1868936798 >> 1 ^ -934295411) + TextWithFont(fonts[3], displayInfo.SignDescList[1].Sign1) + StringResources.StringDecoder.Get2(969334008 ^ 969158134) + TextWithFont(fonts[3], displayInfo.SignDescList[1].Sign2) + StringResources.StringDecoder.Get2(1138015777 >> 5 ^ 35521701) + js2 + StringResources.StringDecoder.Get2(537376840 ^ 537336426));
+                    stringBuilder.Append(StringResources.StringDecoder.Get2(-1868936798 >> 1 ^ -934295411) + ApplyFont(fonts[3], displayInfo.SignDescList[1].Sign1) + StringResources.StringDecoder.Get2(969334008 ^ 969158134) + ApplyFont(fonts[3], displayInfo.SignDescList[1].Sign2) + StringResources.StringDecoder.Get2(1138015777 >> 5 ^ 35521701) + js2 + StringResources.StringDecoder.Get2(537376840 ^ 537336426));
                 }
                 else if (displayInfo.SignDescList[1].SignCount == 3)
                 {
-                    stringBuilder.Append(StringResources.StringDecoder.Get2(-929602541 ^ -929724337) + TextWithFont(fonts[3], displayInfo.SignDescList[1].Sign1) + StringResources.StringDecoder.Get2(720940510 ^ 721050832) + TextWithFont(fonts[3], displayInfo.SignDescList[1].Sign2) + StringResources.StringDecoder.Get2(1460697061 ^ -1635370403 ^ -912855828) + js2 + StringResources.StringDecoder.Get2(223768260 ^ 223792358));
+                    stringBuilder.Append(StringResources.StringDecoder.Get2(-929602541 ^ -929724337) + ApplyFont(fonts[3], displayInfo.SignDescList[1].Sign1) + StringResources.StringDecoder.Get2(720940510 ^ 721050832) + ApplyFont(fonts[3], displayInfo.SignDescList[1].Sign2) + StringResources.StringDecoder.Get2(1460697061 ^ -1635370403 ^ -912855828) + js2 + StringResources.StringDecoder.Get2(223768260 ^ 223792358));
 
-                    stringBuilder.Append(StringResources.StringDecoder.Get2(-2059506949 >> 3 ^ -257613565) + TextWithFont(fonts[3], displayInfo.SignDescList[1].Sign3) + StringResources.StringDecoder.Get2(1308798499 ^ 1308639659));
+                    stringBuilder.Append(StringResources.StringDecoder.Get2(-2059506949 >> 3 ^ -257613565) + ApplyFont(fonts[3], displayInfo.SignDescList[1].Sign3) + StringResources.StringDecoder.Get2(1308798499 ^ 1308639659));
                 }
                 else if (displayInfo.SignDescList[1].SignCount == 4)
                 {
-                    stringBuilder.Append(StringResources.StringDecoder.Get2(483099668 ^ 482961480) + TextWithFont(fonts[3], displayInfo.SignDescList[1].Sign1) + StringResources.StringDecoder.Get2(-450545538 ^ -450377360) + TextWithFont(fonts[3], displayInfo.SignDescList[1].Sign2) + StringResources.StringDecoder.Get2(340096699 ^ 340121583) + js2 + StringResources.StringDecoder.Get2(-914008597 ^ -913967159));
-                    stringBuilder.Append(StringResources.StringDecoder.Get2(-545115440 ^ -545202548) + TextWithFont(fonts[3], displayInfo.SignDescList[1].Sign3) + StringResources.StringDecoder.Get2(168982294 ^ 168855064) + TextWithFont(fonts[3], displayInfo.SignDescList[1].Sign4) + StringResources.StringDecoder.Get2(-360762021 ^ -360847779));
+                    stringBuilder.Append(StringResources.StringDecoder.Get2(483099668 ^ 482961480) + ApplyFont(fonts[3], displayInfo.SignDescList[1].Sign1) + StringResources.StringDecoder.Get2(-450545538 ^ -450377360) + ApplyFont(fonts[3], displayInfo.SignDescList[1].Sign2) + StringResources.StringDecoder.Get2(340096699 ^ 340121583) + js2 + StringResources.StringDecoder.Get2(-914008597 ^ -913967159));
+                    stringBuilder.Append(StringResources.StringDecoder.Get2(-545115440 ^ -545202548) + ApplyFont(fonts[3], displayInfo.SignDescList[1].Sign3) + StringResources.StringDecoder.Get2(168982294 ^ 168855064) + ApplyFont(fonts[3], displayInfo.SignDescList[1].Sign4) + StringResources.StringDecoder.Get2(-360762021 ^ -360847779));
                 }
             }
             stringBuilder.Append(StringResources.StringDecoder.Get2(1381694327 ^ 1381652763));
@@ -869,12 +869,12 @@ namespace Receipts2
                 string js3 = "";
                 if (displayInfo.Tel == 3)
                 {
-                    js3 = js3 + TextWithFont(fonts[1], PersianFormatting.LocalizeNumberDigits(displayInfo.TelText)) + StringResources.StringDecoder.Get2(unchecked(-(1121950504)) ^ -1121925748);
+                    js3 = js3 + ApplyFont(fonts[1], PersianFormatting.LocalizeNumberDigits(displayInfo.TelText)) + StringResources.StringDecoder.Get2(unchecked(-(1121950504)) ^ -1121925748);
                 }
 
                 if (displayInfo.Address == 3)
                 {
-                    js3 = js3 + TextWithFont(fonts[2], displayInfo.AddressText) + StringResources.StringDecoder.Get2(-804649988 >> 5 ^ -25104053);
+                    js3 = js3 + ApplyFont(fonts[2], displayInfo.AddressText) + StringResources.StringDecoder.Get2(-804649988 >> 5 ^ -25104053);
                 }
                 stringBuilder.Append(StringResources.StringDecoder.Get2(-299622970 ^ -299581626));
                 stringBuilder.Append(StringResources.StringDecoder.Get2(1876806811 ^ 1876892301) + js3 + StringResources.StringDecoder.Get2(-914008597 ^ -913967899));

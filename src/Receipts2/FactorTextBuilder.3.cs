@@ -4,7 +4,7 @@ using StringResources;
 
 namespace Receipts2
 {
-    internal class FactorTextBuilder : ReceiptPrinter
+    internal partial class FactorTextBuilder : ReceiptPrinter
     {
         private class InvoiceLine
         {
@@ -22,6 +22,7 @@ namespace Receipts2
             public double Subtotal;
             public double Tax;
             public double Discount;
+            public double UnitDiscount;
             public double Total;
             public double Balance;
             public double Rate;
