@@ -2,47 +2,14 @@ namespace EasyFactor
 {
     public partial class MainForm : ValdaLor.Forms.LocalForm
     {
-        private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.NotifyIcon notifyIcon1;
-        private ValdaLor.MdiTabStrip.MdiTabStrip mdiTabStrip1;
-        private System.Windows.Forms.ContextMenuStrip contextMenuStrip2;
-        private System.Windows.Forms.ToolStripMenuItem mnuClose;
-        private System.Windows.Forms.StatusStrip statusStrip1;
-        private System.Windows.Forms.ToolStripStatusLabel lblStatus;
-        private System.Windows.Forms.ToolStripStatusLabel lblSpace;
-        private System.Windows.Forms.ToolStripStatusLabel lblpay;
-        private System.Windows.Forms.ToolStripStatusLabel pbStatus;
-        private System.Windows.Forms.ToolStripStatusLabel tsslStatus;
-        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
-        private System.Windows.Forms.ToolStripStatusLabel tsslStatus2;
-        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel2;
-        private System.Windows.Forms.ToolStrip toolStrip2;
-        private System.Windows.Forms.ToolStripButton tsbtnCustomer;
-        private System.Windows.Forms.ToolStripButton tsbtnProduct;
-        private System.Windows.Forms.ToolStripButton tsbtnBuy;
         private System.Windows.Forms.ToolStripButton tsbtnBack;
-        private System.Windows.Forms.ToolStripButton btnWarehouse;
         private System.Windows.Forms.ToolStripButton tsbtnWarehouseRecipt;
         private System.Windows.Forms.ToolStripButton tsbtnWarehouseDelivery;
-        private System.Windows.Forms.ToolStripButton tsbtnReportSaleDaily;
-        private System.Windows.Forms.ToolStripButton tsBtnReportSaleRange;
-        private System.Windows.Forms.ToolStripButton tsbtnPayFactor;
-        private System.Windows.Forms.MenuStrip menuStrip1;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuData;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuCustomer;
         private System.Windows.Forms.ToolStripMenuItem tsmnuProduct;
         private System.Windows.Forms.ToolStripMenuItem tsmnuUser;
         private System.Windows.Forms.ToolStripMenuItem tsmnuPOSDevice;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuVPC;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuSaleDevice;
         private System.Windows.Forms.ToolStripMenuItem tsmnuSignOut;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuClose;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuAction;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuBuy;
-        private System.Windows.Forms.ToolStripMenuItem mnuPay;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuTotal;
         private System.Windows.Forms.ToolStripMenuItem tsmnuActionOther;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuFactor;
         private System.Windows.Forms.ToolStripMenuItem tsmnuReportSaleFactorDaily;
         private System.Windows.Forms.ToolStripMenuItem tsmnuReportSaleFactorRange;
         private System.Windows.Forms.ToolStripMenuItem tsmnuReportPaymentDaily;
@@ -50,12 +17,8 @@ namespace EasyFactor
         private System.Windows.Forms.ToolStripMenuItem tsmnuReportStatementRange;
         private System.Windows.Forms.ToolStripMenuItem tsmnuReportPrintInvoice;
         private System.Windows.Forms.ToolStripMenuItem tsmnuReceiptList;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuOptions;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuSettings;
         private System.Windows.Forms.ToolStripMenuItem tsmnuOptions2;
         private System.Windows.Forms.ToolStripMenuItem tsmnuOptions3;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuOptions4;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuReport;
         private System.Windows.Forms.ToolStripMenuItem tsmnuReportSaleDaily;
         private System.Windows.Forms.ToolStripMenuItem tsmnuReportSaleRange;
         private System.Windows.Forms.ToolStripMenuItem tsmnuWarehouse;
@@ -71,43 +34,18 @@ namespace EasyFactor
         private System.Windows.Forms.ToolStripMenuItem tsmnuWarehouseShipping;
         private System.Windows.Forms.ToolStripMenuItem tsmnuWarehouse5;
         private System.Windows.Forms.ToolStripMenuItem tsmnuWarehouse6;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuTools;
         private System.Windows.Forms.ToolStripMenuItem tsmnuPhoneBook;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuTime;
         private System.Windows.Forms.ToolStripMenuItem tsmnuSms;
         private System.Windows.Forms.ToolStripMenuItem tsmnuCalc;
         private System.Windows.Forms.ToolStripMenuItem tsmnuPcPos;
         private System.Windows.Forms.ToolStripMenuItem tsmnuUtilities;
         private System.Windows.Forms.ToolStripMenuItem tsmnuDownload;
         private System.Windows.Forms.ToolStripMenuItem tsmnuGameClub;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuAccounting;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuBalance;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuAccounting2;
         private System.Windows.Forms.ToolStripMenuItem tsmnuAccounting3;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuAccounting4;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuAccounting5;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuAccounting6;
         private System.Windows.Forms.ToolStripMenuItem tsmnuAccounting7;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuAccounting8;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuAccounting9;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuAbout;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuManual;
         private System.Windows.Forms.ToolStripMenuItem tsmnuAbout2;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuPayFactor;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuRefresh;
         private System.Windows.Forms.ToolStripMenuItem tsmnuHelp;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuHelpFactor;
         private System.Windows.Forms.ToolStripMenuItem tsmnuSupport;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuHelp3;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuHelp4;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuAboutProgram;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuUpdate;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuFile;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuMemo;
-        private System.Windows.Forms.ToolStripMenuItem tsmnuSetting;
-        private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
-        private System.Windows.Forms.ToolStripMenuItem mnuActionCustomer;
-        private System.Windows.Forms.ToolStripMenuItem mnuActionNewProduct;
         private System.Windows.Forms.ToolStripMenuItem mnuActionBuy;
         private System.Windows.Forms.ToolStripMenuItem mnuActionBack;
         private System.Windows.Forms.ToolStripMenuItem mnuActionSale;
@@ -115,51 +53,50 @@ namespace EasyFactor
         private System.Windows.Forms.ToolStripMenuItem mnuActionWarehouseDelivery;
         private System.Windows.Forms.ToolStripMenuItem mnuActionReportSale;
         private System.Windows.Forms.ToolStripMenuItem mnuActionBalance;
-        private ValdaLor.AnalogClock.Clock clock1;
 
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
-            this.notifyIcon1 = new System.Windows.Forms.NotifyIcon(this.components);
-            this.mdiTabStrip1 = new ValdaLor.MdiTabStrip.MdiTabStrip();
-            this.contextMenuStrip2 = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.mnuClose = new System.Windows.Forms.ToolStripMenuItem();
-            this.statusStrip1 = new System.Windows.Forms.StatusStrip();
-            this.lblStatus = new System.Windows.Forms.ToolStripStatusLabel();
-            this.lblSpace = new System.Windows.Forms.ToolStripStatusLabel();
-            this.lblpay = new System.Windows.Forms.ToolStripStatusLabel();
-            this.pbStatus = new System.Windows.Forms.ToolStripStatusLabel();
-            this.tsslStatus = new System.Windows.Forms.ToolStripStatusLabel();
-            this.toolStripStatusLabel1 = new System.Windows.Forms.ToolStripStatusLabel();
-            this.tsslStatus2 = new System.Windows.Forms.ToolStripStatusLabel();
-            this.toolStrip2 = new System.Windows.Forms.ToolStrip();
-            this.tsbtnCustomer = new System.Windows.Forms.ToolStripButton();
-            this.tsbtnProduct = new System.Windows.Forms.ToolStripButton();
-            this.tsbtnBuy = new System.Windows.Forms.ToolStripButton();
+            this.notifyIcon = new System.Windows.Forms.NotifyIcon(this.components);
+            this.mdiTabStrip = new ValdaLor.MdiTabStrip.MdiTabStrip();
+            this.tabContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.tabCloseMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.statusStrip = new System.Windows.Forms.StatusStrip();
+            this.statusLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.clockToggleLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.lastValueLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.userLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.nameLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.trialLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.dateLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.mainToolbar = new System.Windows.Forms.ToolStrip();
+            this.personToolButton = new System.Windows.Forms.ToolStripButton();
+            this.productToolButton = new System.Windows.Forms.ToolStripButton();
+            this.buyFactorToolButton = new System.Windows.Forms.ToolStripButton();
             this.tsbtnBack = new System.Windows.Forms.ToolStripButton();
-            this.btnWarehouse = new System.Windows.Forms.ToolStripButton();
+            this.factorToolButton = new System.Windows.Forms.ToolStripButton();
             this.tsbtnWarehouseRecipt = new System.Windows.Forms.ToolStripButton();
             this.tsbtnWarehouseDelivery = new System.Windows.Forms.ToolStripButton();
-            this.tsbtnReportSaleDaily = new System.Windows.Forms.ToolStripButton();
-            this.tsBtnReportSaleRange = new System.Windows.Forms.ToolStripButton();
-            this.tsbtnPayFactor = new System.Windows.Forms.ToolStripButton();
+            this.reportToolButton = new System.Windows.Forms.ToolStripButton();
+            this.backupToolButton = new System.Windows.Forms.ToolStripButton();
+            this.licenseToolButton = new System.Windows.Forms.ToolStripButton();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
-            this.tsmnuData = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuCustomer = new System.Windows.Forms.ToolStripMenuItem();
+            this.fileMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.personListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmnuProduct = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmnuUser = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmnuPOSDevice = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuVPC = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuSaleDevice = new System.Windows.Forms.ToolStripMenuItem();
+            this.usersAdminMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.passwordMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmnuSignOut = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuClose = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuAction = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuBuy = new System.Windows.Forms.ToolStripMenuItem();
-            this.mnuPay = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuTotal = new System.Windows.Forms.ToolStripMenuItem();
+            this.exitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.dataMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.groupsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.subProductsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.productsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmnuActionOther = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuFactor = new System.Windows.Forms.ToolStripMenuItem();
+            this.factorsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmnuReportSaleFactorDaily = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmnuReportSaleFactorRange = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmnuReportPaymentDaily = new System.Windows.Forms.ToolStripMenuItem();
@@ -167,12 +104,12 @@ namespace EasyFactor
             this.tsmnuReportStatementRange = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmnuReportPrintInvoice = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmnuReceiptList = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuOptions = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuSettings = new System.Windows.Forms.ToolStripMenuItem();
+            this.settingsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.adminMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmnuOptions2 = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmnuOptions3 = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuOptions4 = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuReport = new System.Windows.Forms.ToolStripMenuItem();
+            this.printMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.reportsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmnuReportSaleDaily = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmnuReportSaleRange = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmnuWarehouse = new System.Windows.Forms.ToolStripMenuItem();
@@ -188,43 +125,46 @@ namespace EasyFactor
             this.tsmnuWarehouseShipping = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmnuWarehouse5 = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmnuWarehouse6 = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuTools = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmnuPhoneBook = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuTime = new System.Windows.Forms.ToolStripMenuItem();
+            this.remindersShortcutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmnuSms = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmnuCalc = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmnuPcPos = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmnuUtilities = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmnuDownload = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmnuGameClub = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuAccounting = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuBalance = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuAccounting2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.printToolMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.accountingMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.backupMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.restoreMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmnuAccounting3 = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuAccounting4 = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuAccounting5 = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuAccounting6 = new System.Windows.Forms.ToolStripMenuItem();
+            this.adminOnlyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.backupAdminMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.accountingAdminMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmnuAccounting7 = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuAccounting8 = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuAccounting9 = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuAbout = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuManual = new System.Windows.Forms.ToolStripMenuItem();
+            this.reportsAdminMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.logsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.windowMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.closeAllMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.helpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.helpContentMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmnuAbout2 = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuPayFactor = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuRefresh = new System.Windows.Forms.ToolStripMenuItem();
+            this.licenseMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.updateCheckMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmnuHelp = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuHelpFactor = new System.Windows.Forms.ToolStripMenuItem();
+            this.versionMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmnuSupport = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuHelp3 = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuHelp4 = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuAboutProgram = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuUpdate = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuFile = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuMemo = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsmnuSetting = new System.Windows.Forms.ToolStripMenuItem();
-            this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.mnuActionCustomer = new System.Windows.Forms.ToolStripMenuItem();
-            this.mnuActionNewProduct = new System.Windows.Forms.ToolStripMenuItem();
+            this.supportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.aboutValdaLorMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.aboutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.serverMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.stockReportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.helpMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolsAdminMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.mdiContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.personsShortcutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.productsShortcutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuActionBuy = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuActionBack = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuActionSale = new System.Windows.Forms.ToolStripMenuItem();
@@ -232,183 +172,183 @@ namespace EasyFactor
             this.mnuActionWarehouseDelivery = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuActionReportSale = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuActionBalance = new System.Windows.Forms.ToolStripMenuItem();
-            this.clock1 = new ValdaLor.AnalogClock.Clock();
-            this.toolStripStatusLabel2 = new System.Windows.Forms.ToolStripStatusLabel();
-            ((System.ComponentModel.ISupportInitialize)(this.mdiTabStrip1)).BeginInit();
-            this.contextMenuStrip2.SuspendLayout();
-            this.statusStrip1.SuspendLayout();
-            this.toolStrip2.SuspendLayout();
+            this.analogClock = new ValdaLor.AnalogClock.Clock();
+            this.nameValueLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            ((System.ComponentModel.ISupportInitialize)(this.mdiTabStrip)).BeginInit();
+            this.tabContextMenu.SuspendLayout();
+            this.statusStrip.SuspendLayout();
+            this.mainToolbar.SuspendLayout();
             this.menuStrip1.SuspendLayout();
-            this.contextMenuStrip1.SuspendLayout();
+            this.mdiContextMenu.SuspendLayout();
             this.SuspendLayout();
             // 
-            // notifyIcon1
+            // notifyIcon
             // 
-            this.notifyIcon1.Icon = ((System.Drawing.Icon)(resources.GetObject("notifyIcon1.Icon")));
-            this.notifyIcon1.Text = "Easy Factor";
-            this.notifyIcon1.Visible = true;
+            this.notifyIcon.Icon = ((System.Drawing.Icon)(resources.GetObject("notifyIcon.Icon")));
+            this.notifyIcon.Text = "Easy Factor";
+            this.notifyIcon.Visible = true;
             // 
-            // mdiTabStrip1
+            // mdiTabStrip
             // 
-            this.mdiTabStrip1.ActiveTabFont = new System.Drawing.Font("تاهوما", 8F);
-            this.mdiTabStrip1.AllowDrop = true;
-            this.mdiTabStrip1.ContextMenuStrip = this.contextMenuStrip2;
-            this.mdiTabStrip1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.mdiTabStrip1.InactiveTabFont = new System.Drawing.Font("تاهوما", 8F);
-            this.mdiTabStrip1.Location = new System.Drawing.Point(0, 93);
-            this.mdiTabStrip1.MdiNewTabImage = null;
-            this.mdiTabStrip1.MdiWindowState = ValdaLor.MdiTabStrip.MdiChildWindowState.Maximized;
-            this.mdiTabStrip1.MinimumSize = new System.Drawing.Size(50, 33);
-            this.mdiTabStrip1.MouseOverTabFont = new System.Drawing.Font("تاهوما", 8F);
-            this.mdiTabStrip1.Name = "mdiTabStrip1";
-            this.mdiTabStrip1.NewTabToolTipText = "";
-            this.mdiTabStrip1.Padding = new System.Windows.Forms.Padding(5, 3, 20, 5);
-            this.mdiTabStrip1.Size = new System.Drawing.Size(934, 35);
-            this.mdiTabStrip1.TabIndex = 9;
-            this.mdiTabStrip1.Text = "mdiTabStrip1";
-            this.mdiTabStrip1.Visible = false;
-            this.mdiTabStrip1.MdiTabAdded += new ValdaLor.MdiTabStrip.MdiTabStrip.MdiTabAddedEventHandler(this.mdiTabStrip1_MdiTabAdded);
-            this.mdiTabStrip1.MdiTabRemoved += new ValdaLor.MdiTabStrip.MdiTabStrip.MdiTabRemovedEventHandler(this.mdiTabStrip1_MdiTabRemoved);
+            this.mdiTabStrip.ActiveTabFont = new System.Drawing.Font("تاهوما", 8F);
+            this.mdiTabStrip.AllowDrop = true;
+            this.mdiTabStrip.ContextMenuStrip = this.tabContextMenu;
+            this.mdiTabStrip.Dock = System.Windows.Forms.DockStyle.Top;
+            this.mdiTabStrip.InactiveTabFont = new System.Drawing.Font("تاهوما", 8F);
+            this.mdiTabStrip.Location = new System.Drawing.Point(0, 93);
+            this.mdiTabStrip.MdiNewTabImage = null;
+            this.mdiTabStrip.MdiWindowState = ValdaLor.MdiTabStrip.MdiChildWindowState.Maximized;
+            this.mdiTabStrip.MinimumSize = new System.Drawing.Size(50, 33);
+            this.mdiTabStrip.MouseOverTabFont = new System.Drawing.Font("تاهوما", 8F);
+            this.mdiTabStrip.Name = "mdiTabStrip";
+            this.mdiTabStrip.NewTabToolTipText = "";
+            this.mdiTabStrip.Padding = new System.Windows.Forms.Padding(5, 3, 20, 5);
+            this.mdiTabStrip.Size = new System.Drawing.Size(934, 35);
+            this.mdiTabStrip.TabIndex = 9;
+            this.mdiTabStrip.Text = "mdiTabStrip";
+            this.mdiTabStrip.Visible = false;
+            this.mdiTabStrip.MdiTabAdded += new ValdaLor.MdiTabStrip.MdiTabStrip.MdiTabAddedEventHandler(this.OnTabClosed);
+            this.mdiTabStrip.MdiTabRemoved += new ValdaLor.MdiTabStrip.MdiTabStrip.MdiTabRemovedEventHandler(this.OnTabRemoved);
             // 
-            // contextMenuStrip2
+            // tabContextMenu
             // 
-            this.contextMenuStrip2.Font = new System.Drawing.Font("B Yekan", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.contextMenuStrip2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.mnuClose});
-            this.contextMenuStrip2.Name = "contextMenuStrip2";
-            this.contextMenuStrip2.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-            this.contextMenuStrip2.Size = new System.Drawing.Size(175, 26);
+            this.tabContextMenu.Font = new System.Drawing.Font("B Yekan", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.tabContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tabCloseMenuItem});
+            this.tabContextMenu.Name = "tabContextMenu";
+            this.tabContextMenu.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.tabContextMenu.Size = new System.Drawing.Size(175, 26);
             // 
-            // mnuClose
+            // tabCloseMenuItem
             // 
-            this.mnuClose.Image = global::EasyFactor.Properties.Resources.Cancel_16;
-            this.mnuClose.Name = "mnuClose";
-            this.mnuClose.Size = new System.Drawing.Size(174, 22);
-            this.mnuClose.Tag = "CloseForm";
-            this.mnuClose.Text = "بستن   فرم جاری";
-            this.mnuClose.Click += new System.EventHandler(this.mnuClose_Click);
+            this.tabCloseMenuItem.Image = global::EasyFactor.Properties.Resources.Cancel_16;
+            this.tabCloseMenuItem.Name = "tabCloseMenuItem";
+            this.tabCloseMenuItem.Size = new System.Drawing.Size(174, 22);
+            this.tabCloseMenuItem.Tag = "CloseForm";
+            this.tabCloseMenuItem.Text = "بستن   فرم جاری";
+            this.tabCloseMenuItem.Click += new System.EventHandler(this.CloseActiveChild);
             // 
-            // statusStrip1
+            // statusStrip
             // 
-            this.statusStrip1.Font = new System.Drawing.Font("B Yekan", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.lblStatus,
-            this.lblpay,
-            this.pbStatus,
-            this.tsslStatus,
-            this.toolStripStatusLabel2,
-            this.toolStripStatusLabel1,
-            this.tsslStatus2,
-            this.lblSpace});
-            this.statusStrip1.Location = new System.Drawing.Point(0, 390);
-            this.statusStrip1.Name = "statusStrip1";
-            this.statusStrip1.Size = new System.Drawing.Size(934, 22);
-            this.statusStrip1.TabIndex = 5;
-            this.statusStrip1.Text = "statusStrip1";
+            this.statusStrip.Font = new System.Drawing.Font("B Yekan", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.statusStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.statusLabel,
+            this.lastValueLabel,
+            this.userLabel,
+            this.nameLabel,
+            this.nameValueLabel,
+            this.trialLabel,
+            this.dateLabel,
+            this.clockToggleLabel});
+            this.statusStrip.Location = new System.Drawing.Point(0, 390);
+            this.statusStrip.Name = "statusStrip";
+            this.statusStrip.Size = new System.Drawing.Size(934, 22);
+            this.statusStrip.TabIndex = 5;
+            this.statusStrip.Text = "statusStrip";
             // 
-            // lblStatus
+            // statusLabel
             // 
-            this.lblStatus.Name = "lblStatus";
-            this.lblStatus.Size = new System.Drawing.Size(38, 17);
-            this.lblStatus.Text = "وضعیت";
+            this.statusLabel.Name = "statusLabel";
+            this.statusLabel.Size = new System.Drawing.Size(38, 17);
+            this.statusLabel.Text = "وضعیت";
             // 
-            // lblSpace
+            // clockToggleLabel
             // 
-            this.lblSpace.Image = global::EasyFactor.Properties.Resources.up_1_16;
-            this.lblSpace.Name = "lblSpace";
-            this.lblSpace.Size = new System.Drawing.Size(16, 17);
-            this.lblSpace.ToolTipText = "فضای حافظه20گیگ";
-            this.lblSpace.Click += new System.EventHandler(this.lblSpace_Click);
+            this.clockToggleLabel.Image = global::EasyFactor.Properties.Resources.up_1_16;
+            this.clockToggleLabel.Name = "clockToggleLabel";
+            this.clockToggleLabel.Size = new System.Drawing.Size(16, 17);
+            this.clockToggleLabel.ToolTipText = "ساعت";
+            this.clockToggleLabel.Click += new System.EventHandler(this.ToggleClock);
             // 
-            // lblpay
+            // lastValueLabel
             // 
-            this.lblpay.Name = "lblpay";
-            this.lblpay.Size = new System.Drawing.Size(12, 17);
-            this.lblpay.Text = "0";
+            this.lastValueLabel.Name = "lastValueLabel";
+            this.lastValueLabel.Size = new System.Drawing.Size(12, 17);
+            this.lastValueLabel.Text = "0";
             // 
-            // pbStatus
+            // userLabel
             // 
-            this.pbStatus.Name = "pbStatus";
-            this.pbStatus.Size = new System.Drawing.Size(37, 17);
-            this.pbStatus.Text = "جاری...";
+            this.userLabel.Name = "userLabel";
+            this.userLabel.Size = new System.Drawing.Size(37, 17);
+            this.userLabel.Text = "جاری...";
             // 
-            // tsslStatus
+            // nameLabel
             // 
-            this.tsslStatus.Name = "tsslStatus";
-            this.tsslStatus.Size = new System.Drawing.Size(12, 17);
-            this.tsslStatus.Text = ".";
-            this.tsslStatus.Visible = false;
+            this.nameLabel.Name = "nameLabel";
+            this.nameLabel.Size = new System.Drawing.Size(12, 17);
+            this.nameLabel.Text = ".";
+            this.nameLabel.Visible = false;
             // 
-            // toolStripStatusLabel1
+            // trialLabel
             // 
-            this.toolStripStatusLabel1.ForeColor = System.Drawing.Color.Red;
-            this.toolStripStatusLabel1.Name = "toolStripStatusLabel1";
-            this.toolStripStatusLabel1.Size = new System.Drawing.Size(0, 17);
+            this.trialLabel.ForeColor = System.Drawing.Color.Red;
+            this.trialLabel.Name = "trialLabel";
+            this.trialLabel.Size = new System.Drawing.Size(0, 17);
             // 
-            // tsslStatus2
+            // dateLabel
             // 
-            this.tsslStatus2.Name = "tsslStatus2";
-            this.tsslStatus2.Size = new System.Drawing.Size(773, 17);
-            this.tsslStatus2.Spring = true;
-            this.tsslStatus2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.dateLabel.Name = "dateLabel";
+            this.dateLabel.Size = new System.Drawing.Size(773, 17);
+            this.dateLabel.Spring = true;
+            this.dateLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // toolStrip2
+            // mainToolbar
             // 
-            this.toolStrip2.Font = new System.Drawing.Font("B Yekan", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.toolStrip2.ImageScalingSize = new System.Drawing.Size(96, 48);
-            this.toolStrip2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.tsbtnCustomer,
-            this.tsbtnProduct,
-            this.tsbtnBuy,
+            this.mainToolbar.Font = new System.Drawing.Font("B Yekan", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.mainToolbar.ImageScalingSize = new System.Drawing.Size(96, 48);
+            this.mainToolbar.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.personToolButton,
+            this.productToolButton,
+            this.buyFactorToolButton,
             this.tsbtnBack,
-            this.btnWarehouse,
+            this.factorToolButton,
             this.tsbtnWarehouseRecipt,
             this.tsbtnWarehouseDelivery,
-            this.tsbtnReportSaleDaily,
-            this.tsBtnReportSaleRange,
-            this.tsbtnPayFactor});
-            this.toolStrip2.Location = new System.Drawing.Point(0, 24);
-            this.toolStrip2.Name = "toolStrip2";
-            this.toolStrip2.Size = new System.Drawing.Size(934, 69);
-            this.toolStrip2.TabIndex = 3;
-            this.toolStrip2.Text = "toolStrip2";
+            this.reportToolButton,
+            this.backupToolButton,
+            this.licenseToolButton});
+            this.mainToolbar.Location = new System.Drawing.Point(0, 24);
+            this.mainToolbar.Name = "mainToolbar";
+            this.mainToolbar.Size = new System.Drawing.Size(934, 69);
+            this.mainToolbar.TabIndex = 3;
+            this.mainToolbar.Text = "mainToolbar";
             // 
-            // tsbtnCustomer
+            // personToolButton
             // 
-            this.tsbtnCustomer.Image = global::EasyFactor.Properties.Resources.Person_48;
-            this.tsbtnCustomer.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.tsbtnCustomer.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.tsbtnCustomer.Name = "tsbtnCustomer";
-            this.tsbtnCustomer.Size = new System.Drawing.Size(60, 66);
-            this.tsbtnCustomer.Tag = "";
-            this.tsbtnCustomer.Text = "طرف حساب";
-            this.tsbtnCustomer.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.tsbtnCustomer.Click += new System.EventHandler(this.tsbtnCustomer_Click);
+            this.personToolButton.Image = global::EasyFactor.Properties.Resources.Person_48;
+            this.personToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.personToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.personToolButton.Name = "personToolButton";
+            this.personToolButton.Size = new System.Drawing.Size(60, 66);
+            this.personToolButton.Tag = "";
+            this.personToolButton.Text = "طرف حساب";
+            this.personToolButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.personToolButton.Click += new System.EventHandler(this.OpenPersonList);
             // 
-            // tsbtnProduct
+            // productToolButton
             // 
-            this.tsbtnProduct.Image = global::EasyFactor.Properties.Resources.Product_48;
-            this.tsbtnProduct.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.tsbtnProduct.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.tsbtnProduct.Name = "tsbtnProduct";
-            this.tsbtnProduct.Size = new System.Drawing.Size(64, 66);
-            this.tsbtnProduct.Tag = "";
-            this.tsbtnProduct.Text = "حساب مالی";
-            this.tsbtnProduct.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.tsbtnProduct.Click += new System.EventHandler(this.tsbtnProduct_Click);
+            this.productToolButton.Image = global::EasyFactor.Properties.Resources.Product_48;
+            this.productToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.productToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.productToolButton.Name = "productToolButton";
+            this.productToolButton.Size = new System.Drawing.Size(64, 66);
+            this.productToolButton.Tag = "";
+            this.productToolButton.Text = "کالاها";
+            this.productToolButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.productToolButton.Click += new System.EventHandler(this.OpenProductList);
             // 
-            // tsbtnBuy
+            // buyFactorToolButton
             // 
-            this.tsbtnBuy.Image = global::EasyFactor.Properties.Resources.Factor_Down_48;
-            this.tsbtnBuy.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.tsbtnBuy.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.tsbtnBuy.Name = "tsbtnBuy";
-            this.tsbtnBuy.Size = new System.Drawing.Size(74, 66);
-            this.tsbtnBuy.Tag = "";
-            this.tsbtnBuy.Text = "خرید کالا";
-            this.tsbtnBuy.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.tsbtnBuy.ToolTipText = "خرید از تامین کننده";
-            this.tsbtnBuy.Click += new System.EventHandler(this.tsbtnBuy_Click);
+            this.buyFactorToolButton.Image = global::EasyFactor.Properties.Resources.Factor_Down_48;
+            this.buyFactorToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.buyFactorToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.buyFactorToolButton.Name = "buyFactorToolButton";
+            this.buyFactorToolButton.Size = new System.Drawing.Size(74, 66);
+            this.buyFactorToolButton.Tag = "";
+            this.buyFactorToolButton.Text = "خرید کالا";
+            this.buyFactorToolButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.buyFactorToolButton.ToolTipText = "خرید از تامین کننده";
+            this.buyFactorToolButton.Click += new System.EventHandler(this.OpenBuyFactorList);
             // 
             // tsbtnBack
             // 
@@ -418,23 +358,23 @@ namespace EasyFactor
             this.tsbtnBack.Name = "tsbtnBack";
             this.tsbtnBack.Size = new System.Drawing.Size(74, 66);
             this.tsbtnBack.Tag = "";
-            this.tsbtnBack.Text = "عودت خرید";
+            this.tsbtnBack.Text = "پیش فاکتور";
             this.tsbtnBack.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.tsbtnBack.ToolTipText = "عودت کالا به تامین کننده";
-            this.tsbtnBack.Click += new System.EventHandler(this.tsbtnBack_Click);
+            this.tsbtnBack.ToolTipText = "لیست برگه های فروش";
+            this.tsbtnBack.Click += new System.EventHandler(this.OpenPreSellFactorList);
             // 
-            // btnWarehouse
+            // factorToolButton
             // 
-            this.btnWarehouse.Image = global::EasyFactor.Properties.Resources.Factor_Up_48;
-            this.btnWarehouse.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.btnWarehouse.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.btnWarehouse.Name = "btnWarehouse";
-            this.btnWarehouse.Size = new System.Drawing.Size(81, 66);
-            this.btnWarehouse.Tag = "";
-            this.btnWarehouse.Text = "فروش کالا";
-            this.btnWarehouse.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.btnWarehouse.ToolTipText = "فروش به مشتری";
-            this.btnWarehouse.Click += new System.EventHandler(this.btnWarehouse_Click);
+            this.factorToolButton.Image = global::EasyFactor.Properties.Resources.Factor_Up_48;
+            this.factorToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.factorToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.factorToolButton.Name = "factorToolButton";
+            this.factorToolButton.Size = new System.Drawing.Size(81, 66);
+            this.factorToolButton.Tag = "";
+            this.factorToolButton.Text = "فروش کالا";
+            this.factorToolButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.factorToolButton.ToolTipText = "فروش به مشتری";
+            this.factorToolButton.Click += new System.EventHandler(this.OpenSellFactorList);
             // 
             // tsbtnWarehouseRecipt
             // 
@@ -444,10 +384,10 @@ namespace EasyFactor
             this.tsbtnWarehouseRecipt.Name = "tsbtnWarehouseRecipt";
             this.tsbtnWarehouseRecipt.Size = new System.Drawing.Size(80, 66);
             this.tsbtnWarehouseRecipt.Tag = "";
-            this.tsbtnWarehouseRecipt.Text = "انبارگردانی";
+            this.tsbtnWarehouseRecipt.Text = "فروش سریع";
             this.tsbtnWarehouseRecipt.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.tsbtnWarehouseRecipt.ToolTipText = "صدور رسید انبار";
-            this.tsbtnWarehouseRecipt.Click += new System.EventHandler(this.tsbtnWarehouseRecipt_Click);
+            this.tsbtnWarehouseRecipt.ToolTipText = "فاکتور فروش سریع";
+            this.tsbtnWarehouseRecipt.Click += new System.EventHandler(this.OpenSellAddFast);
             // 
             // tsbtnWarehouseDelivery
             // 
@@ -457,103 +397,104 @@ namespace EasyFactor
             this.tsbtnWarehouseDelivery.Name = "tsbtnWarehouseDelivery";
             this.tsbtnWarehouseDelivery.Size = new System.Drawing.Size(79, 66);
             this.tsbtnWarehouseDelivery.Tag = "";
-            this.tsbtnWarehouseDelivery.Text = "خروج کالا";
+            this.tsbtnWarehouseDelivery.Text = "گزارش خرید";
             this.tsbtnWarehouseDelivery.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.tsbtnWarehouseDelivery.ToolTipText = "صدور برگ  تحویل کالا";
-            this.tsbtnWarehouseDelivery.Click += new System.EventHandler(this.tsbtnWarehouseDelivery_Click);
+            this.tsbtnWarehouseDelivery.ToolTipText = "گزارش فاکتور های خرید در بازه زمانی";
+            this.tsbtnWarehouseDelivery.Click += new System.EventHandler(this.OpenBuyFactorReport);
             // 
-            // tsbtnReportSaleDaily
+            // reportToolButton
             // 
-            this.tsbtnReportSaleDaily.Image = global::EasyFactor.Properties.Resources.ReportFactorUp_48;
-            this.tsbtnReportSaleDaily.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.tsbtnReportSaleDaily.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.tsbtnReportSaleDaily.Name = "tsbtnReportSaleDaily";
-            this.tsbtnReportSaleDaily.Size = new System.Drawing.Size(86, 66);
-            this.tsbtnReportSaleDaily.Tag = "";
-            this.tsbtnReportSaleDaily.Text = "گزارش فروش";
-            this.tsbtnReportSaleDaily.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.tsbtnReportSaleDaily.ToolTipText = "گزارش فاکتور های فروش در بازه زمانی";
-            this.tsbtnReportSaleDaily.Click += new System.EventHandler(this.tsbtnReportSaleDaily_Click);
+            this.reportToolButton.Image = global::EasyFactor.Properties.Resources.ReportFactorUp_48;
+            this.reportToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.reportToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.reportToolButton.Name = "reportToolButton";
+            this.reportToolButton.Size = new System.Drawing.Size(86, 66);
+            this.reportToolButton.Tag = "";
+            this.reportToolButton.Text = "گزارش فروش";
+            this.reportToolButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.reportToolButton.ToolTipText = "گزارش فاکتور های فروش در بازه زمانی";
+            this.reportToolButton.Click += new System.EventHandler(this.OpenSellFactorReport);
             // 
-            // tsBtnReportSaleRange
+            // backupToolButton
             // 
-            this.tsBtnReportSaleRange.Image = global::EasyFactor.Properties.Resources.Database_48;
-            this.tsBtnReportSaleRange.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.tsBtnReportSaleRange.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.tsBtnReportSaleRange.Name = "tsBtnReportSaleRange";
-            this.tsBtnReportSaleRange.Size = new System.Drawing.Size(76, 66);
-            this.tsBtnReportSaleRange.Tag = "";
-            this.tsBtnReportSaleRange.Text = "تراز گزاری";
-            this.tsBtnReportSaleRange.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.tsBtnReportSaleRange.Click += new System.EventHandler(this.tsBtnReportSaleRange_Click);
+            this.backupToolButton.Image = global::EasyFactor.Properties.Resources.Database_48;
+            this.backupToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.backupToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.backupToolButton.Name = "backupToolButton";
+            this.backupToolButton.Size = new System.Drawing.Size(76, 66);
+            this.backupToolButton.Tag = "";
+            this.backupToolButton.Text = "پشتیبان گیری";
+            this.backupToolButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.backupToolButton.Click += new System.EventHandler(this.OpenBackup);
             // 
-            // tsbtnPayFactor
+            // licenseToolButton
             // 
-            this.tsbtnPayFactor.Image = global::EasyFactor.Properties.Resources.Pay_48;
-            this.tsbtnPayFactor.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.tsbtnPayFactor.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.tsbtnPayFactor.Name = "tsbtnPayFactor";
-            this.tsbtnPayFactor.Size = new System.Drawing.Size(86, 66);
-            this.tsbtnPayFactor.Tag = "";
-            this.tsbtnPayFactor.Text = "پرداخت صورت حساب";
-            this.tsbtnPayFactor.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.tsbtnPayFactor.Click += new System.EventHandler(this.tsbtnPayFactor_Click);
+            this.licenseToolButton.Image = global::EasyFactor.Properties.Resources.Pay_48;
+            this.licenseToolButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.licenseToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.licenseToolButton.Name = "licenseToolButton";
+            this.licenseToolButton.Size = new System.Drawing.Size(86, 66);
+            this.licenseToolButton.Tag = "";
+            this.licenseToolButton.Text = "تمدید اعتبار";
+            this.licenseToolButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.licenseToolButton.Click += new System.EventHandler(this.ShowActivationDialog);
             // 
             // menuStrip1
             // 
             this.menuStrip1.Font = new System.Drawing.Font("B Yekan", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.tsmnuData,
-            this.tsmnuAction,
-            this.tsmnuFactor,
-            this.tsmnuOptions,
-            this.tsmnuReport,
+            this.fileMenuItem,
+            this.dataMenuItem,
+            this.factorsMenuItem,
+            this.settingsMenuItem,
+            this.reportsMenuItem,
             this.tsmnuWarehouseMenu,
-            this.tsmnuTools,
-            this.tsmnuAccounting,
-            this.tsmnuAbout,
+            this.toolsMenuItem,
+            this.accountingMenuItem,
+            this.windowMenuItem,
+            this.helpMenuItem,
             this.tsmnuHelp,
-            this.tsmnuUpdate,
-            this.tsmnuFile,
-            this.tsmnuMemo,
-            this.tsmnuSetting});
+            this.serverMenuItem,
+            this.stockReportMenuItem,
+            this.helpMenuItem2,
+            this.toolsAdminMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(934, 24);
             this.menuStrip1.TabIndex = 1;
             this.menuStrip1.Text = "mnuPos";
             // 
-            // tsmnuData
+            // fileMenuItem
             // 
-            this.tsmnuData.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.tsmnuCustomer,
+            this.fileMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.personListMenuItem,
             this.tsmnuProduct,
             this.tsmnuUser,
             this.tsmnuPOSDevice,
-            this.tsmnuVPC,
-            this.tsmnuSaleDevice,
+            this.usersAdminMenuItem,
+            this.passwordMenuItem,
             this.tsmnuSignOut,
-            this.tsmnuClose});
-            this.tsmnuData.Name = "tsmnuData";
-            this.tsmnuData.Size = new System.Drawing.Size(50, 20);
-            this.tsmnuData.Text = "اطلاعات";
+            this.exitMenuItem});
+            this.fileMenuItem.Name = "fileMenuItem";
+            this.fileMenuItem.Size = new System.Drawing.Size(50, 20);
+            this.fileMenuItem.Text = "اطلاعات";
             // 
-            // tsmnuCustomer
+            // personListMenuItem
             // 
-            this.tsmnuCustomer.Image = global::EasyFactor.Properties.Resources.Person_16;
-            this.tsmnuCustomer.Name = "tsmnuCustomer";
-            this.tsmnuCustomer.Size = new System.Drawing.Size(177, 22);
-            this.tsmnuCustomer.Tag = "";
-            this.tsmnuCustomer.Text = "طرف حساب";
-            this.tsmnuCustomer.Click += new System.EventHandler(this.tsbtnCustomer_Click);
+            this.personListMenuItem.Image = global::EasyFactor.Properties.Resources.Person_16;
+            this.personListMenuItem.Name = "personListMenuItem";
+            this.personListMenuItem.Size = new System.Drawing.Size(177, 22);
+            this.personListMenuItem.Tag = "";
+            this.personListMenuItem.Text = "طرف حساب";
+            this.personListMenuItem.Click += new System.EventHandler(this.OpenPersonList);
             // 
             // tsmnuProduct
             // 
             this.tsmnuProduct.Name = "tsmnuProduct";
             this.tsmnuProduct.Size = new System.Drawing.Size(177, 22);
             this.tsmnuProduct.Tag = "";
-            this.tsmnuProduct.Text = "حساب مالی";
-            this.tsmnuProduct.Click += new System.EventHandler(this.tsmnuProduct_Click);
+            this.tsmnuProduct.Text = "گروه اشخاص";
+            this.tsmnuProduct.Click += new System.EventHandler(this.OpenPersonGroupList);
             // 
             // tsmnuUser
             // 
@@ -561,8 +502,8 @@ namespace EasyFactor
             this.tsmnuUser.Name = "tsmnuUser";
             this.tsmnuUser.Size = new System.Drawing.Size(177, 22);
             this.tsmnuUser.Tag = "";
-            this.tsmnuUser.Text = "حسابهای کاربری";
-            this.tsmnuUser.Click += new System.EventHandler(this.tsmnuUser_Click);
+            this.tsmnuUser.Text = "واحدها";
+            this.tsmnuUser.Click += new System.EventHandler(this.OpenUnitList);
             // 
             // tsmnuPOSDevice
             // 
@@ -571,22 +512,22 @@ namespace EasyFactor
             this.tsmnuPOSDevice.Size = new System.Drawing.Size(177, 22);
             this.tsmnuPOSDevice.Tag = "";
             this.tsmnuPOSDevice.Text = "  دستگاهای POS";
-            this.tsmnuPOSDevice.Click += new System.EventHandler(this.tsmnuPOS_Click);
+            this.tsmnuPOSDevice.Click += new System.EventHandler(this.OpenPosList);
             // 
-            // tsmnuVPC
+            // usersAdminMenuItem
             // 
-            this.tsmnuVPC.Image = global::EasyFactor.Properties.Resources.user16;
-            this.tsmnuVPC.Name = "tsmnuVPC";
-            this.tsmnuVPC.Size = new System.Drawing.Size(177, 22);
-            this.tsmnuVPC.Text = "تنظیمات پارس تراشه";
-            this.tsmnuVPC.Click += new System.EventHandler(this.tsmnuVPC_Click);
+            this.usersAdminMenuItem.Image = global::EasyFactor.Properties.Resources.user16;
+            this.usersAdminMenuItem.Name = "usersAdminMenuItem";
+            this.usersAdminMenuItem.Size = new System.Drawing.Size(177, 22);
+            this.usersAdminMenuItem.Text = "حسابهای کاربری";
+            this.usersAdminMenuItem.Click += new System.EventHandler(this.OpenUserList);
             // 
-            // tsmnuSaleDevice
+            // passwordMenuItem
             // 
-            this.tsmnuSaleDevice.Name = "tsmnuSaleDevice";
-            this.tsmnuSaleDevice.Size = new System.Drawing.Size(177, 22);
-            this.tsmnuSaleDevice.Text = "دستگاه های فروش";
-            this.tsmnuSaleDevice.Click += new System.EventHandler(this.tsmnuSaleDevice_Click);
+            this.passwordMenuItem.Name = "passwordMenuItem";
+            this.passwordMenuItem.Size = new System.Drawing.Size(177, 22);
+            this.passwordMenuItem.Text = "تغییر رمز عبور";
+            this.passwordMenuItem.Click += new System.EventHandler(this.ShowUserPassword);
             // 
             // tsmnuSignOut
             // 
@@ -594,52 +535,52 @@ namespace EasyFactor
             this.tsmnuSignOut.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.F3)));
             this.tsmnuSignOut.Size = new System.Drawing.Size(177, 22);
             this.tsmnuSignOut.Text = StringResources.StringDecoder.Get2(-1105873325 ^ -1106181817);
-            this.tsmnuSignOut.Click += new System.EventHandler(this.tsmnuSignOut_Click);
+            this.tsmnuSignOut.Click += new System.EventHandler(this.RestartApplication);
             // 
-            // tsmnuClose
+            // exitMenuItem
             // 
-            this.tsmnuClose.Image = global::EasyFactor.Properties.Resources.logout16;
-            this.tsmnuClose.Name = "tsmnuClose";
-            this.tsmnuClose.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.F4)));
-            this.tsmnuClose.Size = new System.Drawing.Size(177, 22);
-            this.tsmnuClose.Text = "خروج از برنامه";
-            this.tsmnuClose.Click += new System.EventHandler(this.tsmnuClose_Click);
+            this.exitMenuItem.Image = global::EasyFactor.Properties.Resources.logout16;
+            this.exitMenuItem.Name = "exitMenuItem";
+            this.exitMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.F4)));
+            this.exitMenuItem.Size = new System.Drawing.Size(177, 22);
+            this.exitMenuItem.Text = "خروج از برنامه";
+            this.exitMenuItem.Click += new System.EventHandler(this.OnExitClick);
             // 
-            // tsmnuAction
+            // dataMenuItem
             // 
-            this.tsmnuAction.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.tsmnuBuy,
-            this.mnuPay,
-            this.tsmnuTotal,
+            this.dataMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.groupsMenuItem,
+            this.subProductsMenuItem,
+            this.productsMenuItem,
             this.tsmnuActionOther});
-            this.tsmnuAction.Name = "tsmnuAction";
-            this.tsmnuAction.Size = new System.Drawing.Size(96, 20);
-            this.tsmnuAction.Text = "عمليات";
+            this.dataMenuItem.Name = "dataMenuItem";
+            this.dataMenuItem.Size = new System.Drawing.Size(96, 20);
+            this.dataMenuItem.Text = "عمليات";
             // 
-            // tsmnuBuy
+            // groupsMenuItem
             // 
-            this.tsmnuBuy.Image = global::EasyFactor.Properties.Resources.Product_16;
-            this.tsmnuBuy.Name = "tsmnuBuy";
-            this.tsmnuBuy.Size = new System.Drawing.Size(136, 22);
-            this.tsmnuBuy.Tag = "";
-            this.tsmnuBuy.Text = "ثبت خرید";
-            this.tsmnuBuy.Click += new System.EventHandler(this.tsmnuBuy_Click);
+            this.groupsMenuItem.Image = global::EasyFactor.Properties.Resources.Product_16;
+            this.groupsMenuItem.Name = "groupsMenuItem";
+            this.groupsMenuItem.Size = new System.Drawing.Size(136, 22);
+            this.groupsMenuItem.Tag = "";
+            this.groupsMenuItem.Text = "گروه کالا";
+            this.groupsMenuItem.Click += new System.EventHandler(this.OpenGroupList);
             // 
-            // mnuPay
+            // subProductsMenuItem
             // 
-            this.mnuPay.Name = "mnuPay";
-            this.mnuPay.Size = new System.Drawing.Size(136, 22);
-            this.mnuPay.Tag = "";
-            this.mnuPay.Text = "برداخت";
-            this.mnuPay.Click += new System.EventHandler(this.mnuPay_Click);
+            this.subProductsMenuItem.Name = "subProductsMenuItem";
+            this.subProductsMenuItem.Size = new System.Drawing.Size(136, 22);
+            this.subProductsMenuItem.Tag = "";
+            this.subProductsMenuItem.Text = "زیر گروه کالا";
+            this.subProductsMenuItem.Click += new System.EventHandler(this.OpenSubProductList);
             // 
-            // tsmnuTotal
+            // productsMenuItem
             // 
-            this.tsmnuTotal.Name = "tsmnuTotal";
-            this.tsmnuTotal.Size = new System.Drawing.Size(136, 22);
-            this.tsmnuTotal.Tag = "";
-            this.tsmnuTotal.Text = "عودت کالا";
-            this.tsmnuTotal.Click += new System.EventHandler(this.tsbtnProduct_Click);
+            this.productsMenuItem.Name = "productsMenuItem";
+            this.productsMenuItem.Size = new System.Drawing.Size(136, 22);
+            this.productsMenuItem.Tag = "";
+            this.productsMenuItem.Text = "کالاها";
+            this.productsMenuItem.Click += new System.EventHandler(this.OpenProductList);
             // 
             // tsmnuActionOther
             // 
@@ -647,11 +588,11 @@ namespace EasyFactor
             this.tsmnuActionOther.Size = new System.Drawing.Size(136, 22);
             this.tsmnuActionOther.Tag = StringResources.StringDecoder.Get2(-1143144413 << 4 ^ -1110334630);
             this.tsmnuActionOther.Text = StringResources.StringDecoder.Get2(1891894455 << 1 ^ -510873160);
-            this.tsmnuActionOther.Click += new System.EventHandler(this.tsmnuActionOther_Click);
+            this.tsmnuActionOther.Click += new System.EventHandler(this.OpenServiceList);
             // 
-            // tsmnuFactor
+            // factorsMenuItem
             // 
-            this.tsmnuFactor.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.factorsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmnuReportSaleFactorDaily,
             this.tsmnuReportSaleFactorRange,
             this.tsmnuReportPaymentDaily,
@@ -659,9 +600,9 @@ namespace EasyFactor
             this.tsmnuReportStatementRange,
             this.tsmnuReportPrintInvoice,
             this.tsmnuReceiptList});
-            this.tsmnuFactor.Name = "tsmnuFactor";
-            this.tsmnuFactor.Size = new System.Drawing.Size(59, 20);
-            this.tsmnuFactor.Text = StringResources.StringDecoder.Get2(-1857935498 ^ -1857642926);
+            this.factorsMenuItem.Name = "factorsMenuItem";
+            this.factorsMenuItem.Size = new System.Drawing.Size(59, 20);
+            this.factorsMenuItem.Text = StringResources.StringDecoder.Get2(-1857935498 ^ -1857642926);
             // 
             // tsmnuReportSaleFactorDaily
             // 
@@ -670,8 +611,8 @@ namespace EasyFactor
             this.tsmnuReportSaleFactorDaily.ShortcutKeys = System.Windows.Forms.Keys.F2;
             this.tsmnuReportSaleFactorDaily.Size = new System.Drawing.Size(211, 22);
             this.tsmnuReportSaleFactorDaily.Tag = "";
-            this.tsmnuReportSaleFactorDaily.Text = "فاکتورهای خرید روزانه";
-            this.tsmnuReportSaleFactorDaily.Click += new System.EventHandler(this.tsbtnBuy_Click);
+            this.tsmnuReportSaleFactorDaily.Text = "فاکتورهای خرید";
+            this.tsmnuReportSaleFactorDaily.Click += new System.EventHandler(this.OpenBuyFactorList);
             // 
             // tsmnuReportSaleFactorRange
             // 
@@ -680,8 +621,8 @@ namespace EasyFactor
             this.tsmnuReportSaleFactorRange.ShortcutKeys = System.Windows.Forms.Keys.F3;
             this.tsmnuReportSaleFactorRange.Size = new System.Drawing.Size(211, 22);
             this.tsmnuReportSaleFactorRange.Tag = "";
-            this.tsmnuReportSaleFactorRange.Text = "فاکتور های خرید در بازه ";
-            this.tsmnuReportSaleFactorRange.Click += new System.EventHandler(this.tsbtnBack_Click);
+            this.tsmnuReportSaleFactorRange.Text = "پیش فاکتورها";
+            this.tsmnuReportSaleFactorRange.Click += new System.EventHandler(this.OpenPreSellFactorList);
             // 
             // tsmnuReportPaymentDaily
             // 
@@ -690,24 +631,24 @@ namespace EasyFactor
             this.tsmnuReportPaymentDaily.ShortcutKeys = System.Windows.Forms.Keys.F4;
             this.tsmnuReportPaymentDaily.Size = new System.Drawing.Size(211, 22);
             this.tsmnuReportPaymentDaily.Tag = StringResources.StringDecoder.Get2(-317707171 ^ -317616747);
-            this.tsmnuReportPaymentDaily.Text = "پرداخت های روزانه";
-            this.tsmnuReportPaymentDaily.Click += new System.EventHandler(this.btnWarehouse_Click);
+            this.tsmnuReportPaymentDaily.Text = "فاکتورهای فروش";
+            this.tsmnuReportPaymentDaily.Click += new System.EventHandler(this.OpenSellFactorList);
             // 
             // tsmnuReportPaymentRange
             // 
             this.tsmnuReportPaymentRange.Name = "tsmnuReportPaymentRange";
             this.tsmnuReportPaymentRange.Size = new System.Drawing.Size(211, 22);
             this.tsmnuReportPaymentRange.Tag = "";
-            this.tsmnuReportPaymentRange.Text = "لیست پرداخت ها در بازه";
-            this.tsmnuReportPaymentRange.Click += new System.EventHandler(this.tsmnuReportPaymentRange_Click);
+            this.tsmnuReportPaymentRange.Text = "برگشت از فروش";
+            this.tsmnuReportPaymentRange.Click += new System.EventHandler(this.OpenReturnFactorList);
             // 
             // tsmnuReportStatementRange
             // 
             this.tsmnuReportStatementRange.Name = "tsmnuReportStatementRange";
             this.tsmnuReportStatementRange.Size = new System.Drawing.Size(211, 22);
             this.tsmnuReportStatementRange.Tag = "";
-            this.tsmnuReportStatementRange.Text = "صورت حساب ها در بازه";
-            this.tsmnuReportStatementRange.Click += new System.EventHandler(this.tsmnuReportStatementRange_Click);
+            this.tsmnuReportStatementRange.Text = "برگشت از خرید";
+            this.tsmnuReportStatementRange.Click += new System.EventHandler(this.OpenBackFactorList);
             // 
             // tsmnuReportPrintInvoice
             // 
@@ -716,8 +657,8 @@ namespace EasyFactor
             this.tsmnuReportPrintInvoice.ShortcutKeys = System.Windows.Forms.Keys.F6;
             this.tsmnuReportPrintInvoice.Size = new System.Drawing.Size(211, 22);
             this.tsmnuReportPrintInvoice.Tag = StringResources.StringDecoder.Get2(-1691012628 << 6 ^ -850536160);
-            this.tsmnuReportPrintInvoice.Text = "چاپ فاکتور";
-            this.tsmnuReportPrintInvoice.Click += new System.EventHandler(this.tsbtnWarehouseRecipt_Click);
+            this.tsmnuReportPrintInvoice.Text = "فروش سریع";
+            this.tsmnuReportPrintInvoice.Click += new System.EventHandler(this.OpenSellAddFast);
             // 
             // tsmnuReceiptList
             // 
@@ -726,27 +667,27 @@ namespace EasyFactor
             this.tsmnuReceiptList.Size = new System.Drawing.Size(211, 22);
             this.tsmnuReceiptList.Tag = StringResources.StringDecoder.Get2(-1436383079 ^ -1436341541);
             this.tsmnuReceiptList.Text = StringResources.StringDecoder.Get2(1249832216 ^ 1249771362);
-            this.tsmnuReceiptList.Click += new System.EventHandler(this.tsmnuReceiptList_Click);
+            this.tsmnuReceiptList.Click += new System.EventHandler(this.OpenSellAddQuick);
             // 
-            // tsmnuOptions
+            // settingsMenuItem
             // 
-            this.tsmnuOptions.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.tsmnuSettings,
+            this.settingsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.adminMenuItem,
             this.tsmnuOptions2,
             this.tsmnuOptions3,
-            this.tsmnuOptions4});
-            this.tsmnuOptions.Name = "tsmnuOptions";
-            this.tsmnuOptions.Size = new System.Drawing.Size(59, 20);
-            this.tsmnuOptions.Text = StringResources.StringDecoder.Get2(788054975 ^ 788033097);
+            this.printMenuItem});
+            this.settingsMenuItem.Name = "settingsMenuItem";
+            this.settingsMenuItem.Size = new System.Drawing.Size(59, 20);
+            this.settingsMenuItem.Text = StringResources.StringDecoder.Get2(788054975 ^ 788033097);
             // 
-            // tsmnuSettings
+            // adminMenuItem
             // 
-            this.tsmnuSettings.Image = global::EasyFactor.Properties.Resources.Settings_16;
-            this.tsmnuSettings.Name = "tsmnuSettings";
-            this.tsmnuSettings.Size = new System.Drawing.Size(201, 22);
-            this.tsmnuSettings.Tag = StringResources.StringDecoder.Get2(-1143144413 << 4 ^ -1110396958);
-            this.tsmnuSettings.Text = StringResources.StringDecoder.Get2(unchecked(-(-1410287313)) ^ 1410071923);
-            this.tsmnuSettings.Click += new System.EventHandler(this.tsmnuSetting_Click);
+            this.adminMenuItem.Image = global::EasyFactor.Properties.Resources.Settings_16;
+            this.adminMenuItem.Name = "adminMenuItem";
+            this.adminMenuItem.Size = new System.Drawing.Size(201, 22);
+            this.adminMenuItem.Tag = StringResources.StringDecoder.Get2(-1143144413 << 4 ^ -1110396958);
+            this.adminMenuItem.Text = StringResources.StringDecoder.Get2(unchecked(-(-1410287313)) ^ 1410071923);
+            this.adminMenuItem.Click += new System.EventHandler(this.OpenMainSettings);
             // 
             // tsmnuOptions2
             // 
@@ -754,7 +695,7 @@ namespace EasyFactor
             this.tsmnuOptions2.Size = new System.Drawing.Size(201, 22);
             this.tsmnuOptions2.Tag = StringResources.StringDecoder.Get2(~-1354994359 ^ 1354973028);
             this.tsmnuOptions2.Text = StringResources.StringDecoder.Get2(unchecked(-831825376 - 243525480) ^ -1075590830);
-            this.tsmnuOptions2.Click += new System.EventHandler(this.tsmnuOptions2_Click);
+            this.tsmnuOptions2.Click += new System.EventHandler(this.OpenAdditionalSettings);
             // 
             // tsmnuOptions3
             // 
@@ -762,19 +703,19 @@ namespace EasyFactor
             this.tsmnuOptions3.Size = new System.Drawing.Size(201, 22);
             this.tsmnuOptions3.Tag = StringResources.StringDecoder.Get2(-1218831053 ^ -1218793247);
             this.tsmnuOptions3.Text = StringResources.StringDecoder.Get2(-1042894586 ^ -1043198664);
-            this.tsmnuOptions3.Click += new System.EventHandler(this.tsmnuOptions3_Click);
+            this.tsmnuOptions3.Click += new System.EventHandler(this.OpenExtraSettings);
             // 
-            // tsmnuOptions4
+            // printMenuItem
             // 
-            this.tsmnuOptions4.Name = "tsmnuOptions4";
-            this.tsmnuOptions4.Size = new System.Drawing.Size(201, 22);
-            this.tsmnuOptions4.Tag = StringResources.StringDecoder.Get2(~-1354994359 ^ 1354973028);
-            this.tsmnuOptions4.Text = StringResources.StringDecoder.Get2(-2101873943 ^ -2102178177);
-            this.tsmnuOptions4.Click += new System.EventHandler(this.tsmnuOptions4_Click);
+            this.printMenuItem.Name = "printMenuItem";
+            this.printMenuItem.Size = new System.Drawing.Size(201, 22);
+            this.printMenuItem.Tag = StringResources.StringDecoder.Get2(~-1354994359 ^ 1354973028);
+            this.printMenuItem.Text = StringResources.StringDecoder.Get2(-2101873943 ^ -2102178177);
+            this.printMenuItem.Click += new System.EventHandler(this.OpenPrintSettings);
             // 
-            // tsmnuReport
+            // reportsMenuItem
             // 
-            this.tsmnuReport.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.reportsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmnuReportSaleDaily,
             this.tsmnuReportSaleRange,
             this.tsmnuWarehouse,
@@ -783,9 +724,9 @@ namespace EasyFactor
             this.tsmnuReport6,
             this.tsmnuReport7,
             this.tsmnuReport8});
-            this.tsmnuReport.Name = "tsmnuReport";
-            this.tsmnuReport.Size = new System.Drawing.Size(84, 20);
-            this.tsmnuReport.Text = "گزارشگيري";
+            this.reportsMenuItem.Name = "reportsMenuItem";
+            this.reportsMenuItem.Size = new System.Drawing.Size(84, 20);
+            this.reportsMenuItem.Text = "گزارشگيري";
             // 
             // tsmnuReportSaleDaily
             // 
@@ -793,24 +734,24 @@ namespace EasyFactor
             this.tsmnuReportSaleDaily.Name = "tsmnuReportSaleDaily";
             this.tsmnuReportSaleDaily.Size = new System.Drawing.Size(187, 22);
             this.tsmnuReportSaleDaily.Tag = "";
-            this.tsmnuReportSaleDaily.Text = "فروش روزانه";
-            this.tsmnuReportSaleDaily.Click += new System.EventHandler(this.tsmnuReportSaleDaily_Click);
+            this.tsmnuReportSaleDaily.Text = "گزارش اشخاص";
+            this.tsmnuReportSaleDaily.Click += new System.EventHandler(this.OpenPersonReport);
             // 
             // tsmnuReportSaleRange
             // 
             this.tsmnuReportSaleRange.Name = "tsmnuReportSaleRange";
             this.tsmnuReportSaleRange.Size = new System.Drawing.Size(187, 22);
             this.tsmnuReportSaleRange.Tag = "";
-            this.tsmnuReportSaleRange.Text = "بازه فروش";
-            this.tsmnuReportSaleRange.Click += new System.EventHandler(this.tsmnuReportSaleRange_Click);
+            this.tsmnuReportSaleRange.Text = "گزارش کالاها";
+            this.tsmnuReportSaleRange.Click += new System.EventHandler(this.OpenProductReport);
             // 
             // tsmnuWarehouse
             // 
             this.tsmnuWarehouse.Name = "tsmnuWarehouse";
             this.tsmnuWarehouse.Size = new System.Drawing.Size(187, 22);
             this.tsmnuWarehouse.Tag = StringResources.StringDecoder.Get2(unchecked(450612300 + -1010098139) ^ -559460671);
-            this.tsmnuWarehouse.Text = "گزارش موجودی انبار";
-            this.tsmnuWarehouse.Click += new System.EventHandler(this.tsmnuReportWarehouseInventory_Click);
+            this.tsmnuWarehouse.Text = "کاردکس کالا";
+            this.tsmnuWarehouse.Click += new System.EventHandler(this.OpenKardeksReport);
             // 
             // tsmnuReport4
             // 
@@ -818,7 +759,7 @@ namespace EasyFactor
             this.tsmnuReport4.Size = new System.Drawing.Size(187, 22);
             this.tsmnuReport4.Tag = StringResources.StringDecoder.Get2(-583855799 ^ -583879777);
             this.tsmnuReport4.Text = StringResources.StringDecoder.Get2(unchecked(-(-1611020476)) ^ 1610885144);
-            this.tsmnuReport4.Click += new System.EventHandler(this.tsmnuReport4_Click);
+            this.tsmnuReport4.Click += new System.EventHandler(this.OpenServiceReport);
             // 
             // tsmnuReport5
             // 
@@ -826,7 +767,7 @@ namespace EasyFactor
             this.tsmnuReport5.Size = new System.Drawing.Size(187, 22);
             this.tsmnuReport5.Tag = StringResources.StringDecoder.Get2(223768260 ^ 223857720);
             this.tsmnuReport5.Text = StringResources.StringDecoder.Get2(~-1354994359 ^ 1354859428);
-            this.tsmnuReport5.Click += new System.EventHandler(this.tsmnuReport5_Click);
+            this.tsmnuReport5.Click += new System.EventHandler(this.OpenProfitFactorReport);
             // 
             // tsmnuReport6
             // 
@@ -834,7 +775,7 @@ namespace EasyFactor
             this.tsmnuReport6.Size = new System.Drawing.Size(187, 22);
             this.tsmnuReport6.Tag = StringResources.StringDecoder.Get2(-1773599382 ^ -1773623738);
             this.tsmnuReport6.Text = StringResources.StringDecoder.Get2(1308798499 ^ 1308671825);
-            this.tsmnuReport6.Click += new System.EventHandler(this.tsmnuReport6_Click);
+            this.tsmnuReport6.Click += new System.EventHandler(this.OpenProductPriceReport);
             // 
             // tsmnuReport7
             // 
@@ -842,7 +783,7 @@ namespace EasyFactor
             this.tsmnuReport7.Size = new System.Drawing.Size(187, 22);
             this.tsmnuReport7.Tag = StringResources.StringDecoder.Get2(unchecked(1442243195 - 1757296268) ^ -315029325);
             this.tsmnuReport7.Text = StringResources.StringDecoder.Get2(774274464 ^ 774205244);
-            this.tsmnuReport7.Click += new System.EventHandler(this.tsmnuReport7_Click);
+            this.tsmnuReport7.Click += new System.EventHandler(this.OpenGardeshReport);
             // 
             // tsmnuReport8
             // 
@@ -850,7 +791,7 @@ namespace EasyFactor
             this.tsmnuReport8.Size = new System.Drawing.Size(187, 22);
             this.tsmnuReport8.Tag = StringResources.StringDecoder.Get2(1394496017 ^ 1394602387);
             this.tsmnuReport8.Text = StringResources.StringDecoder.Get2(223768260 ^ 223531466);
-            this.tsmnuReport8.Click += new System.EventHandler(this.tsmnuReport8_Click);
+            this.tsmnuReport8.Click += new System.EventHandler(this.OpenFullReport);
             // 
             // tsmnuWarehouseMenu
             // 
@@ -872,8 +813,8 @@ namespace EasyFactor
             this.tsmnuReportWarehouseDelivery.ShortcutKeys = System.Windows.Forms.Keys.F7;
             this.tsmnuReportWarehouseDelivery.Size = new System.Drawing.Size(248, 22);
             this.tsmnuReportWarehouseDelivery.Tag = StringResources.StringDecoder.Get2(unchecked(623854418 - 554834378) ^ 68979242);
-            this.tsmnuReportWarehouseDelivery.Text = "صدور برگ خروج کالا";
-            this.tsmnuReportWarehouseDelivery.Click += new System.EventHandler(this.tsbtnWarehouseDelivery_Click);
+            this.tsmnuReportWarehouseDelivery.Text = "گزارش خرید";
+            this.tsmnuReportWarehouseDelivery.Click += new System.EventHandler(this.OpenBuyFactorReport);
             // 
             // tsmnuReportWarehouseInventory
             // 
@@ -881,24 +822,24 @@ namespace EasyFactor
             this.tsmnuReportWarehouseInventory.ShortcutKeys = System.Windows.Forms.Keys.F8;
             this.tsmnuReportWarehouseInventory.Size = new System.Drawing.Size(248, 22);
             this.tsmnuReportWarehouseInventory.Tag = StringResources.StringDecoder.Get2(-1857935498 ^ -1857846090);
-            this.tsmnuReportWarehouseInventory.Text = "انبارگردانی به روش شمارش";
-            this.tsmnuReportWarehouseInventory.Click += new System.EventHandler(this.tsbtnReportSaleDaily_Click);
+            this.tsmnuReportWarehouseInventory.Text = "گزارش فروش";
+            this.tsmnuReportWarehouseInventory.Click += new System.EventHandler(this.OpenSellFactorReport);
             // 
             // tsmnuReportWarehouseReceipt
             // 
             this.tsmnuReportWarehouseReceipt.Name = "tsmnuReportWarehouseReceipt";
             this.tsmnuReportWarehouseReceipt.Size = new System.Drawing.Size(248, 22);
             this.tsmnuReportWarehouseReceipt.Tag = StringResources.StringDecoder.Get2(-1857935498 ^ -1857846122);
-            this.tsmnuReportWarehouseReceipt.Text = "صدور رسید انبار";
-            this.tsmnuReportWarehouseReceipt.Click += new System.EventHandler(this.tsmnuReportWarehouseReceipt_Click);
+            this.tsmnuReportWarehouseReceipt.Text = "گزارش برگشت از فروش";
+            this.tsmnuReportWarehouseReceipt.Click += new System.EventHandler(this.OpenReturnFactorReport);
             // 
             // tsmnuWarehouseShipping
             // 
             this.tsmnuWarehouseShipping.Name = "tsmnuWarehouseShipping";
             this.tsmnuWarehouseShipping.Size = new System.Drawing.Size(248, 22);
             this.tsmnuWarehouseShipping.Tag = StringResources.StringDecoder.Get2(-1300382216 ^ -1300489732);
-            this.tsmnuWarehouseShipping.Text = "صدور بر گ حمل و تحویل";
-            this.tsmnuWarehouseShipping.Click += new System.EventHandler(this.tsmnuReport_Click);
+            this.tsmnuWarehouseShipping.Text = "گزارش برگشت از خرید";
+            this.tsmnuWarehouseShipping.Click += new System.EventHandler(this.OpenBackFactorReport);
             // 
             // tsmnuWarehouse5
             // 
@@ -906,7 +847,7 @@ namespace EasyFactor
             this.tsmnuWarehouse5.Size = new System.Drawing.Size(248, 22);
             this.tsmnuWarehouse5.Tag = StringResources.StringDecoder.Get2(-215354698 ^ -215460206);
             this.tsmnuWarehouse5.Text = StringResources.StringDecoder.Get2(-1378234977 ^ 1289451089 ^ -519984872);
-            this.tsmnuWarehouse5.Click += new System.EventHandler(this.tsmnuWarehouse5_Click);
+            this.tsmnuWarehouse5.Click += new System.EventHandler(this.OpenPreSellFactorReport);
             // 
             // tsmnuWarehouse6
             // 
@@ -914,22 +855,23 @@ namespace EasyFactor
             this.tsmnuWarehouse6.Size = new System.Drawing.Size(248, 22);
             this.tsmnuWarehouse6.Tag = StringResources.StringDecoder.Get2(-2101873943 ^ -2101979485);
             this.tsmnuWarehouse6.Text = StringResources.StringDecoder.Get2(-765252198 ^ -764941100);
-            this.tsmnuWarehouse6.Click += new System.EventHandler(this.tsmnuWarehouse6_Click);
+            this.tsmnuWarehouse6.Click += new System.EventHandler(this.OpenFactorReport);
             // 
-            // tsmnuTools
+            // toolsMenuItem
             // 
-            this.tsmnuTools.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmnuPhoneBook,
-            this.tsmnuTime,
+            this.remindersShortcutMenuItem,
             this.tsmnuSms,
             this.tsmnuCalc,
             this.tsmnuPcPos,
             this.tsmnuUtilities,
             this.tsmnuDownload,
-            this.tsmnuGameClub});
-            this.tsmnuTools.Name = "tsmnuTools";
-            this.tsmnuTools.Size = new System.Drawing.Size(55, 20);
-            this.tsmnuTools.Text = StringResources.StringDecoder.Get2(unchecked(-874847825 - 1209823832) ^ -2084917533);
+            this.tsmnuGameClub,
+            this.printToolMenuItem});
+            this.toolsMenuItem.Name = "toolsMenuItem";
+            this.toolsMenuItem.Size = new System.Drawing.Size(55, 20);
+            this.toolsMenuItem.Text = StringResources.StringDecoder.Get2(unchecked(-874847825 - 1209823832) ^ -2084917533);
             // 
             // tsmnuPhoneBook
             // 
@@ -938,16 +880,16 @@ namespace EasyFactor
             this.tsmnuPhoneBook.Size = new System.Drawing.Size(201, 22);
             this.tsmnuPhoneBook.Tag = StringResources.StringDecoder.Get2(558172860 ^ 558149320);
             this.tsmnuPhoneBook.Text = StringResources.StringDecoder.Get2(720940510 ^ 721141536);
-            this.tsmnuPhoneBook.Click += new System.EventHandler(this.tsmnuPhoneBook_Click);
+            this.tsmnuPhoneBook.Click += new System.EventHandler(this.OpenTellList);
             // 
-            // tsmnuTime
+            // remindersShortcutMenuItem
             // 
-            this.tsmnuTime.Image = global::EasyFactor.Properties.Resources.time_16;
-            this.tsmnuTime.Name = "tsmnuTime";
-            this.tsmnuTime.Size = new System.Drawing.Size(201, 22);
-            this.tsmnuTime.Tag = StringResources.StringDecoder.Get2(unchecked(-1257772556 - 389405695) ^ -1647072923);
-            this.tsmnuTime.Text = StringResources.StringDecoder.Get2(961487082 ^ 961295346);
-            this.tsmnuTime.Click += new System.EventHandler(this.tsmnuTime_Click);
+            this.remindersShortcutMenuItem.Image = global::EasyFactor.Properties.Resources.time_16;
+            this.remindersShortcutMenuItem.Name = "remindersShortcutMenuItem";
+            this.remindersShortcutMenuItem.Size = new System.Drawing.Size(201, 22);
+            this.remindersShortcutMenuItem.Tag = StringResources.StringDecoder.Get2(unchecked(-1257772556 - 389405695) ^ -1647072923);
+            this.remindersShortcutMenuItem.Text = StringResources.StringDecoder.Get2(961487082 ^ 961295346);
+            this.remindersShortcutMenuItem.Click += new System.EventHandler(this.OpenReminderList);
             // 
             // tsmnuSms
             // 
@@ -956,7 +898,7 @@ namespace EasyFactor
             this.tsmnuSms.Size = new System.Drawing.Size(201, 22);
             this.tsmnuSms.Tag = StringResources.StringDecoder.Get2(-795374883 ^ -795464087);
             this.tsmnuSms.Text = StringResources.StringDecoder.Get2(unchecked(272613072 + -314808875) ^ -41994347);
-            this.tsmnuSms.Click += new System.EventHandler(this.tsmnuSms_Click);
+            this.tsmnuSms.Click += new System.EventHandler(this.OpenSmsGroupSend);
             // 
             // tsmnuCalc
             // 
@@ -965,7 +907,7 @@ namespace EasyFactor
             this.tsmnuCalc.Size = new System.Drawing.Size(201, 22);
             this.tsmnuCalc.Tag = StringResources.StringDecoder.Get2(1876806811 ^ 1876715587);
             this.tsmnuCalc.Text = StringResources.StringDecoder.Get2(493197347 ^ -773045114 ^ -863318033);
-            this.tsmnuCalc.Click += new System.EventHandler(this.tsmnuCalc_Click);
+            this.tsmnuCalc.Click += new System.EventHandler(this.OpenWebsite);
             // 
             // tsmnuPcPos
             // 
@@ -974,7 +916,7 @@ namespace EasyFactor
             this.tsmnuPcPos.Size = new System.Drawing.Size(201, 22);
             this.tsmnuPcPos.Tag = StringResources.StringDecoder.Get2(720940510 ^ 720963886);
             this.tsmnuPcPos.Text = StringResources.StringDecoder.Get2(-1681907950 ^ -767197099 ^ 1233554469);
-            this.tsmnuPcPos.Click += new System.EventHandler(this.tsmnuPcPos_Click);
+            this.tsmnuPcPos.Click += new System.EventHandler(this.ShowPosPrice);
             // 
             // tsmnuUtilities
             // 
@@ -983,7 +925,7 @@ namespace EasyFactor
             this.tsmnuUtilities.Size = new System.Drawing.Size(201, 22);
             this.tsmnuUtilities.Tag = StringResources.StringDecoder.Get2(1369725996 << 3 ^ -1927068564);
             this.tsmnuUtilities.Text = StringResources.StringDecoder.Get2(-1691012628 << 6 ^ -850602882);
-            this.tsmnuUtilities.Click += new System.EventHandler(this.tsmnuUtilities_Click);
+            this.tsmnuUtilities.Click += new System.EventHandler(this.OpenMainTools);
             // 
             // tsmnuDownload
             // 
@@ -992,7 +934,7 @@ namespace EasyFactor
             this.tsmnuDownload.Size = new System.Drawing.Size(201, 22);
             this.tsmnuDownload.Tag = StringResources.StringDecoder.Get2(1381694327 ^ 1381719637);
             this.tsmnuDownload.Text = StringResources.StringDecoder.Get2(-125180007 ^ -124967909);
-            this.tsmnuDownload.Click += new System.EventHandler(this.tsmnuDownload_Click);
+            this.tsmnuDownload.Click += new System.EventHandler(this.OpenCommentList);
             // 
             // tsmnuGameClub
             // 
@@ -1001,40 +943,48 @@ namespace EasyFactor
             this.tsmnuGameClub.Size = new System.Drawing.Size(201, 22);
             this.tsmnuGameClub.Tag = StringResources.StringDecoder.Get2(-1730860563 ^ -1730900771);
             this.tsmnuGameClub.Text = "باشگاه مشتریان";
-            this.tsmnuGameClub.Click += new System.EventHandler(this.tsmnuGameClub_Click);
+            this.tsmnuGameClub.Click += new System.EventHandler(this.OpenGameTools);
             // 
-            // tsmnuAccounting
+            // printToolMenuItem
             // 
-            this.tsmnuAccounting.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.tsmnuBalance,
-            this.tsmnuAccounting2,
+            this.printToolMenuItem.Name = "printToolMenuItem";
+            this.printToolMenuItem.Size = new System.Drawing.Size(201, 22);
+            this.printToolMenuItem.Tag = "";
+            this.printToolMenuItem.Text = "تنظیمات چاپ";
+            this.printToolMenuItem.Click += new System.EventHandler(this.ShowPrintSettings);
+            // 
+            // accountingMenuItem
+            // 
+            this.accountingMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.backupMenuItem,
+            this.restoreMenuItem,
             this.tsmnuAccounting3,
-            this.tsmnuAccounting4,
-            this.tsmnuAccounting5,
-            this.tsmnuAccounting6,
+            this.adminOnlyMenuItem,
+            this.backupAdminMenuItem,
+            this.accountingAdminMenuItem,
             this.tsmnuAccounting7,
-            this.tsmnuAccounting8,
-            this.tsmnuAccounting9});
-            this.tsmnuAccounting.Name = "tsmnuAccounting";
-            this.tsmnuAccounting.Size = new System.Drawing.Size(66, 20);
-            this.tsmnuAccounting.Text = StringResources.StringDecoder.Get2(48350555 ^ 48562541);
+            this.reportsAdminMenuItem,
+            this.logsMenuItem});
+            this.accountingMenuItem.Name = "accountingMenuItem";
+            this.accountingMenuItem.Size = new System.Drawing.Size(66, 20);
+            this.accountingMenuItem.Text = StringResources.StringDecoder.Get2(48350555 ^ 48562541);
             // 
-            // tsmnuBalance
+            // backupMenuItem
             // 
-            this.tsmnuBalance.Image = global::EasyFactor.Properties.Resources.Database_16;
-            this.tsmnuBalance.Name = "tsmnuBalance";
-            this.tsmnuBalance.Size = new System.Drawing.Size(195, 22);
-            this.tsmnuBalance.Tag = StringResources.StringDecoder.Get2(20894861 >> 2 ^ 5115935);
-            this.tsmnuBalance.Text = StringResources.StringDecoder.Get2(unchecked(-859474929 - 1849213696) ^ 1586471619);
-            this.tsmnuBalance.Click += new System.EventHandler(this.tsBtnReportSaleRange_Click);
+            this.backupMenuItem.Image = global::EasyFactor.Properties.Resources.Database_16;
+            this.backupMenuItem.Name = "backupMenuItem";
+            this.backupMenuItem.Size = new System.Drawing.Size(195, 22);
+            this.backupMenuItem.Tag = StringResources.StringDecoder.Get2(20894861 >> 2 ^ 5115935);
+            this.backupMenuItem.Text = StringResources.StringDecoder.Get2(unchecked(-859474929 - 1849213696) ^ 1586471619);
+            this.backupMenuItem.Click += new System.EventHandler(this.OpenBackup);
             // 
-            // tsmnuAccounting2
+            // restoreMenuItem
             // 
-            this.tsmnuAccounting2.Name = "tsmnuAccounting2";
-            this.tsmnuAccounting2.Size = new System.Drawing.Size(195, 22);
-            this.tsmnuAccounting2.Tag = StringResources.StringDecoder.Get2(19266126 ^ 1587355094 ^ 1605976780);
-            this.tsmnuAccounting2.Text = StringResources.StringDecoder.Get2(1249832216 ^ 1249771248);
-            this.tsmnuAccounting2.Click += new System.EventHandler(this.tsmnuAccounting2_Click);
+            this.restoreMenuItem.Name = "restoreMenuItem";
+            this.restoreMenuItem.Size = new System.Drawing.Size(195, 22);
+            this.restoreMenuItem.Tag = StringResources.StringDecoder.Get2(19266126 ^ 1587355094 ^ 1605976780);
+            this.restoreMenuItem.Text = StringResources.StringDecoder.Get2(1249832216 ^ 1249771248);
+            this.restoreMenuItem.Click += new System.EventHandler(this.OpenRestore);
             // 
             // tsmnuAccounting3
             // 
@@ -1042,28 +992,28 @@ namespace EasyFactor
             this.tsmnuAccounting3.Size = new System.Drawing.Size(195, 22);
             this.tsmnuAccounting3.Tag = StringResources.StringDecoder.Get2(-1218831053 ^ -1218725795);
             this.tsmnuAccounting3.Text = StringResources.StringDecoder.Get2(-1685278616 ^ -1685085086);
-            this.tsmnuAccounting3.Click += new System.EventHandler(this.tsmnuAccounting3_Click);
+            this.tsmnuAccounting3.Click += new System.EventHandler(this.ShowAutoBackupDialog);
             // 
-            // tsmnuAccounting4
+            // adminOnlyMenuItem
             // 
-            this.tsmnuAccounting4.Name = "tsmnuAccounting4";
-            this.tsmnuAccounting4.Size = new System.Drawing.Size(195, 22);
-            this.tsmnuAccounting4.Text = StringResources.StringDecoder.Get2(1394496017 ^ 1394441791);
-            this.tsmnuAccounting4.Click += new System.EventHandler(this.tsmnuAccounting4_Click);
+            this.adminOnlyMenuItem.Name = "adminOnlyMenuItem";
+            this.adminOnlyMenuItem.Size = new System.Drawing.Size(195, 22);
+            this.adminOnlyMenuItem.Text = StringResources.StringDecoder.Get2(1394496017 ^ 1394441791);
+            this.adminOnlyMenuItem.Click += new System.EventHandler(this.ShowDatabaseOptimise);
             // 
-            // tsmnuAccounting5
+            // backupAdminMenuItem
             // 
-            this.tsmnuAccounting5.Name = "tsmnuAccounting5";
-            this.tsmnuAccounting5.Size = new System.Drawing.Size(195, 22);
-            this.tsmnuAccounting5.Text = StringResources.StringDecoder.Get2(unchecked(-1892608876 + -1904521579) ^ 497591925);
-            this.tsmnuAccounting5.Click += new System.EventHandler(this.tsmnuAccounting5_Click);
+            this.backupAdminMenuItem.Name = "backupAdminMenuItem";
+            this.backupAdminMenuItem.Size = new System.Drawing.Size(195, 22);
+            this.backupAdminMenuItem.Text = StringResources.StringDecoder.Get2(unchecked(-1892608876 + -1904521579) ^ 497591925);
+            this.backupAdminMenuItem.Click += new System.EventHandler(this.ShowDatabaseReset);
             // 
-            // tsmnuAccounting6
+            // accountingAdminMenuItem
             // 
-            this.tsmnuAccounting6.Name = "tsmnuAccounting6";
-            this.tsmnuAccounting6.Size = new System.Drawing.Size(195, 22);
-            this.tsmnuAccounting6.Text = StringResources.StringDecoder.Get2(-213156707 ^ -213364501);
-            this.tsmnuAccounting6.Click += new System.EventHandler(this.tsmnuAccounting6_Click);
+            this.accountingAdminMenuItem.Name = "accountingAdminMenuItem";
+            this.accountingAdminMenuItem.Size = new System.Drawing.Size(195, 22);
+            this.accountingAdminMenuItem.Text = StringResources.StringDecoder.Get2(-213156707 ^ -213364501);
+            this.accountingAdminMenuItem.Click += new System.EventHandler(this.ShowNewYear);
             // 
             // tsmnuAccounting7
             // 
@@ -1071,155 +1021,171 @@ namespace EasyFactor
             this.tsmnuAccounting7.Size = new System.Drawing.Size(195, 22);
             this.tsmnuAccounting7.Tag = StringResources.StringDecoder.Get2(-1378234977 ^ 1289451089 ^ -519889344);
             this.tsmnuAccounting7.Text = StringResources.StringDecoder.Get2(-804649988 >> 5 ^ -24951771);
-            this.tsmnuAccounting7.Click += new System.EventHandler(this.tsmnuAccounting7_Click);
+            this.tsmnuAccounting7.Click += new System.EventHandler(this.ShowWebBackup);
             // 
-            // tsmnuAccounting8
+            // reportsAdminMenuItem
             // 
-            this.tsmnuAccounting8.Image = global::EasyFactor.Properties.Resources.Report_16;
-            this.tsmnuAccounting8.Name = "tsmnuAccounting8";
-            this.tsmnuAccounting8.Size = new System.Drawing.Size(195, 22);
-            this.tsmnuAccounting8.Text = StringResources.StringDecoder.Get2(2047778793 ^ 2047498739);
-            this.tsmnuAccounting8.Click += new System.EventHandler(this.tsmnuAccounting8_Click);
+            this.reportsAdminMenuItem.Image = global::EasyFactor.Properties.Resources.Report_16;
+            this.reportsAdminMenuItem.Name = "reportsAdminMenuItem";
+            this.reportsAdminMenuItem.Size = new System.Drawing.Size(195, 22);
+            this.reportsAdminMenuItem.Text = StringResources.StringDecoder.Get2(2047778793 ^ 2047498739);
+            this.reportsAdminMenuItem.Click += new System.EventHandler(this.OpenBackupReport);
             // 
-            // tsmnuAccounting9
+            // logsMenuItem
             // 
-            this.tsmnuAccounting9.Name = "tsmnuAccounting9";
-            this.tsmnuAccounting9.Size = new System.Drawing.Size(195, 22);
-            this.tsmnuAccounting9.Text = StringResources.StringDecoder.Get2(-1111184737 ^ -1111462669);
-            this.tsmnuAccounting9.Click += new System.EventHandler(this.tsmnuAccounting9_Click);
+            this.logsMenuItem.Name = "logsMenuItem";
+            this.logsMenuItem.Size = new System.Drawing.Size(195, 22);
+            this.logsMenuItem.Text = StringResources.StringDecoder.Get2(-1111184737 ^ -1111462669);
+            this.logsMenuItem.Click += new System.EventHandler(this.OpenUserLogReport);
             // 
-            // tsmnuAbout
+            // windowMenuItem
             // 
-            this.tsmnuAbout.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.tsmnuManual,
+            this.windowMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.closeAllMenuItem});
+            this.windowMenuItem.Name = "windowMenuItem";
+            this.windowMenuItem.Size = new System.Drawing.Size(49, 20);
+            this.windowMenuItem.Text = "پنجره";
+            // 
+            // closeAllMenuItem
+            // 
+            this.closeAllMenuItem.Name = "closeAllMenuItem";
+            this.closeAllMenuItem.Size = new System.Drawing.Size(192, 22);
+            this.closeAllMenuItem.Tag = "";
+            this.closeAllMenuItem.Text = "بستن همه فرم ها";
+            this.closeAllMenuItem.Click += new System.EventHandler(this.CloseAllChildren);
+            // 
+            // helpMenuItem
+            // 
+            this.helpMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.helpContentMenuItem,
             this.tsmnuAbout2,
-            this.tsmnuPayFactor,
-            this.tsmnuRefresh});
-            this.tsmnuAbout.Name = "tsmnuAbout";
-            this.tsmnuAbout.Size = new System.Drawing.Size(49, 20);
-            this.tsmnuAbout.Text = "ابزارها";
+            this.licenseMenuItem,
+            this.updateCheckMenuItem});
+            this.helpMenuItem.Name = "helpMenuItem";
+            this.helpMenuItem.Size = new System.Drawing.Size(49, 20);
+            this.helpMenuItem.Text = "راهنما";
             // 
-            // tsmnuManual
+            // helpContentMenuItem
             // 
-            this.tsmnuManual.Image = global::EasyFactor.Properties.Resources.Pdf_16;
-            this.tsmnuManual.Name = "tsmnuManual";
-            this.tsmnuManual.ShortcutKeys = System.Windows.Forms.Keys.F1;
-            this.tsmnuManual.Size = new System.Drawing.Size(192, 22);
-            this.tsmnuManual.Text = StringResources.StringDecoder.Get2(304955306 ^ 304714854);
-            this.tsmnuManual.Click += new System.EventHandler(this.tsmnuManual_Click);
+            this.helpContentMenuItem.Image = global::EasyFactor.Properties.Resources.Pdf_16;
+            this.helpContentMenuItem.Name = "helpContentMenuItem";
+            this.helpContentMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F1;
+            this.helpContentMenuItem.Size = new System.Drawing.Size(192, 22);
+            this.helpContentMenuItem.Text = StringResources.StringDecoder.Get2(304955306 ^ 304714854);
+            this.helpContentMenuItem.Click += new System.EventHandler(this.OpenPrimaryPdf);
             // 
             // tsmnuAbout2
             // 
             this.tsmnuAbout2.Name = "tsmnuAbout2";
             this.tsmnuAbout2.Size = new System.Drawing.Size(192, 22);
             this.tsmnuAbout2.Text = StringResources.StringDecoder.Get2(~1779643806 ^ -1779931545);
-            this.tsmnuAbout2.Click += new System.EventHandler(this.tsmnuAbout2_Click);
+            this.tsmnuAbout2.Click += new System.EventHandler(this.OpenSecondaryPdf);
             // 
-            // tsmnuPayFactor
+            // licenseMenuItem
             // 
-            this.tsmnuPayFactor.Name = "tsmnuPayFactor";
-            this.tsmnuPayFactor.Size = new System.Drawing.Size(192, 22);
-            this.tsmnuPayFactor.Text = StringResources.StringDecoder.Get2(-1218831053 ^ -1218520415);
-            this.tsmnuPayFactor.Click += new System.EventHandler(this.tsbtnPayFactor_Click);
+            this.licenseMenuItem.Name = "licenseMenuItem";
+            this.licenseMenuItem.Size = new System.Drawing.Size(192, 22);
+            this.licenseMenuItem.Text = StringResources.StringDecoder.Get2(-1218831053 ^ -1218520415);
+            this.licenseMenuItem.Click += new System.EventHandler(this.ShowActivationDialog);
             // 
-            // tsmnuRefresh
+            // updateCheckMenuItem
             // 
-            this.tsmnuRefresh.Image = global::EasyFactor.Properties.Resources.Refresh_16;
-            this.tsmnuRefresh.Name = "tsmnuRefresh";
-            this.tsmnuRefresh.Size = new System.Drawing.Size(192, 22);
-            this.tsmnuRefresh.Text = StringResources.StringDecoder.Get2(1775675355 >> 2 ^ 443641344);
-            this.tsmnuRefresh.Click += new System.EventHandler(this.tsmnuRefresh_Click);
+            this.updateCheckMenuItem.Image = global::EasyFactor.Properties.Resources.Refresh_16;
+            this.updateCheckMenuItem.Name = "updateCheckMenuItem";
+            this.updateCheckMenuItem.Size = new System.Drawing.Size(192, 22);
+            this.updateCheckMenuItem.Text = StringResources.StringDecoder.Get2(1775675355 >> 2 ^ 443641344);
+            this.updateCheckMenuItem.Click += new System.EventHandler(this.ShowUpdateDialog);
             // 
             // tsmnuHelp
             // 
             this.tsmnuHelp.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.tsmnuHelpFactor,
+            this.versionMenuItem,
             this.tsmnuSupport,
-            this.tsmnuHelp3,
-            this.tsmnuHelp4,
-            this.tsmnuAboutProgram});
+            this.supportMenuItem,
+            this.aboutValdaLorMenuItem,
+            this.aboutMenuItem});
             this.tsmnuHelp.Name = "tsmnuHelp";
             this.tsmnuHelp.Size = new System.Drawing.Size(60, 20);
-            this.tsmnuHelp.Text = "تراز گزاری";
+            this.tsmnuHelp.Text = "درباره";
             // 
-            // tsmnuHelpFactor
+            // versionMenuItem
             // 
-            this.tsmnuHelpFactor.Image = global::EasyFactor.Properties.Resources.Factor_16;
-            this.tsmnuHelpFactor.Name = "tsmnuHelpFactor";
-            this.tsmnuHelpFactor.Size = new System.Drawing.Size(183, 22);
-            this.tsmnuHelpFactor.Text = StringResources.StringDecoder.Get2(-939854242 ^ -939639058);
-            this.tsmnuHelpFactor.Click += new System.EventHandler(this.tsmnuHelpFactor_Click);
+            this.versionMenuItem.Image = global::EasyFactor.Properties.Resources.Factor_16;
+            this.versionMenuItem.Name = "versionMenuItem";
+            this.versionMenuItem.Size = new System.Drawing.Size(183, 22);
+            this.versionMenuItem.Text = StringResources.StringDecoder.Get2(-939854242 ^ -939639058);
+            this.versionMenuItem.Click += new System.EventHandler(this.OpenHistory);
             // 
             // tsmnuSupport
             // 
             this.tsmnuSupport.Name = "tsmnuSupport";
             this.tsmnuSupport.Size = new System.Drawing.Size(183, 22);
             this.tsmnuSupport.Text = StringResources.StringDecoder.Get2(unchecked(158234570 - -2059050397) ^ -2077368941);
-            this.tsmnuSupport.Click += new System.EventHandler(this.tsmnuAbout_Click);
+            this.tsmnuSupport.Click += new System.EventHandler(this.ShowProfile);
             // 
-            // tsmnuHelp3
+            // supportMenuItem
             // 
-            this.tsmnuHelp3.Name = "tsmnuHelp3";
-            this.tsmnuHelp3.Size = new System.Drawing.Size(183, 22);
-            this.tsmnuHelp3.Text = StringResources.StringDecoder.Get2(-1491130382 ^ -1491341678);
-            this.tsmnuHelp3.Click += new System.EventHandler(this.tsmnuHelp3_Click);
+            this.supportMenuItem.Name = "supportMenuItem";
+            this.supportMenuItem.Size = new System.Drawing.Size(183, 22);
+            this.supportMenuItem.Text = StringResources.StringDecoder.Get2(-1491130382 ^ -1491341678);
+            this.supportMenuItem.Click += new System.EventHandler(this.OpenSupportPage);
             // 
-            // tsmnuHelp4
+            // aboutValdaLorMenuItem
             // 
-            this.tsmnuHelp4.Name = "tsmnuHelp4";
-            this.tsmnuHelp4.Size = new System.Drawing.Size(183, 22);
-            this.tsmnuHelp4.Text = StringResources.StringDecoder.Get2(-939854242 ^ -939638910);
-            this.tsmnuHelp4.Click += new System.EventHandler(this.tsmnuHelp4_Click);
+            this.aboutValdaLorMenuItem.Name = "aboutValdaLorMenuItem";
+            this.aboutValdaLorMenuItem.Size = new System.Drawing.Size(183, 22);
+            this.aboutValdaLorMenuItem.Text = StringResources.StringDecoder.Get2(-939854242 ^ -939638910);
+            this.aboutValdaLorMenuItem.Click += new System.EventHandler(this.ShowAboutValdaLorDialog);
             // 
-            // tsmnuAboutProgram
+            // aboutMenuItem
             // 
-            this.tsmnuAboutProgram.Image = global::EasyFactor.Properties.Resources.Logo_16;
-            this.tsmnuAboutProgram.Name = "tsmnuAboutProgram";
-            this.tsmnuAboutProgram.Size = new System.Drawing.Size(183, 22);
-            this.tsmnuAboutProgram.Text = StringResources.StringDecoder.Get2(unchecked(-283428767 + 328521904) ^ 45407069);
-            this.tsmnuAboutProgram.Click += new System.EventHandler(this.tsmnuAboutProgram_Click);
+            this.aboutMenuItem.Image = global::EasyFactor.Properties.Resources.Logo_16;
+            this.aboutMenuItem.Name = "aboutMenuItem";
+            this.aboutMenuItem.Size = new System.Drawing.Size(183, 22);
+            this.aboutMenuItem.Text = StringResources.StringDecoder.Get2(unchecked(-283428767 + 328521904) ^ 45407069);
+            this.aboutMenuItem.Click += new System.EventHandler(this.ShowAboutDialog);
             // 
-            // tsmnuUpdate
+            // serverMenuItem
             // 
-            this.tsmnuUpdate.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-            this.tsmnuUpdate.Image = global::EasyFactor.Properties.Resources.up_1_16;
-            this.tsmnuUpdate.Name = "tsmnuUpdate";
-            this.tsmnuUpdate.Size = new System.Drawing.Size(28, 20);
-            this.tsmnuUpdate.Click += new System.EventHandler(this.tsmnuRunUpdater_Click);
+            this.serverMenuItem.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.serverMenuItem.Image = global::EasyFactor.Properties.Resources.up_1_16;
+            this.serverMenuItem.Name = "serverMenuItem";
+            this.serverMenuItem.Size = new System.Drawing.Size(28, 20);
+            this.serverMenuItem.Click += new System.EventHandler(this.ToggleToolStrip);
             // 
-            // tsmnuFile
+            // stockReportMenuItem
             // 
-            this.tsmnuFile.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-            this.tsmnuFile.Image = global::EasyFactor.Properties.Resources.SiteBlue_16;
-            this.tsmnuFile.Name = "tsmnuFile";
-            this.tsmnuFile.Size = new System.Drawing.Size(28, 20);
-            this.tsmnuFile.ToolTipText = "محیط نمایش";
-            this.tsmnuFile.Click += new System.EventHandler(this.tsmnuFile_Click);
+            this.stockReportMenuItem.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.stockReportMenuItem.Image = global::EasyFactor.Properties.Resources.SiteBlue_16;
+            this.stockReportMenuItem.Name = "stockReportMenuItem";
+            this.stockReportMenuItem.Size = new System.Drawing.Size(28, 20);
+            this.stockReportMenuItem.ToolTipText = "وب سایت";
+            this.stockReportMenuItem.Click += new System.EventHandler(this.OpenWebLink);
             // 
-            // tsmnuMemo
+            // helpMenuItem2
             // 
-            this.tsmnuMemo.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-            this.tsmnuMemo.Image = global::EasyFactor.Properties.Resources.ProfileBlue_16;
-            this.tsmnuMemo.Name = "tsmnuMemo";
-            this.tsmnuMemo.Size = new System.Drawing.Size(28, 20);
-            this.tsmnuMemo.ToolTipText = "پشتیبتی سیتم";
-            this.tsmnuMemo.Click += new System.EventHandler(this.tsmnuAbout_Click);
+            this.helpMenuItem2.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.helpMenuItem2.Image = global::EasyFactor.Properties.Resources.ProfileBlue_16;
+            this.helpMenuItem2.Name = "helpMenuItem2";
+            this.helpMenuItem2.Size = new System.Drawing.Size(28, 20);
+            this.helpMenuItem2.ToolTipText = "مشخصات فروشگاه";
+            this.helpMenuItem2.Click += new System.EventHandler(this.ShowProfile);
             // 
-            // tsmnuSetting
+            // toolsAdminMenuItem
             // 
-            this.tsmnuSetting.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-            this.tsmnuSetting.Image = ((System.Drawing.Image)(resources.GetObject("tsmnuSetting.Image")));
-            this.tsmnuSetting.Name = "tsmnuSetting";
-            this.tsmnuSetting.Size = new System.Drawing.Size(28, 20);
-            this.tsmnuSetting.ToolTipText = "تنظیمات";
-            this.tsmnuSetting.Click += new System.EventHandler(this.tsmnuSetting_Click);
+            this.toolsAdminMenuItem.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.toolsAdminMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("toolsAdminMenuItem.Image")));
+            this.toolsAdminMenuItem.Name = "toolsAdminMenuItem";
+            this.toolsAdminMenuItem.Size = new System.Drawing.Size(28, 20);
+            this.toolsAdminMenuItem.ToolTipText = "تنظیمات";
+            this.toolsAdminMenuItem.Click += new System.EventHandler(this.OpenMainSettings);
             // 
-            // contextMenuStrip1
+            // mdiContextMenu
             // 
-            this.contextMenuStrip1.Font = new System.Drawing.Font("B Yekan", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.mnuActionCustomer,
-            this.mnuActionNewProduct,
+            this.mdiContextMenu.Font = new System.Drawing.Font("B Yekan", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.mdiContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.personsShortcutMenuItem,
+            this.productsShortcutMenuItem,
             this.mnuActionBuy,
             this.mnuActionBack,
             this.mnuActionSale,
@@ -1227,27 +1193,27 @@ namespace EasyFactor
             this.mnuActionWarehouseDelivery,
             this.mnuActionReportSale,
             this.mnuActionBalance});
-            this.contextMenuStrip1.Name = "contextMenuStrip1";
-            this.contextMenuStrip1.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-            this.contextMenuStrip1.Size = new System.Drawing.Size(216, 202);
+            this.mdiContextMenu.Name = "mdiContextMenu";
+            this.mdiContextMenu.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.mdiContextMenu.Size = new System.Drawing.Size(216, 202);
             // 
-            // mnuActionCustomer
+            // personsShortcutMenuItem
             // 
-            this.mnuActionCustomer.Image = global::EasyFactor.Properties.Resources.Person_16;
-            this.mnuActionCustomer.Name = "mnuActionCustomer";
-            this.mnuActionCustomer.Size = new System.Drawing.Size(215, 22);
-            this.mnuActionCustomer.Tag = "";
-            this.mnuActionCustomer.Text = "ارسال پیامک تشکر ";
-            this.mnuActionCustomer.Click += new System.EventHandler(this.tsbtnCustomer_Click);
+            this.personsShortcutMenuItem.Image = global::EasyFactor.Properties.Resources.Person_16;
+            this.personsShortcutMenuItem.Name = "personsShortcutMenuItem";
+            this.personsShortcutMenuItem.Size = new System.Drawing.Size(215, 22);
+            this.personsShortcutMenuItem.Tag = "";
+            this.personsShortcutMenuItem.Text = "اشخاص";
+            this.personsShortcutMenuItem.Click += new System.EventHandler(this.OpenPersonList);
             // 
-            // mnuActionNewProduct
+            // productsShortcutMenuItem
             // 
-            this.mnuActionNewProduct.Image = global::EasyFactor.Properties.Resources.Product_16;
-            this.mnuActionNewProduct.Name = "mnuActionNewProduct";
-            this.mnuActionNewProduct.Size = new System.Drawing.Size(215, 22);
-            this.mnuActionNewProduct.Tag = "";
-            this.mnuActionNewProduct.Text = "ارسال پیامک تسویه حساب";
-            this.mnuActionNewProduct.Click += new System.EventHandler(this.tsbtnProduct_Click);
+            this.productsShortcutMenuItem.Image = global::EasyFactor.Properties.Resources.Product_16;
+            this.productsShortcutMenuItem.Name = "productsShortcutMenuItem";
+            this.productsShortcutMenuItem.Size = new System.Drawing.Size(215, 22);
+            this.productsShortcutMenuItem.Tag = "";
+            this.productsShortcutMenuItem.Text = "کالاها";
+            this.productsShortcutMenuItem.Click += new System.EventHandler(this.OpenProductList);
             // 
             // mnuActionBuy
             // 
@@ -1256,8 +1222,8 @@ namespace EasyFactor
             this.mnuActionBuy.ShortcutKeys = System.Windows.Forms.Keys.F2;
             this.mnuActionBuy.Size = new System.Drawing.Size(215, 22);
             this.mnuActionBuy.Tag = "";
-            this.mnuActionBuy.Text = "فروش  جدید";
-            this.mnuActionBuy.Click += new System.EventHandler(this.tsbtnBuy_Click);
+            this.mnuActionBuy.Text = "فاکتورهای خرید";
+            this.mnuActionBuy.Click += new System.EventHandler(this.OpenBuyFactorList);
             // 
             // mnuActionBack
             // 
@@ -1267,7 +1233,7 @@ namespace EasyFactor
             this.mnuActionBack.Size = new System.Drawing.Size(215, 22);
             this.mnuActionBack.Tag = StringResources.StringDecoder.Get2(unchecked(-(1121950504)) ^ -1121860226);
             this.mnuActionBack.Text = StringResources.StringDecoder.Get2(1555794134 ^ 1555602162);
-            this.mnuActionBack.Click += new System.EventHandler(this.tsbtnBack_Click);
+            this.mnuActionBack.Click += new System.EventHandler(this.OpenPreSellFactorList);
             // 
             // mnuActionSale
             // 
@@ -1277,7 +1243,7 @@ namespace EasyFactor
             this.mnuActionSale.Size = new System.Drawing.Size(215, 22);
             this.mnuActionSale.Tag = StringResources.StringDecoder.Get2(1275408909 ^ 1275368389);
             this.mnuActionSale.Text = StringResources.StringDecoder.Get2(333886091 ^ 333816011);
-            this.mnuActionSale.Click += new System.EventHandler(this.btnWarehouse_Click);
+            this.mnuActionSale.Click += new System.EventHandler(this.OpenSellFactorList);
             // 
             // mnuActionWarehouseReceipt
             // 
@@ -1287,7 +1253,7 @@ namespace EasyFactor
             this.mnuActionWarehouseReceipt.Size = new System.Drawing.Size(215, 22);
             this.mnuActionWarehouseReceipt.Tag = StringResources.StringDecoder.Get2(-321811407 ^ -321901039);
             this.mnuActionWarehouseReceipt.Text = StringResources.StringDecoder.Get2(-2088319223 << 6 ^ -508227904);
-            this.mnuActionWarehouseReceipt.Click += new System.EventHandler(this.tsbtnWarehouseRecipt_Click);
+            this.mnuActionWarehouseReceipt.Click += new System.EventHandler(this.OpenSellAddFast);
             // 
             // mnuActionWarehouseDelivery
             // 
@@ -1297,7 +1263,7 @@ namespace EasyFactor
             this.mnuActionWarehouseDelivery.Size = new System.Drawing.Size(215, 22);
             this.mnuActionWarehouseDelivery.Tag = StringResources.StringDecoder.Get2(558172860 ^ 558147870);
             this.mnuActionWarehouseDelivery.Text = StringResources.StringDecoder.Get2(-1681907950 ^ -767197099 ^ 1233620703);
-            this.mnuActionWarehouseDelivery.Click += new System.EventHandler(this.tsbtnWarehouseDelivery_Click);
+            this.mnuActionWarehouseDelivery.Click += new System.EventHandler(this.OpenBuyFactorReport);
             // 
             // mnuActionReportSale
             // 
@@ -1306,7 +1272,7 @@ namespace EasyFactor
             this.mnuActionReportSale.Size = new System.Drawing.Size(215, 22);
             this.mnuActionReportSale.Tag = StringResources.StringDecoder.Get2(~1463199591 ^ -1463223464);
             this.mnuActionReportSale.Text = StringResources.StringDecoder.Get2(1369725996 << 3 ^ -1927221084);
-            this.mnuActionReportSale.Click += new System.EventHandler(this.tsbtnReportSaleDaily_Click);
+            this.mnuActionReportSale.Click += new System.EventHandler(this.OpenSellFactorReport);
             // 
             // mnuActionBalance
             // 
@@ -1315,15 +1281,15 @@ namespace EasyFactor
             this.mnuActionBalance.Size = new System.Drawing.Size(215, 22);
             this.mnuActionBalance.Tag = StringResources.StringDecoder.Get2(-545115440 ^ -545024020);
             this.mnuActionBalance.Text = StringResources.StringDecoder.Get2(-2101873943 ^ -2102075099);
-            this.mnuActionBalance.Click += new System.EventHandler(this.tsBtnReportSaleRange_Click);
+            this.mnuActionBalance.Click += new System.EventHandler(this.OpenBackup);
             // 
-            // clock1
+            // analogClock
             // 
-            this.clock1.AccessibleDescription = "";
-            this.clock1.AccessibleName = "";
-            this.clock1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.clock1.BackColor = System.Drawing.Color.White;
-            this.clock1.BigMarkers = new ValdaLor.AnalogClock.Marker[] {
+            this.analogClock.AccessibleDescription = "";
+            this.analogClock.AccessibleName = "";
+            this.analogClock.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.analogClock.BackColor = System.Drawing.Color.White;
+            this.analogClock.BigMarkers = new ValdaLor.AnalogClock.Marker[] {
         new ValdaLor.AnalogClock.Marker(StringResources.StringDecoder.Get2(1369725996 << 3 ^ -1927089620), 90F, System.Drawing.Color.Black, ValdaLor.AnalogClock.MarkerStyle.Square, true, 62.5F, 1F, 0.06F, 1F, new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Brush, 1F), ValdaLor.AnalogClock.SmoothMode.AntiAlias, null),
         new ValdaLor.AnalogClock.Marker(StringResources.StringDecoder.Get2(-1218831053 ^ -1218834859), 60F, System.Drawing.Color.Black, ValdaLor.AnalogClock.MarkerStyle.Square, true, 62.5F, 1F, 0.06F, 1F, new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Brush, 1F), ValdaLor.AnalogClock.SmoothMode.AntiAlias, null),
         new ValdaLor.AnalogClock.Marker(StringResources.StringDecoder.Get2(1394496017 ^ 1394491793), 30F, System.Drawing.Color.Black, ValdaLor.AnalogClock.MarkerStyle.Square, true, 62.5F, 1F, 0.06F, 1F, new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Brush, 1F), ValdaLor.AnalogClock.SmoothMode.AntiAlias, null),
@@ -1336,28 +1302,28 @@ namespace EasyFactor
         new ValdaLor.AnalogClock.Marker(StringResources.StringDecoder.Get2(1473892843 ^ 1473889749), 180F, System.Drawing.Color.Black, ValdaLor.AnalogClock.MarkerStyle.Square, true, 62.5F, 1F, 0.06F, 1F, new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Brush, 1F), ValdaLor.AnalogClock.SmoothMode.AntiAlias, null),
         new ValdaLor.AnalogClock.Marker(StringResources.StringDecoder.Get2(-1143144413 << 4 ^ -1110436246), 150F, System.Drawing.Color.Black, ValdaLor.AnalogClock.MarkerStyle.Square, true, 62.5F, 1F, 0.06F, 1F, new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Brush, 1F), ValdaLor.AnalogClock.SmoothMode.AntiAlias, null),
         new ValdaLor.AnalogClock.Marker(StringResources.StringDecoder.Get2(-1105873325 ^ -1105878491), 120F, System.Drawing.Color.Black, ValdaLor.AnalogClock.MarkerStyle.Square, true, 62.5F, 1F, 0.06F, 1F, new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Brush, 1F), ValdaLor.AnalogClock.SmoothMode.AntiAlias, null)};
-            this.clock1.BorderStyle = ValdaLor.AnalogClock.BorderStyles.SingleBorder;
-            this.clock1.CenterPoint.Color = System.Drawing.Color.White;
-            this.clock1.CenterPoint.PaintAttributes = new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Brush, 1F);
-            this.clock1.CenterPoint.RelativeRadius = 0.03F;
-            this.clock1.CenterPoint.Tag = null;
-            this.clock1.HourHand.PaintAttributes = new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Brush, 1F);
-            this.clock1.HourHand.RelativeRadius = 0.6F;
-            this.clock1.HourHand.Tag = null;
-            this.clock1.HourHand.Width = 4F;
-            this.clock1.Location = new System.Drawing.Point(805, 258);
-            this.clock1.MinuteHand.PaintAttributes = new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Brush, 1F);
-            this.clock1.MinuteHand.RelativeRadius = 0.8F;
-            this.clock1.MinuteHand.Tag = null;
-            this.clock1.MinuteHand.Width = 3F;
-            this.clock1.Name = "clock1";
-            this.clock1.SecondHand.Color = System.Drawing.Color.Red;
-            this.clock1.SecondHand.PaintAttributes = new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Brush, 1F);
-            this.clock1.SecondHand.RelativeRadius = 0.9F;
-            this.clock1.SecondHand.Tag = null;
-            this.clock1.SecondHand.Width = 2F;
-            this.clock1.Size = new System.Drawing.Size(125, 125);
-            this.clock1.SmallMarkers = new ValdaLor.AnalogClock.Marker[] {
+            this.analogClock.BorderStyle = ValdaLor.AnalogClock.BorderStyles.SingleBorder;
+            this.analogClock.CenterPoint.Color = System.Drawing.Color.White;
+            this.analogClock.CenterPoint.PaintAttributes = new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Brush, 1F);
+            this.analogClock.CenterPoint.RelativeRadius = 0.03F;
+            this.analogClock.CenterPoint.Tag = null;
+            this.analogClock.HourHand.PaintAttributes = new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Brush, 1F);
+            this.analogClock.HourHand.RelativeRadius = 0.6F;
+            this.analogClock.HourHand.Tag = null;
+            this.analogClock.HourHand.Width = 4F;
+            this.analogClock.Location = new System.Drawing.Point(805, 258);
+            this.analogClock.MinuteHand.PaintAttributes = new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Brush, 1F);
+            this.analogClock.MinuteHand.RelativeRadius = 0.8F;
+            this.analogClock.MinuteHand.Tag = null;
+            this.analogClock.MinuteHand.Width = 3F;
+            this.analogClock.Name = "analogClock";
+            this.analogClock.SecondHand.Color = System.Drawing.Color.Red;
+            this.analogClock.SecondHand.PaintAttributes = new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Brush, 1F);
+            this.analogClock.SecondHand.RelativeRadius = 0.9F;
+            this.analogClock.SecondHand.Tag = null;
+            this.analogClock.SecondHand.Width = 2F;
+            this.analogClock.Size = new System.Drawing.Size(125, 125);
+            this.analogClock.SmallMarkers = new ValdaLor.AnalogClock.Marker[] {
         new ValdaLor.AnalogClock.Marker(StringResources.StringDecoder.Get2(-1491130382 ^ -1491127472), 90F, System.Drawing.Color.Black, ValdaLor.AnalogClock.MarkerStyle.Square, true, 62.5F, 1F, 0.03F, 1F, new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Brush, 1F), ValdaLor.AnalogClock.SmoothMode.AntiAlias, null),
         new ValdaLor.AnalogClock.Marker(StringResources.StringDecoder.Get2(1579309698 ^ 1579306562), 84F, System.Drawing.Color.Black, ValdaLor.AnalogClock.MarkerStyle.Square, true, 62.5F, 1F, 0.03F, 1F, new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Brush, 1F), ValdaLor.AnalogClock.SmoothMode.AntiAlias, null),
         new ValdaLor.AnalogClock.Marker(StringResources.StringDecoder.Get2(-1681907950 ^ -767197099 ^ 1233488793), 78F, System.Drawing.Color.Black, ValdaLor.AnalogClock.MarkerStyle.Square, true, 62.5F, 1F, 0.03F, 1F, new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Brush, 1F), ValdaLor.AnalogClock.SmoothMode.AntiAlias, null),
@@ -1418,7 +1384,7 @@ namespace EasyFactor
         new ValdaLor.AnalogClock.Marker(StringResources.StringDecoder.Get2(2144716526 ^ 2144722288), 108F, System.Drawing.Color.Black, ValdaLor.AnalogClock.MarkerStyle.Square, true, 62.5F, 1F, 0.03F, 1F, new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Brush, 1F), ValdaLor.AnalogClock.SmoothMode.AntiAlias, null),
         new ValdaLor.AnalogClock.Marker(StringResources.StringDecoder.Get2(1275408909 ^ 1275406771), 102F, System.Drawing.Color.Black, ValdaLor.AnalogClock.MarkerStyle.Square, true, 62.5F, 1F, 0.03F, 1F, new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Brush, 1F), ValdaLor.AnalogClock.SmoothMode.AntiAlias, null),
         new ValdaLor.AnalogClock.Marker(StringResources.StringDecoder.Get2(720940510 ^ 720942592), 96F, System.Drawing.Color.Black, ValdaLor.AnalogClock.MarkerStyle.Square, true, 62.5F, 1F, 0.03F, 1F, new ValdaLor.AnalogClock.PaintAttributes(ValdaLor.AnalogClock.PaintObject.Brush, 1F), ValdaLor.AnalogClock.SmoothMode.AntiAlias, null)};
-            this.clock1.Symbols = new ValdaLor.AnalogClock.Symbol[] {
+            this.analogClock.Symbols = new ValdaLor.AnalogClock.Symbol[] {
         new ValdaLor.AnalogClock.Symbol(StringResources.StringDecoder.Get2(-1218831053 ^ -1218836785), 90F, "09", new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold), System.Drawing.Color.Black, new System.Drawing.Point(1, 1), 0, true, true, ValdaLor.AnalogClock.SymbolStyle.Ellipse, 62.5F, 0.82F, System.Drawing.Text.TextRenderingHint.SystemDefault, null),
         new ValdaLor.AnalogClock.Symbol(StringResources.StringDecoder.Get2(-215354698 ^ -215355750), 60F, "10", new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold), System.Drawing.Color.Black, new System.Drawing.Point(1, 1), 1, true, true, ValdaLor.AnalogClock.SymbolStyle.Ellipse, 62.5F, 0.82F, System.Drawing.Text.TextRenderingHint.SystemDefault, null),
         new ValdaLor.AnalogClock.Symbol(StringResources.StringDecoder.Get2(-1016654968 + 150238231 ^ -866411553), 30F, "11", new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold), System.Drawing.Color.Black, new System.Drawing.Point(1, 1), 2, true, true, ValdaLor.AnalogClock.SymbolStyle.Ellipse, 62.5F, 0.82F, System.Drawing.Text.TextRenderingHint.SystemDefault, null),
@@ -1431,25 +1397,25 @@ namespace EasyFactor
         new ValdaLor.AnalogClock.Symbol(StringResources.StringDecoder.Get2(1460697061 ^ -1635370403 ^ -912895674), 180F, "06", new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold), System.Drawing.Color.Black, new System.Drawing.Point(1, 1), 9, true, true, ValdaLor.AnalogClock.SymbolStyle.Ellipse, 62.5F, 0.82F, System.Drawing.Text.TextRenderingHint.SystemDefault, null),
         new ValdaLor.AnalogClock.Symbol(StringResources.StringDecoder.Get2(1138015777 >> 5 ^ 35567851), 150F, "07", new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold), System.Drawing.Color.Black, new System.Drawing.Point(1, 1), 10, true, true, ValdaLor.AnalogClock.SymbolStyle.Ellipse, 62.5F, 0.82F, System.Drawing.Text.TextRenderingHint.SystemDefault, null),
         new ValdaLor.AnalogClock.Symbol(StringResources.StringDecoder.Get2(-1984293461 ^ -1984296805), 120F, "08", new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold), System.Drawing.Color.Black, new System.Drawing.Point(1, 1), 11, true, true, ValdaLor.AnalogClock.SymbolStyle.Ellipse, 62.5F, 0.82F, System.Drawing.Text.TextRenderingHint.SystemDefault, null)};
-            this.clock1.TabIndex = 16;
-            this.clock1.TabStop = false;
-            this.clock1.Tag = "";
-            this.clock1.Visible = false;
+            this.analogClock.TabIndex = 16;
+            this.analogClock.TabStop = false;
+            this.analogClock.Tag = "";
+            this.analogClock.Visible = false;
             // 
-            // toolStripStatusLabel2
+            // nameValueLabel
             // 
-            this.toolStripStatusLabel2.Name = "toolStripStatusLabel2";
-            this.toolStripStatusLabel2.Size = new System.Drawing.Size(0, 17);
+            this.nameValueLabel.Name = "nameValueLabel";
+            this.nameValueLabel.Size = new System.Drawing.Size(0, 17);
             // 
             // MainForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(934, 412);
-            this.Controls.Add(this.clock1);
-            this.Controls.Add(this.mdiTabStrip1);
-            this.Controls.Add(this.statusStrip1);
-            this.Controls.Add(this.toolStrip2);
+            this.Controls.Add(this.analogClock);
+            this.Controls.Add(this.mdiTabStrip);
+            this.Controls.Add(this.statusStrip);
+            this.Controls.Add(this.mainToolbar);
             this.Controls.Add(this.menuStrip1);
             this.IsMdiContainer = true;
             this.KeyPreview = true;
@@ -1458,19 +1424,20 @@ namespace EasyFactor
             this.ShowInTaskbar = true;
             this.Text = "EasyFactor-متصل به سرور";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMain_FormClosing);
-            this.Load += new System.EventHandler(this.frmMain_Load);
-            this.SizeChanged += new System.EventHandler(this.frmMain_SizeChanged);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmMain_KeyDown);
-            ((System.ComponentModel.ISupportInitialize)(this.mdiTabStrip1)).EndInit();
-            this.contextMenuStrip2.ResumeLayout(false);
-            this.statusStrip1.ResumeLayout(false);
-            this.statusStrip1.PerformLayout();
-            this.toolStrip2.ResumeLayout(false);
-            this.toolStrip2.PerformLayout();
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosingConfirm);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.HandleFormClosed);
+            this.Load += new System.EventHandler(this.MainForm_Load);
+            this.SizeChanged += new System.EventHandler(this.RearrangeMenuItems);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnCloseActiveChildKey);
+            ((System.ComponentModel.ISupportInitialize)(this.mdiTabStrip)).EndInit();
+            this.tabContextMenu.ResumeLayout(false);
+            this.statusStrip.ResumeLayout(false);
+            this.statusStrip.PerformLayout();
+            this.mainToolbar.ResumeLayout(false);
+            this.mainToolbar.PerformLayout();
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
-            this.contextMenuStrip1.ResumeLayout(false);
+            this.mdiContextMenu.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Windows.Forms;
+using ActivationUI;
 using EasyFactor.About;
 using EasyFactor.Backup;
 using EasyFactor.Factor;
@@ -520,6 +521,12 @@ namespace EasyFactor
             Utils.RestartApp();
         }
 
+        private void CloseActiveChild(object c, System.EventArgs e)
+        {
+            if (ActiveMdiChild != null)
+                ActiveMdiChild.Close();
+        }
+
         private void CloseAllChildren(object c, System.EventArgs e)
         {
             for (int i = MdiChildren.Length - 1; i >= 0; i--)
@@ -533,7 +540,7 @@ namespace EasyFactor
                 MdiTabStripTabEventArgs e
             )
         {
-            oDpGaXIemu.ContextMenuStrip = null;
+            _Client.ContextMenuStrip = null;
             mdiTabStrip.Visible = true;
         }
 
@@ -544,7 +551,7 @@ namespace EasyFactor
         {
             if (mdiTabStrip.Tabs.Count == 0)
             {
-                oDpGaXIemu.ContextMenuStrip = this.mdiContextMenu;
+                _Client.ContextMenuStrip = this.mdiContextMenu;
                 mdiTabStrip.Visible = false;
             }
             else

@@ -25,6 +25,8 @@ namespace Setup
         public static string EmptyTextThree = "EasyFactor";
         /// <summary>A folder beside the data file that backups copy too; empty for none.</summary>
         public static string ReservedText = "";
+        /// <summary>True when the program looks for updates on the web (at start, and its update item).</summary>
+        public static bool StartupFlagOne = true;
         /// <summary>True on the first run, before the local settings exist.</summary>
         public static bool StartupFlagTwo;
         /// <summary>The program's folder.</summary>

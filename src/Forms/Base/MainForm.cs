@@ -218,9 +218,9 @@ namespace EasyFactor
 			RefreshNameLabel();
 
 			//تاریخ پایان برنامه
-			TimeSpan d = new(Config.Runtime.Options.EndDate.Ticks);
+			TimeSpan d = new(Config.Runtime.Options.ExpiryDate.Ticks);
 			int RemaindDay = d.Subtract(new TimeSpan(DateTime.Now.Ticks)).Days;
-			if(Config.Runtime.Options.Prerelease)
+			if(Config.Runtime.Options.IsPermanent)
 			{
 				licenseMenuItem.Visible = false;
 				licenseToolButton.Visible = false;
@@ -244,10 +244,13 @@ namespace EasyFactor
 				new HistoryForm { MdiParent = this }.Show();
 
 			bool HasReminder = false;
-			OleDbDataReader dr = new OleDbCommand(
+			OleDbCommand rc = new(
 				"select * from Reminder where " +
 				"[FromDate]<=@Date1 and [Date]>=@Date2",
-				DatabaseHelper.MainConnection).ExecuteReader();
+				DatabaseHelper.MainConnection);
+			rc.Parameters.AddWithValue("@Date1", DateTime.Today);
+			rc.Parameters.AddWithValue("@Date2", DateTime.Today);
+			OleDbDataReader dr = rc.ExecuteReader();
 			if(dr.HasRows)
 				HasReminder = true;
 			dr.Close();
@@ -292,7 +295,7 @@ namespace EasyFactor
 				else if(BakStatus == -1)
 					DatabaseHelper.CreateBackupInFolder(
 						DatabaseHelper.BackupKind.NotBackup,
-						"پشتیبان گیری از اطلاعات تاکنون انجام نشده", true);
+						"", true);
 			}
 
 			//ارسال نسخه برنامه در وب
@@ -457,7 +460,7 @@ namespace EasyFactor
 						var menu = (ToolStripMenuItem)menuStrip1.Items[i];
 						for(var j = 0; j < menu.DropDownItems.Count; j++)
 						{
-							var item = (ToolStripMenuItem)menu.DropDownItems[j];
+							var item = menu.DropDownItems[j];
 							if(
 								item.Tag != null && item.Tag.ToString() != "" &&
 								item.Tag.ToString() == ua.FormTag &&
@@ -506,7 +509,7 @@ namespace EasyFactor
 
 					for(var j = 0; j < mainMenu.DropDownItems.Count; j++)
 					{
-						var subMenu = (ToolStripMenuItem)mainMenu.DropDownItems[j];
+						var subMenu = mainMenu.DropDownItems[j];
 						if(subMenu.Text != "-" && subMenu.Enabled)
 						{
 							f = true;
@@ -532,7 +535,7 @@ namespace EasyFactor
 		#region منوی فایل
 		private void OpenPersonList(object sender, EventArgs? e)
 		{
-			if(ActivateChildIfOpen("PersonListToolStripMenuItem"))
+			if(ActivateChildIfOpen("PersonListForm"))
 				new PersonListForm { MdiParent = this }.Show();
 		}
 
@@ -545,19 +548,19 @@ namespace EasyFactor
 		#region منوی امکانات
 		private void OpenUserList(object sender, EventArgs? e)
 		{
-			if(ActivateChildIfOpen("UserListToolStripMenuItem"))
+			if(ActivateChildIfOpen("UserListForm"))
 				new UserListForm { MdiParent = this }.Show();
 		}
 
 		private void ShowAboutDialog(object sender, EventArgs? e)
 		{
-			if(ActivateChildIfOpen("AboutProgramToolStripMenuItem"))
+			if(ActivateChildIfOpen("AboutForm"))
 				new AboutForm().ShowDialog();
 		}
 
 		private void ShowAboutValdaLorDialog(object sender, EventArgs? e)
 		{
-			if(ActivateChildIfOpen("AboutValdaLorToolStripMenuItem"))
+			if(ActivateChildIfOpen("ValdaLorForm"))
 				new ValdaLorForm().ShowDialog();
 		}
 
@@ -568,7 +571,7 @@ namespace EasyFactor
 
 		private void OpenRestore(object sender, EventArgs? e)
 		{
-			if(ActivateChildIfOpen("RestoreToolStripMenuItem"))
+			if(ActivateChildIfOpen("RestoreForm"))
 				new RestoreForm().ShowDialog();
 		}
 		#endregion
@@ -576,7 +579,7 @@ namespace EasyFactor
 		#region منوی ثبت فاکتور
 		private void OpenProductList(object sender, EventArgs? e)
 		{
-			if(ActivateChildIfOpen("ProductListToolStripMenuItem"))
+			if(ActivateChildIfOpen("ProductListForm"))
 			{
 				var pf = new ProductListForm();
 				pf.MdiParent = this;
@@ -586,19 +589,19 @@ namespace EasyFactor
 
 		private void OpenGroupList(object sender, EventArgs? e)
 		{
-			if(ActivateChildIfOpen("MblgToolStripMenuItem"))
+			if(ActivateChildIfOpen("GroupListForm"))
 				new GroupListForm { MdiParent = this }.Show();
 		}
 
 		private void OpenBuyFactorList(object sender, EventArgs? e)
 		{
-			if(ActivateChildIfOpen("ThisToolStripMenuItem"))
+			if(ActivateChildIfOpen("لیست فاکتورهای خرید"))
 				new FactorListForm(ValdaLor.Code.DocTypes.BuyFactor) { MdiParent = this }.Show();
 		}
 
 		private void OpenSubProductList(object sender, EventArgs? e)
 		{
-			if(ActivateChildIfOpen("LikeToolStripMenuItem"))
+			if(ActivateChildIfOpen("SubListForm"))
 				new SubListForm { MdiParent = this }.Show();
 		}
 		#endregion
