@@ -86,8 +86,9 @@ namespace EasyFactor.Tests
             }
             string version = typeof(Internet).Assembly.GetName().Version.ToString();
             Assert.Equal(version + "\t" + Utils.DisplayData.NameText, File.ReadAllText(reports).TrimEnd('\n'));
-            Utils.ReadDisplayInfo();
-            Assert.Equal(version, Utils.DisplayData.SendVersionName);
+            Utils.OpenConnection();
+            Assert.Equal(version + " True", DatabaseHelper.ExecuteScalarQuery("SELECT [VALUE] & ' ' & VALUE2 FROM DISPLAYINFOS WHERE ID = 23"));
+            DatabaseHelper.MainConnection.Close();
             Assert.False(Internet.NeedSendVersion());
         }
 
