@@ -50,6 +50,11 @@ namespace Setup
             return LookupTextEight;
         }
 
+        /// <summary>Adds the settings tabs of the other editions' own modules; this edition has none.</summary>
+        public static void AddSettingsTabs(System.Windows.Forms.TabControl tabControl)
+        {
+        }
+
         public static Pattern[] Patterns =
         {
             new Pattern((int)FactorPatterns.Sell, "فاکتور فروش", "**nnnn**", "Never", 1),

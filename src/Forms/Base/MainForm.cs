@@ -10,6 +10,7 @@ using EasyFactor.Backup;
 using EasyFactor.Factor;
 using EasyFactor.Framework;
 using EasyFactor.Products;
+using EasyFactor.Setting;
 using EasyFactor.Properties;
 using EasyFactor.Tools;
 using ValdaLor.Classes;

@@ -117,7 +117,7 @@ namespace ValdaLor.Forms
                 }
             }
 
-            tabControl1.SelectedIndex = initIndex;
+            tabControl1.SelectedIndex = Math.Min(initIndex, tabControl1.TabCount - 1);
                       
 
         }
@@ -254,12 +254,12 @@ namespace ValdaLor.Forms
             sb.Append("</span></span></td></tr></table>");            
             sb.Append(StringResources.StringDecoder.Get2(-1111184737 ^ -1111225363));
             sb.Append("<tr>"+ Receipts.ReceiptPrinter.FontDescriptor(fs[4])+"<td align='center'>شماره</td>");
-            sb.Append(StringResources.StringDecoder.Get2(~1779643806 ^ -1779668075) + cols + StringResources.StringDecoder.Get2(-1206498048 ^ -1206456550) + cColor + StringResources.StringDecoder.Get2(-2101873943 ^ -2101914873) + Receipts.ReceiptPrinter.WrapWithFont(fs[3], LocalizeDigits(numberColumnTitle)) + StringResources.StringDecoder.Get2(-583855799 ^ -583814293));
+            sb.Append(StringResources.StringDecoder.Get2(~1779643806 ^ -1779668075) + cols + StringResources.StringDecoder.Get2(-1206498048 ^ -1206456550) + cColor + StringResources.StringDecoder.Get2(-2101873943 ^ -2101914873) + Receipts.ReceiptPrinter.ApplyFont(fs[3], LocalizeDigits(numberColumnTitle)) + StringResources.StringDecoder.Get2(-583855799 ^ -583814293));
             sb.Append(StringResources.StringDecoder.Get2(2047778793 ^ 2047753683));
             
             foreach (string name in columnNames)
             {
-                sb.Append(StringResources.StringDecoder.Get2(-1143144413 << 4 ^ -1110400906) + hColor + StringResources.StringDecoder.Get2(unchecked(158234570 - -2059050397) ^ -2077641591) + Receipts.ReceiptPrinter.WrapWithFont(fs[3], LocalizeDigits(name)) + StringResources.StringDecoder.Get2(-2088319223 << 6 ^ -508468402));
+                sb.Append(StringResources.StringDecoder.Get2(-1143144413 << 4 ^ -1110400906) + hColor + StringResources.StringDecoder.Get2(unchecked(158234570 - -2059050397) ^ -2077641591) + Receipts.ReceiptPrinter.ApplyFont(fs[3], LocalizeDigits(name)) + StringResources.StringDecoder.Get2(-2088319223 << 6 ^ -508468402));
             }
             sb.Append("</tr>");
 
@@ -296,7 +296,7 @@ namespace ValdaLor.Forms
                 }
                 if ((cols - m) > 0)
                 {
-                    sb.Append(StringResources.StringDecoder.Get2(-38185746 ^ -38144742) + (cols - m) + StringResources.StringDecoder.Get2(-1166804069 ^ -1166845567) + hColor + StringResources.StringDecoder.Get2(1156651636 ^ 1156692890) + Receipts.ReceiptPrinter.WrapWithFont(fs[3], LocalizeDigits(totalRow[0])) + StringResources.StringDecoder.Get2(1891894455 << 1 ^ -511137696));
+                    sb.Append(StringResources.StringDecoder.Get2(-38185746 ^ -38144742) + (cols - m) + StringResources.StringDecoder.Get2(-1166804069 ^ -1166845567) + hColor + StringResources.StringDecoder.Get2(1156651636 ^ 1156692890) + Receipts.ReceiptPrinter.ApplyFont(fs[3], LocalizeDigits(totalRow[0])) + StringResources.StringDecoder.Get2(1891894455 << 1 ^ -511137696));
                     for (int s = 1; s < totalRow.Length; s++)
                     {
                         if (totalRow[s] != "")
@@ -312,7 +312,7 @@ namespace ValdaLor.Forms
                                 double qv = double.Parse(totalRow[s]);
                                 q = EnDate(ValdaLor.Code.Utils.ToNumberString(qv, true, Info));
                             }
-                            sb.Append(StringResources.StringDecoder.Get2(1555794134 ^ 1555770000) + hColor + StringResources.StringDecoder.Get2(-215354698 ^ -215395496) + Receipts.ReceiptPrinter.WrapWithFont(fs[3], LocalizeDigits(q)) + StringResources.StringDecoder.Get2(223768260 ^ 223793098));
+                            sb.Append(StringResources.StringDecoder.Get2(1555794134 ^ 1555770000) + hColor + StringResources.StringDecoder.Get2(-215354698 ^ -215395496) + Receipts.ReceiptPrinter.ApplyFont(fs[3], LocalizeDigits(q)) + StringResources.StringDecoder.Get2(223768260 ^ 223793098));
                         }
                     }
                     sb.Append("</tr>");
@@ -327,11 +327,11 @@ namespace ValdaLor.Forms
                 string contact = "";
                 if (Info.Tel == 3)
                 {
-                    contact += Receipts.ReceiptPrinter.WrapWithFont(fs[1], LocalizeDigits(Info.TelText)) + " ";
+                    contact += Receipts.ReceiptPrinter.ApplyFont(fs[1], LocalizeDigits(Info.TelText)) + " ";
                 }
                 if (Info.Address == 3)
                 {
-                    contact += Receipts.ReceiptPrinter.WrapWithFont(fs[2], Info.AddressText) + " ";
+                    contact += Receipts.ReceiptPrinter.ApplyFont(fs[2], Info.AddressText) + " ";
                 }
                 sb.Append("<div style='font-family:\"Cambria Math\";padding:20px;'>");
                 sb.Append(StringResources.StringDecoder.Get2(-1436383079 ^ -1436407169) + contact + StringResources.StringDecoder.Get2(997024041 ^ 997048359));
@@ -354,43 +354,43 @@ namespace ValdaLor.Forms
                 switch (Info.Logo)
                 {
                     case 1:
-                        str += Receipts.ReceiptPrinter.WrapWithFont( fs[0], LocalizeDigits(Info.NameText)) + "";
+                        str += Receipts.ReceiptPrinter.ApplyFont( fs[0], LocalizeDigits(Info.NameText)) + "";
                         if (Info.Tel == 2)
                         {
-                            str += Receipts.ReceiptPrinter.WrapWithFont(fs[1], LocalizeDigits(Info.TelText)) + " ";
+                            str += Receipts.ReceiptPrinter.ApplyFont(fs[1], LocalizeDigits(Info.TelText)) + " ";
                         }
                         if (Info.Address == 2)
                         {
-                            str += Receipts.ReceiptPrinter.WrapWithFont(fs[2], Info.AddressText) + StringResources.StringDecoder.Get2(-1857935498 ^ -1857911262);
+                            str += Receipts.ReceiptPrinter.ApplyFont(fs[2], Info.AddressText) + StringResources.StringDecoder.Get2(-1857935498 ^ -1857911262);
                         }
                         break;
                     case 2:
                         str += StringResources.StringDecoder.Get2(580859302 ^ 580884188) + HeaderSize + StringResources.StringDecoder.Get2(786820408 ^ 1531673916 ^ 1974350738) + Setup.AppConfiguration.AppDirectory + StringResources.StringDecoder.Get2((-609808427 + 1683974125) ^ 1074189422);
-                        str += Receipts.ReceiptPrinter.WrapWithFont(fs[0], LocalizeDigits(Info.NameText)) + StringResources.StringDecoder.Get2(48350555 ^ 48325647);
+                        str += Receipts.ReceiptPrinter.ApplyFont(fs[0], LocalizeDigits(Info.NameText)) + StringResources.StringDecoder.Get2(48350555 ^ 48325647);
                         if (Info.Tel == 2)
                         {
-                            str += Receipts.ReceiptPrinter.WrapWithFont(fs[1], LocalizeDigits(Info.TelText)) + " ";
+                            str += Receipts.ReceiptPrinter.ApplyFont(fs[1], LocalizeDigits(Info.TelText)) + " ";
                         }
                         if (Info.Address == 2)
                         {
-                            str += Receipts.ReceiptPrinter.WrapWithFont(fs[2], Info.AddressText) + StringResources.StringDecoder.Get2(-1588605008 ^ 1442777094 ^ -189765918);
+                            str += Receipts.ReceiptPrinter.ApplyFont(fs[2], Info.AddressText) + StringResources.StringDecoder.Get2(-1588605008 ^ 1442777094 ^ -189765918);
                         }
                         break;
                     case 3:
-                        str += Receipts.ReceiptPrinter.WrapWithFont(fs[0], LocalizeDigits(Info.NameText)) + " ";
+                        str += Receipts.ReceiptPrinter.ApplyFont(fs[0], LocalizeDigits(Info.NameText)) + " ";
                         str += StringResources.StringDecoder.Get2(1891894455 << 1 ^ -511137260) + HeaderSize + StringResources.StringDecoder.Get2(913758866 << 1 ^ 1827477170) + Setup.AppConfiguration.AppDirectory + StringResources.StringDecoder.Get2(1579309698 ^ 1579350318);
                         if (Info.Tel == 2)
                         {
-                            str += Receipts.ReceiptPrinter.WrapWithFont(fs[1], LocalizeDigits(Info.TelText)) + " ";
+                            str += Receipts.ReceiptPrinter.ApplyFont(fs[1], LocalizeDigits(Info.TelText)) + " ";
                         }
                         if (Info.Address == 2)
                         {
-                            str += Receipts.ReceiptPrinter.WrapWithFont(fs[2], Info.AddressText) + StringResources.StringDecoder.Get2(-213156707 ^ -213131831);
+                            str += Receipts.ReceiptPrinter.ApplyFont(fs[2], Info.AddressText) + StringResources.StringDecoder.Get2(-213156707 ^ -213131831);
                         }
                         break;
                     case 4:
                         str+= "<br>";
-                        str = str + StringResources.StringDecoder.Get2(-929602541 ^ -929578979) + Receipts.ReceiptPrinter.WrapWithFont(fs[0], LocalizeDigits(Info.NameText)) + StringResources.StringDecoder.Get2(1138015777 >> 5 ^ 35521791);
+                        str = str + StringResources.StringDecoder.Get2(-929602541 ^ -929578979) + Receipts.ReceiptPrinter.ApplyFont(fs[0], LocalizeDigits(Info.NameText)) + StringResources.StringDecoder.Get2(1138015777 >> 5 ^ 35521791);
                         str += StringResources.StringDecoder.Get2(913758866 << 1 ^ 1827475844) + HeaderSize + StringResources.StringDecoder.Get2(2121695152 ^ 2121718822) + Setup.AppConfiguration.AppDirectory + StringResources.StringDecoder.Get2(-2025282747 ^ -2025322999);
                         str += StringResources.StringDecoder.Get2(-1691012628 << 6 ^ -850601646);
                         if (Info.Tel == 2 || Info.Address == 2)
@@ -398,7 +398,7 @@ namespace ValdaLor.Forms
                             str += "<div style=\"float:right; width:75%;padding-left:65px;\">";
                             if (Info.Tel == 2)
                             {
-                                str += Receipts.ReceiptPrinter.WrapWithFont(fs[1], LocalizeDigits(Info.TelText));
+                                str += Receipts.ReceiptPrinter.ApplyFont(fs[1], LocalizeDigits(Info.TelText));
                             }
                             if (Info.Tel == 2 && Info.Address == 2)
                             {
@@ -406,7 +406,7 @@ namespace ValdaLor.Forms
                             }
                             if (Info.Address == 2)
                             {
-                                str += Receipts.ReceiptPrinter.WrapWithFont(fs[2], Info.AddressText);
+                                str += Receipts.ReceiptPrinter.ApplyFont(fs[2], Info.AddressText);
                             }
                             str += "</div>";
                         }
@@ -414,14 +414,14 @@ namespace ValdaLor.Forms
                     case 5:
                         str += StringResources.StringDecoder.Get2(-213156707 ^ -213131445);
                         str += StringResources.StringDecoder.Get2(1035180567 ^ 1035156541) + HeaderSize + StringResources.StringDecoder.Get2(580859302 ^ 580884016) + Setup.AppConfiguration.AppDirectory + StringResources.StringDecoder.Get2(-575268988 ^ -575229240);
-                        str += "<div style=\"float:left;padding-left:65px;\">"+Receipts.ReceiptPrinter.WrapWithFont(fs[0], LocalizeDigits(Info.NameText)) + "</div> <br>";
+                        str += "<div style=\"float:left;padding-left:65px;\">"+Receipts.ReceiptPrinter.ApplyFont(fs[0], LocalizeDigits(Info.NameText)) + "</div> <br>";
                         str += StringResources.StringDecoder.Get2(-1714738866 ^ -1714713828);
                         if (Info.Tel == 2 || Info.Address == 2)
                         {
                             str += "<div style=\"float:right; width:75%;padding-left:65px;\">";
                             if (Info.Tel == 2)
                             {
-                                str += Receipts.ReceiptPrinter.WrapWithFont(fs[1], LocalizeDigits(Info.TelText));
+                                str += Receipts.ReceiptPrinter.ApplyFont(fs[1], LocalizeDigits(Info.TelText));
                             }
                             if (Info.Tel == 2 && Info.Address == 2)
                             {
@@ -429,7 +429,7 @@ namespace ValdaLor.Forms
                             }
                             if (Info.Address == 2)
                             {
-                                str += Receipts.ReceiptPrinter.WrapWithFont(fs[2], Info.AddressText);
+                                str += Receipts.ReceiptPrinter.ApplyFont(fs[2], Info.AddressText);
                             }
                             str += "</div>";
                         }
@@ -445,11 +445,11 @@ namespace ValdaLor.Forms
                 }
                 if (Info.Tel == 2)
                 {
-                    str += Receipts.ReceiptPrinter.WrapWithFont(fs[1], LocalizeDigits(Info.TelText)) + " ";
+                    str += Receipts.ReceiptPrinter.ApplyFont(fs[1], LocalizeDigits(Info.TelText)) + " ";
                 }
                 if (Info.Address == 2)
                 {
-                    str += Receipts.ReceiptPrinter.WrapWithFont(fs[2], Info.AddressText) + StringResources.StringDecoder.Get2(-1681907950 ^ -767197099 ^ 1233468947);
+                    str += Receipts.ReceiptPrinter.ApplyFont(fs[2], Info.AddressText) + StringResources.StringDecoder.Get2(-1681907950 ^ -767197099 ^ 1233468947);
                 }
             }
             return str;
@@ -498,11 +498,11 @@ namespace ValdaLor.Forms
             sb.Append("<table width=\"100%\"><tr><td>"+str+"</td></tr>");
             sb.Append(StringResources.StringDecoder.Get2(643514842 << 6 ^ -1764698126));
             sb.Append(StringResources.StringDecoder.Get2(-303464120 ^ -303486756) + btwidth + StringResources.StringDecoder.Get2(1579309698 ^ 1579348790) + Receipts.ReceiptPrinter.FontWithNumber(fs[4], btwidth) + StringResources.StringDecoder.Get2(-321811407 ^ -321835553));
-            sb.Append(StringResources.StringDecoder.Get2(611803538 ^ 611827814) + cols + StringResources.StringDecoder.Get2(537376840 ^ 537336402) + cColor + StringResources.StringDecoder.Get2(2121695152 ^ 2121719390) + Receipts.ReceiptPrinter.WrapWithFont(fs[3], LocalizeDigits(numberColumnTitle)) + StringResources.StringDecoder.Get2(-1984293461 ^ -1984252023));
+            sb.Append(StringResources.StringDecoder.Get2(611803538 ^ 611827814) + cols + StringResources.StringDecoder.Get2(537376840 ^ 537336402) + cColor + StringResources.StringDecoder.Get2(2121695152 ^ 2121719390) + Receipts.ReceiptPrinter.ApplyFont(fs[3], LocalizeDigits(numberColumnTitle)) + StringResources.StringDecoder.Get2(-1984293461 ^ -1984252023));
             sb.Append(StringResources.StringDecoder.Get2(-1105873325 ^ -1105914775));
             foreach (string name in columnNames)
             {
-                sb.Append(StringResources.StringDecoder.Get2(-1730860563 ^ -1730835541) + hColor + StringResources.StringDecoder.Get2(786820408 ^ 1531673916 ^ 1974350314) + Receipts.ReceiptPrinter.WrapWithFont(fs[3], LocalizeDigits(name)) + StringResources.StringDecoder.Get2(-1868936798 >> 1 ^ -934443553));
+                sb.Append(StringResources.StringDecoder.Get2(-1730860563 ^ -1730835541) + hColor + StringResources.StringDecoder.Get2(786820408 ^ 1531673916 ^ 1974350314) + Receipts.ReceiptPrinter.ApplyFont(fs[3], LocalizeDigits(name)) + StringResources.StringDecoder.Get2(-1868936798 >> 1 ^ -934443553));
             }
             sb.Append("</tr>");
             for (int i = 0; i < sampleRows.GetLength(0); i++)
@@ -522,7 +522,7 @@ namespace ValdaLor.Forms
 
                         na = EnDate(ValdaLor.Code.Utils.ToNumberString(qv, true, Info));
                     }
-                    sb.Append(StringResources.StringDecoder.Get2(-2088319223 << 6 ^ -508469242) + cellColor + StringResources.StringDecoder.Get2((-609808427 + 1683974125) ^ 1074189868) + Receipts.ReceiptPrinter.WrapWithFont(fs[4], LocalizeDigits(na)) + StringResources.StringDecoder.Get2(1775675355 >> 2 ^ 443877624));
+                    sb.Append(StringResources.StringDecoder.Get2(-2088319223 << 6 ^ -508469242) + cellColor + StringResources.StringDecoder.Get2((-609808427 + 1683974125) ^ 1074189868) + Receipts.ReceiptPrinter.ApplyFont(fs[4], LocalizeDigits(na)) + StringResources.StringDecoder.Get2(1775675355 >> 2 ^ 443877624));
                 }
                 sb.Append("</tr>");
             }
@@ -538,7 +538,7 @@ namespace ValdaLor.Forms
                 }
                 if ((cols - m) > 0)
                 {
-                    sb.Append(StringResources.StringDecoder.Get2(1813535847 ^ 1813577107) + (cols - m) + StringResources.StringDecoder.Get2((-272625645 - -710748309) ^ 438147762) + hColor + StringResources.StringDecoder.Get2(223768260 ^ 223792938) + Receipts.ReceiptPrinter.WrapWithFont(fs[3], LocalizeDigits(totalRow[0])) + StringResources.StringDecoder.Get2(-1400541911 ^ -1400517593));
+                    sb.Append(StringResources.StringDecoder.Get2(1813535847 ^ 1813577107) + (cols - m) + StringResources.StringDecoder.Get2((-272625645 - -710748309) ^ 438147762) + hColor + StringResources.StringDecoder.Get2(223768260 ^ 223792938) + Receipts.ReceiptPrinter.ApplyFont(fs[3], LocalizeDigits(totalRow[0])) + StringResources.StringDecoder.Get2(-1400541911 ^ -1400517593));
                     for (int j = 1; j < totalRow.Length; j++)
                     {
                         if (totalRow[j] != "")
@@ -554,7 +554,7 @@ namespace ValdaLor.Forms
                                 double qv = double.Parse(totalRow[j]);
                                 q = EnDate(ValdaLor.Code.Utils.ToNumberString(qv, true, Info));
                             }
-                            sb.Append(StringResources.StringDecoder.Get2(580859302 ^ 580884448) + hColor + StringResources.StringDecoder.Get2(-795374883 ^ -795399373) + Receipts.ReceiptPrinter.WrapWithFont(fs[3], LocalizeDigits(q)) + StringResources.StringDecoder.Get2(997024041 ^ 997048359));
+                            sb.Append(StringResources.StringDecoder.Get2(580859302 ^ 580884448) + hColor + StringResources.StringDecoder.Get2(-795374883 ^ -795399373) + Receipts.ReceiptPrinter.ApplyFont(fs[3], LocalizeDigits(q)) + StringResources.StringDecoder.Get2(997024041 ^ 997048359));
                         }
                     }
                     sb.Append("</tr>");
@@ -566,11 +566,11 @@ namespace ValdaLor.Forms
                 string contact = "";
                 if (Info.Tel == 3)
                 {
-                    contact += Receipts.ReceiptPrinter.WrapWithFont(fs[1], LocalizeDigits(Info.TelText)) + " ";
+                    contact += Receipts.ReceiptPrinter.ApplyFont(fs[1], LocalizeDigits(Info.TelText)) + " ";
                 }
                 if (Info.Address == 3)
                 {
-                    contact += Receipts.ReceiptPrinter.WrapWithFont(fs[2], Info.AddressText) + " ";
+                    contact += Receipts.ReceiptPrinter.ApplyFont(fs[2], Info.AddressText) + " ";
                 }
                 sb.Append("<div style='font-family:\"Cambria Math\";font-size:80%'>");
                 sb.Append(StringResources.StringDecoder.Get2(340096699 ^ 340121109) + contact + StringResources.StringDecoder.Get2(-1550428689 << 3 ^ 481431158));
@@ -607,7 +607,7 @@ namespace ValdaLor.Forms
 
         private void profileSettings1_FormClosed(object sender, FormClosedEventArgs e)
         {
-            Config.Runtime.MainFormInstance.SetBackground();
+            Launcher.Startup.MainWindow.SetBackground();
 
         }
 
