@@ -166,7 +166,9 @@ namespace ValdaLor.Code
             {
                 string order = orders[n];
                 ManagementObjectSearcher DBOBJ = new ManagementObjectSearcher("Select * from " + order);
-                if (DBOBJ.Get().Count > 0)
+                int found = 0;
+                try { found = DBOBJ.Get().Count; } catch { } // no WMI: counted as no instance
+                if (found > 0)
                 {
                     foreach (ManagementObject info in DBOBJ.Get())
                     {
