@@ -57,6 +57,16 @@ namespace ValdaLor.Code {
         public const string SepCol = "%$&";
         public const string DateSeperator = " [";   // a row title, then its date in brackets (ShowPriceForm)
         public const string Dollar = " ";           // between the "-" of a missing value and its note (ShowPriceForm)
+        // The invoice lists' access tags (FactorListForm.accessTag) and, for each, the DocType of the store
+        // document an invoice of that kind makes (Exit, Enter, InBack, OutBack: FactorListForm.SyncFactorPatterns).
+        public const string GET_SELL_FACTOR_CHAR = "Sell";
+        public const string GET_SELL_FACTOR_SIGN = "20";
+        public const string GET_BUY_FACTOR_CHAR = "Buy";
+        public const string GET_BUY_FACTOR_SIGN = "19";
+        public const string GET_RETURN_BUY_FACTOR_CHAR = "ReturnBuy";
+        public const string GET_RETURN_BUY_FACTOR_SIGN = "21";
+        public const string GET_RETURN_SELL_FACTOR_CHAR = "ReturnSell";
+        public const string GET_RETURN_SELL_FACTOR_SIGN = "22";
 
         public static bool AutoExit;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using ValdaLor.EasyExcel;
 using System.Management;
 using System.Drawing.Printing;
 using System.Threading;
@@ -18,30 +17,30 @@ namespace EasyFactor.Factor
 	{
 		void OnSendSmsClick(object ob, EventArgs e)
 		{
-			ValdaLor.Code.SMSSection smsSection = Array.Find(AppConfiguration.SmsSections, s => s.Type == ValdaLor.Code.SMSTypes.SellFactor);
+			ValdaLor.Code.SMSSection smsSection = Array.Find(AppConfiguration.SmsSections, MatchesDocumentType);
 			smsMessages.Clear();
 
 			string where = "";
 			for (int i = 0; i < this.factorListView.SelectedItems.Count; i++)
 			{
-				where += this.accessTag + " = " + this.factorListView.SelectedItems[i].Tag?.ToString() + " OR ";
+				where += "Factor.Id = " + this.factorListView.SelectedItems[i].Tag?.ToString() + " OR ";
 			}
 			where = where.Substring(0, where.Length - 3);
 
 			ValdaLor.Code.Utils.OpenConnection();
 			OleDbDataReader reader = new OleDbCommand
-				("SELECT Customer_Mobile, " +
-				"Customer_NameL AS Name, " +
-				"Customer_Code AS Code, " +
-				"Customer_ID, " +
-				this.accessTag + "_Date, " +
-				this.accessTag + "_Sum, " +
-				this.accessTag + "_No, " +
-				"Ware_NameL AS Ware, " +
-				this.accessTag + "_Total_Anbar " +
-				"FROM C_CustomersNames INNER JOIN " +
-				"Doc_" + this.accessTag + "s ON C_CustomersNames.CustomerID = Doc_" + this.accessTag + "s.Customer_ID INNER JOIN " +
-				"A_Wares ON Doc_" + this.accessTag + "s.Ware_ID = A_Wares.Ware_ID " +
+				("SELECT py_mobile AS Customer_Mobile, " +
+				"py_esname AS Name, " +
+				"py_code AS Code, " +
+				"MoshtariId AS Customer_ID, " +
+				"UserDate AS " + this.accessTag + "_Date, " +
+				"Moshtari_Mali AS " + this.accessTag + "_Sum, " +
+				"FactorCode AS " + this.accessTag + "_No, " +
+				"Store.Name AS Ware, " +
+				"'' AS " + this.accessTag + "_Total_Anbar " +
+				"FROM (tblPersons INNER JOIN " +
+				"Factor ON tblPersons.py_id = Factor.MoshtariId) LEFT JOIN " +
+				"Store ON Factor.StoreID = Store.ID " +
 				"WHERE " + where, DatabaseHelper.MainConnection).ExecuteReader();
 
 			while (reader.Read())
@@ -95,7 +94,7 @@ namespace EasyFactor.Factor
 			int FactorID = (int)this.factorListView.SelectedItems[0].Tag;
 
 			ValdaLor.Code.Utils.OpenConnection();
-			DatabaseHelper.ExecuteCommand("UPDATE Doc_SFs SET IsDelete = true, EditingDate = now(), User_ID = " + ValdaLor.Classes.User.CurrentUser.ID.ToString() + " WHERE SFID = " + FactorID.ToString());
+			DatabaseHelper.ExecuteCommand("UPDATE Factor SET IsDelete = true, EditingDate = now(), User_Ident = " + ValdaLor.Classes.User.CurrentUser.ID.ToString() + " WHERE Id = " + FactorID.ToString());
 
 			this.SaveFactorToStore();
 
@@ -116,14 +115,14 @@ namespace EasyFactor.Factor
 					List<int> wareIDs = new List<int>(); List<string> wareBACs = new List<string>(); List<double> Qty = new List<double>();
 					List<string> QtyUnits = new List<string>();
 
-					string sqlString = "SELECT * FROM Doc_SFs_Wares WHERE SFID = " + factorID + " AND IsDelete = false";
+					string sqlString = "SELECT * FROM Factor_Item WHERE Factor_Id = " + factorID + " AND IsDelete = false";
 					OleDbDataReader reader = new OleDbCommand(sqlString, DatabaseHelper.MainConnection).ExecuteReader();
 					while (reader.Read())
 					{
-						wareIDs.Add((int)reader["Ware_ID"]);
-						wareBACs.Add(reader["Ware_BAC"].ToString());
-						Qty.Add(double.Parse(reader["Qty"].ToString()));
-						QtyUnits.Add(reader["AnbarUnits"].ToString());
+						wareIDs.Add((int)reader["Item_Id"]);
+						wareBACs.Add(reader["Barcode"].ToString());
+						Qty.Add(double.Parse(reader["I_EnterCount"].ToString()));
+						QtyUnits.Add(reader["Vahed"].ToString());
 					}
 					reader.Close();
 
@@ -133,36 +132,36 @@ namespace EasyFactor.Factor
 					int ANo = 0;
 					string desc = "";
 					DateTime date = System.DateTime.Today;
-					sqlString = "SELECT * FROM Doc_ANs WHERE IsDelete = false AND DocID = " + factorID;
+					sqlString = "SELECT * FROM Factor WHERE DocType = 20 AND IsDelete = false AND DocID = " + factorID;
 					reader = new OleDbCommand(sqlString, DatabaseHelper.MainConnection).ExecuteReader();
 					if (reader.HasRows)
 					{
 						reader.Read();
-						ANo = int.Parse(reader["ANo"].ToString());
-						desc = reader["Desc"].ToString();
-						date = DateTime.Parse(reader["Date"].ToString());
+						ANo = int.Parse(reader["Factor_Number"].ToString());
+						desc = reader["Comment"].ToString();
+						date = DateTime.Parse(reader["UserDate"].ToString());
 					}
 					reader.Close();
 
-					sqlString = "UPDATE Doc_ANs SET IsDelete = true WHERE DocID = " + factorID;
+					sqlString = "UPDATE Factor SET IsDelete = true WHERE DocType = 20 AND DocID = " + factorID;
 					DatabaseHelper.ExecuteCommand(sqlString);
 
-					sqlString = "SELECT ANID FROM Doc_ANs WHERE IsDelete = false ORDER BY ANID DESC";
+					sqlString = "SELECT Id FROM Factor WHERE DocType = 20 AND IsDelete = false ORDER BY Id DESC";
 					int MaxID = (int)DatabaseHelper.ExecuteScalarQuery(sqlString);
 
-					sqlString = "SELECT MAX(ANo) FROM Doc_ANs";
+					sqlString = "SELECT MAX(FactorCode) FROM Factor WHERE DocType = 20";
 					string maxANum = (string)DatabaseHelper.ExecuteScalarQuery(sqlString);
 
-					sqlString = "SELECT TOP 1 AFType FROM Doc_ANs ORDER BY ANo DESC";
+					sqlString = "SELECT TOP 1 SubType FROM Factor WHERE DocType = 20 ORDER BY Factor_Number DESC";
 					int ANTypeNumber = 1;
 					try
 					{
 						ANTypeNumber = (int)DatabaseHelper.ExecuteScalarQuery(sqlString) + 1;
 					}
 					catch { }
-					string ANcode = DatabaseHelper.GenerateFactorNumber("Doc_ANs", "ANo", "ANcode", "AN", ValdaLor.Classes.Constants.FactorPatterns.Exit);
+					string ANcode = DatabaseHelper.GenerateFactorNumber("Factor", "Id", "UserDate", "FactorCode", ValdaLor.Classes.Constants.FactorPatterns.Exit);
 
-					sqlString = "INSERT INTO Doc_ANs (AFType, ANcode, ANo, [Desc], [Date], DocID, userID) VALUES (?, ?, ?, ?, ?, ?, ?)";
+					sqlString = "INSERT INTO Factor (SubType, FactorCode, Factor_Number, Comment, UserDate, DocID, User_Ident, DocType) VALUES (?, ?, ?, ?, ?, ?, ?, 20)";
 					OleDbCommand Command = new OleDbCommand(sqlString, DatabaseHelper.MainConnection);
 					Command.Parameters.AddWithValue("AFType", ANTypeNumber);
 					Command.Parameters.AddWithValue("ANcode", ANcode);
@@ -173,7 +172,7 @@ namespace EasyFactor.Factor
 					Command.Parameters.AddWithValue("userID", ValdaLor.Classes.User.CurrentUser.ID);
 					Command.ExecuteNonQuery();
 
-					sqlString = "SELECT MAX(AnWareIDP) FROM Doc_A_Wares";
+					sqlString = "SELECT MAX(Id) FROM Factor_Item";
 					int anWareID = 0;
 					try
 					{
@@ -183,7 +182,7 @@ namespace EasyFactor.Factor
 					for (int index = 0; index < wareIDs.Count; index++)
 					{
 						anWareID++;
-						sqlString = "INSERT INTO Doc_A_Wares (AnWareIDP, AFType, Ware_ID, Ware_BAC, Qty, ANID, ANo, AnbarUnits) VALUES (?, ?, ?, ?, ?, ?, ?, ?)";
+						sqlString = "INSERT INTO Factor_Item (Id, Factor_Item_ID, Item_Id, Barcode, I_EnterCount, Factor_Id, Comment, Vahed) VALUES (?, ?, ?, ?, ?, ?, ?, ?)";
 						Command = new OleDbCommand(sqlString, DatabaseHelper.MainConnection);
 						Command.Parameters.AddWithValue("AnWareIDP", anWareID);
 						Command.Parameters.AddWithValue("AFType", ANTypeNumber);
@@ -227,7 +226,7 @@ namespace EasyFactor.Factor
 				if (ValdaLor.Code.Utils.DisplayData.AutoStore == 2)
 				{
 					int no = 0;
-					string temp2 = "SELECT " + temp1 + "ID FROM Doc_" + temp1 + "s WHERE DocID = " + type.ToString();
+					string temp2 = "SELECT Id FROM Factor WHERE DocType = " + temp1 + " AND DocID = " + type.ToString();
 					try
 					{
 						no = (int)DatabaseHelper.ExecuteScalarQuery(temp2);
@@ -235,14 +234,14 @@ namespace EasyFactor.Factor
 					catch { }
 					if (no != 0)
 					{
-						DatabaseHelper.ExecuteCommand("UPDATE Doc_" + temp1 + "s SET IsDelete = true WHERE " + temp1 + "ID = " + no.ToString());
-						DatabaseHelper.ExecuteCommand("UPDATE Doc_" + temp1 + "s_Wares SET IsDelete = true WHERE " + temp1 + "ID = " + no.ToString());
+						DatabaseHelper.ExecuteCommand("UPDATE Factor SET IsDelete = true WHERE Id = " + no.ToString());
+						DatabaseHelper.ExecuteCommand("UPDATE Factor_Item SET IsDelete = true WHERE Factor_Id = " + no.ToString());
 						return;
 					}
 				}
 				else
 				{
-					DatabaseHelper.ExecuteCommand("UPDATE Doc_" + temp1 + "s SET IsDelete = true WHERE DocID = " + type.ToString());
+					DatabaseHelper.ExecuteCommand("UPDATE Factor SET IsDelete = true WHERE DocType = " + temp1 + " AND DocID = " + type.ToString());
 				}
 			}
 		}
@@ -260,7 +259,7 @@ namespace EasyFactor.Factor
 
 			for (int i = 0; i < this.factorListView.Columns.Count; i++)
 			{
-				if (this.factorListView.Columns[i].Text.Contains("جمع کل"))
+				if (this.factorListView.Columns[i].Text.Contains("خالص فاکتور"))
 				{
 					sumIndex = i;
 					break;

@@ -100,7 +100,7 @@ namespace EasyFactor.Factor
                     reader = command.ExecuteReader();
                     reader.Read();
                     hl9HacL0Giv.Text = reader[StringDecoder.Get2(608696)].ToString();
-                    pABHap68J2D.Text = HjQHsu3jcEe.Find(item => item.Id == (int)reader["HesabExCode"]).Name;
+                    pABHap68J2D.Text = HjQHsu3jcEe.Find(item => item.Id == (int)reader["MoshtariId"]).Name;
                     ReSHaCcKtuk.Value = (DateTime)reader[StringDecoder.Get2(467460)];
                     odLHaVlZFnd.Text = reader[StringDecoder.Get2(608800)].ToString();
                     u5vHaxWnwjO.Text = reader[StringDecoder.Get2(608828)].ToString();
@@ -133,7 +133,7 @@ namespace EasyFactor.Factor
                     item[5] = (price * cost).ToString();
                     item[6] = tax.ToString();
                     item[7] = discount.ToString();
-                    item[8] = (price * cost - tax + discount).ToString();
+                    item[8] = (price * cost - discount + tax).ToString();
                     item[9] = reader[StringDecoder.Get2(197578)].ToString();
                     var lvItem = new ListViewItem(item);
                     lvItem.Tag = reader[StringDecoder.Get2(19334)].ToString();
@@ -142,7 +142,7 @@ namespace EasyFactor.Factor
                     nc.Id = (int)reader[StringDecoder.Get2(19334)];
                     nc.Quantity = double.Parse(reader[StringDecoder.Get2(197604)].ToString());
                     t8yHsqroWKt.Add(nc);
-                    ouVHsPBVu7J += price * cost - tax + discount;
+                    ouVHsPBVu7J += price * cost - discount + tax;
                 }
                 reader.Close();
                 aIJHanHxTJu.Text = ouVHsPBVu7J.ToString();

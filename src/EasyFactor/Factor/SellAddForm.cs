@@ -10,6 +10,7 @@ using PosInterface;
 using DataAccess;
 using Setup;
 using SalesSupport;
+using Constants = ValdaLor.Classes.Constants;
 // ReSharper disable All
 
 
@@ -34,7 +35,7 @@ namespace EasyFactor.Factor
             {
                 return;
             }
-            if (DatabaseHelper.RecordExists("Factor", "Factor_Number", VnsHGp3TV4E.Text.Trim(), "Id", fHKHlqvkntP) &&
+            if (DatabaseHelper.RecordExists("Factor", "FactorCode", VnsHGp3TV4E.Text.Trim(), "Id", fHKHlqvkntP) &&
                 MessageBoxFa.Show("شماره فاکتور انتخاب شده قبلا ثبت گردیده است.آیا برای ذخیره تغییر داده شود؟", "عدم فرم پر",
                     MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.No)
                 return;
@@ -97,9 +98,9 @@ namespace EasyFactor.Factor
 
                 query =
 AppConfiguration.SelectedSoftware == Constants.Softwares.Factor || AppConfiguration.SelectedSoftware == Constants.Softwares.Taxpayer ?
-@"INSERT INTO Factor (Factor_Number,Comment,MoshtariId,UserDate,Moshtari_Mali,Enter_Price,Free_Tas,(Tax_Ent+Tax_Exit),Comment,User_Ident,[Type],BedAmount,BesAmount,MainButton) 
-                    VALUES (?,?,?,?,?,?,?,?,?,?,?,?,?,?)" :
-@"INSERT INTO Factor (Factor_Number,Comment,MoshtariId,UserDate,Moshtari_Mali,Enter_Price,Free_Tas,(Tax_Ent+Tax_Exit),Comment,PosType,PosTypeId,PosTypeTitle,User_Ident,[Type],BedAmount,BesAmount,MainButton) 
+@"INSERT INTO Factor (Factor_Number,FactorCode,MoshtariId,MoshtariName,UserDate,Enter_Price,Free_Tas,Moshtari_Mali,Comment,User_Ident,[Type],BedAmount,BesAmount,MainButton,DocType) 
+                    VALUES (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)" :
+@"INSERT INTO Factor (Factor_Number,FactorCode,MoshtariId,MoshtariName,UserDate,Enter_Price,Free_Tas,Moshtari_Mali,Comment,PosType,PosTypeId,PosTypeTitle,User_Ident,[Type],BedAmount,BesAmount,MainButton,DocType) 
                     VALUES (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)";
 
                 cmd = new OleDbCommand(query, DatabaseHelper.MainConnection);
@@ -124,6 +125,7 @@ AppConfiguration.SelectedSoftware == Constants.Softwares.Factor || AppConfigurat
                 cmd.Parameters.AddWithValue("BedAmount", BillBed);
                 cmd.Parameters.AddWithValue("BesAmount", BillBes);
                 cmd.Parameters.AddWithValue("MainButton", mainButton);
+                cmd.Parameters.AddWithValue("DocType", (int)docType);
 
                 cmd.ExecuteNonQuery();
                 fHKHlqvkntP = factornumber;
@@ -133,8 +135,8 @@ AppConfiguration.SelectedSoftware == Constants.Softwares.Factor || AppConfigurat
             {
                 query =
 AppConfiguration.SelectedSoftware == Constants.Softwares.Factor || AppConfiguration.SelectedSoftware == Constants.Softwares.Taxpayer ?
-@"UPDATE Factor SET Factor_Number=?,Comment=?,MoshtariId=?,UserDate=?,Moshtari_Mali=?,Enter_Price=?,Free_Tas=?,(Tax_Ent+Tax_Exit)=?,Comment=?,User_Ident=? WHERE Id=?" :
-@"UPDATE Factor SET Factor_Number=?,Comment=?,MoshtariId=?,UserDate=?,Moshtari_Mali=?,Enter_Price=?,Free_Tas=?,(Tax_Ent+Tax_Exit)=?,Comment=?,PosType=?,PosTypeId=?,PosTypeTitle=?,User_Ident=? WHERE Id=?";
+@"UPDATE Factor SET FactorCode=?,MoshtariId=?,MoshtariName=?,UserDate=?,Enter_Price=?,Free_Tas=?,Moshtari_Mali=?,Comment=?,User_Ident=? WHERE Id=?" :
+@"UPDATE Factor SET FactorCode=?,MoshtariId=?,MoshtariName=?,UserDate=?,Enter_Price=?,Free_Tas=?,Moshtari_Mali=?,Comment=?,PosType=?,PosTypeId=?,PosTypeTitle=?,User_Ident=? WHERE Id=?";
                 cmd = new OleDbCommand(query, DatabaseHelper.MainConnection);
                 cmd.Parameters.AddWithValue("Comment", VnsHGp3TV4E.Text);
                 cmd.Parameters.AddWithValue("MoshtariId", hOYHl67MduC[TvVHG0uRx3J.SelectedIndex].Id);
@@ -153,7 +155,7 @@ AppConfiguration.SelectedSoftware == Constants.Softwares.Factor || AppConfigurat
                 cmd.Parameters.AddWithValue("User_Ident", User.CurrentUser.ID);
                 cmd.Parameters.AddWithValue("Factor_Number", fHKHlqvkntP);
                 cmd.ExecuteNonQuery();
-                DatabaseHelper.ExecuteCommand("update factor set factor_number = dbid " + fHKHlqvkntP.ToString());
+                DatabaseHelper.ExecuteCommand("UPDATE Factor SET Factor_Number = Id WHERE Id = " + fHKHlqvkntP.ToString());
                 UpdateEditMode();
             }
             query = "SELECT Max(Id) From Factor_Item ";
@@ -164,8 +166,8 @@ AppConfiguration.SelectedSoftware == Constants.Softwares.Factor || AppConfigurat
             for (int i = 0; i < bZiHGnUDqLx.Items.Count; i++)
             {
                 Factor_Item++;
-                query = @"INSERT INTO Factor_Item (Id,Factor_Item_ID,Factor_Id,[Item_Id],[I_Title],I_EnterCount,I_ScaleCount,SalePrice,SaleMali,Vahed)
-                          VALUES (?,?,?,?,?,?,?,?,?,?)";
+                query = @"INSERT INTO Factor_Item (Id,Factor_Id,[Item_Id],[I_Title],I_EnterCount,I_ScaleCount,SalePrice,Vahed,SaleMali)
+                          VALUES (?,?,?,?,?,?,?,?,?)";
                 cmd = new OleDbCommand(query, DatabaseHelper.MainConnection);
                 cmd.Parameters.AddWithValue("Id", Factor_Item);
                 cmd.Parameters.AddWithValue("Factor_Item_ID", fHKHlqvkntP);
@@ -181,7 +183,7 @@ AppConfiguration.SelectedSoftware == Constants.Softwares.Factor || AppConfigurat
             }
             DatabaseHelper.MainConnection.Close();
             if (changeCounterNumber)
-                Pattern.UpdateNumber(Constants.FactorPatterns.Sell);
+                Pattern.UpdateNumber(pattern);
             DialogResult = DialogResult.OK;
             Close();
             if (newEditMode)
@@ -192,7 +194,7 @@ AppConfiguration.SelectedSoftware == Constants.Softwares.Factor || AppConfigurat
         {
             if (hOYHl67MduC[TvVHG0uRx3J.SelectedIndex].Mobile == "") return;
             if (!SMS.Enable) return;
-            if (Array.Find(AppConfiguration.SMS, s => s.PayTitle == "Kharid").AutoSend)
+            if (Array.Find(AppConfiguration.SmsSections, s => s.ID == (int)DatabaseHelper.ToSmsSection(docType)).AutoSend)
                 SalesHelper.SendAutoSms(c);
         }
 

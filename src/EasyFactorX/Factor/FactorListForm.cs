@@ -31,7 +31,7 @@ namespace EasyFactor.Factor
 		}
 		private void OpenPostPrint(object c, EventArgs e)
 		{
-			new PostPrintFrom((int)factorListView.SelectedItems[0].Tag).ShowDialog();
+			new PostPrintForm((int)factorListView.SelectedItems[0].Tag).ShowDialog();
 		}
 		private void HandlePlaceholderClick(object c, EventArgs e)
 		{
@@ -61,7 +61,7 @@ namespace EasyFactor.Factor
 		{
 			int fid = (int)factorListView.SelectedItems[0].Tag;
 			ValdaLor.Code.Utils.OpenConnection();
-			DataAccess.DatabaseHelper.ExecuteCommand(StringDecoder.Get2(-1491130382 ^ -1491321748) + accessTag + StringDecoder.Get2(~1463199591 ^ -1463780992) + accessTag + StringDecoder.Get2(1555794134 ^ 1555212792) + accessTag + StringDecoder.Get2(-795374883 ^ -794907755) + accessTag + StringDecoder.Get2(unchecked(-(-1717520517)) ^ 1717325381) + fid.ToString());
+			DataAccess.DatabaseHelper.ExecuteCommand(StringDecoder.Get2(-1491130382 ^ -1491321748) + "Factor" + StringDecoder.Get2(~1463199591 ^ -1463780992) + "Star" + StringDecoder.Get2(1555794134 ^ 1555212792) + "Star" + StringDecoder.Get2(-795374883 ^ -794907755) + "Id" + StringDecoder.Get2(unchecked(-(-1717520517)) ^ 1717325381) + fid.ToString());
 			DataAccess.DatabaseHelper.MainConnection.Close();
 			if (factorListView.SelectedItems[0].ImageIndex == 0)
 				factorListView.SelectedItems[0].ImageIndex = -1;
@@ -81,7 +81,7 @@ namespace EasyFactor.Factor
 				
 				for (int I = factorListView.Columns.Count - 1; I >= 0; I--)
 				{
-					if (ShowLst.FindIndex(x => x.FieldText == factorListView.Columns[I].Text && x.FieldShow == false) >= 0)
+					if (ShowLst.FindIndex(x => x.ColumnNameFa == factorListView.Columns[I].Text && x.FieldShow == false) >= 0)
 					{
 						factorListView.Columns.RemoveAt(I);
 					}
@@ -96,22 +96,22 @@ namespace EasyFactor.Factor
 				factorListView.Columns.RemoveAt(I);
 			factorListView.Columns.Add("", 24);
 			factorListView.Columns.Add("سند");
-			factorListView.Columns.Add("روز", 90);
+			factorListView.Columns.Add("تاریخ", 90);
 			
 			if (documentType == ValdaLor.Code.DocTypes.BuyFactor || documentType == ValdaLor.Code.DocTypes.ReturnFactor)
 				factorListView.Columns.Add("طرف حسابی", 100);
 			else
 				factorListView.Columns.Add(StringDecoder.Get2(-545115440 ^ -544547914), 100);
 			
-			factorListView.Columns.Add("ساعت", 90);
+			factorListView.Columns.Add("شماره", 90);
 			factorListView.Columns.Add("مبلغ", 100);
 			factorListView.Columns.Add("جمع تخفیف", 100);
 			factorListView.Columns.Add(ValdaLor.Code.Utils.DisplayData.TaxText + StringDecoder.Get2(unchecked(-609808427 + 1683974125) ^ 1074694750), 100);
 			factorListView.Columns.Add("عوارض", 100);
-			factorListView.Columns.Add("هزینه حمل", 100);
+			factorListView.Columns.Add("توضیحات", 100);
 			factorListView.Columns.Add(ValdaLor.Code.Utils.DisplayData.TaxText, 100);
-			factorListView.Columns.Add("خالص فاکتور " + ValdaLor.Controls.CurrencyLabel.Currency + " ", 100);
-			factorListView.Columns.Add("تخفیف همگانی", 100);
+			factorListView.Columns.Add("خالص فاکتور (" + ValdaLor.Controls.CurrencyLabel.Currency + ")", 100);
+			factorListView.Columns.Add("تخفیف", 100);
 			
 			if (documentType != ValdaLor.Code.DocTypes.PreSellFactor)
 			{
@@ -132,7 +132,7 @@ namespace EasyFactor.Factor
 				}
 			}
 		}
-		private string ResolveColumnKey(string c)
+		private string GetFieldName(string c)
 		{
 			string fieldName = "";
 			if (c == StringDecoder.Get2(unchecked(1442243195 - 1757296268) ^ -314917739))
@@ -174,7 +174,7 @@ namespace EasyFactor.Factor
 			}
 			return fieldName;
 		}
-		private string ResolveAltColumnKey(string c)
+		private string rName(string c)
 		{
 			string strReturn = "";
 			if (c == StringDecoder.Get2(-914008597 ^ -913882479))

@@ -34,7 +34,7 @@ namespace EasyFactor.Factor
 			ProductAddForm productAddForm = new ProductAddForm(ProductCategoryID, ProductId, ProductName, BarCode, true, StringDecoder.Get2(-317707171 ^ -317167575));
 			if (productAddForm.ShowDialog() == DialogResult.OK) {
 				Utils.OpenConnection();
-				OleDbDataReader dataReader = new OleDbCommand(StringDecoder.Get2(1035180567 ^ 1035717493) + ProductCategoryID.ToString(), DatabaseHelper.MainConnection).ExecuteReader();
+				OleDbDataReader dataReader = new OleDbCommand(StringDecoder.Get2(1035180567 ^ 1035717493) + ProductId.ToString(), DatabaseHelper.MainConnection).ExecuteReader();
 				dataReader.Read();
 				SellRow itemAtIndex = O4CH1rmt8x0[dNtHNGqvqsY.SelectedIndex];
 				itemAtIndex.MfvH3q26LEA = double.Parse(dataReader[StringDecoder.Get2(-2059506949 >> 3 ^ -257871225)].ToString());

@@ -5,12 +5,10 @@ using ValdaLor.Code;
 using ValdaLor.Forms;
 using ValdaLor.Classes;
 using ValdaLor.Controls;
-using EasyFactor.Forms;
-using EasyFactor.Class;
-using ValdaLor.Interfaces;
-using EasyFactor.Print;
 using Setup;
 using DataAccess;
+using SalesSupport;
+using Constants = ValdaLor.Classes.Constants;
 
 namespace EasyFactor.Factor
 {
@@ -42,7 +40,7 @@ namespace EasyFactor.Factor
             string strSql;
             Utils.OpenConnection();
 
-            FactorNumberTextBox.Text = DatabaseHelper.GenerateFactorNumber("R45", "H13", "I0xHAYoXpB0", "", Constants.FactorPatterns.Sell);
+            FactorNumberTextBox.Text = DatabaseHelper.GenerateFactorNumber("Factor", "Id", "UserDate", "FactorCode", Constants.FactorPatterns.Sell);
 
             int No_R = 0, Customer = 0;
             if (CustomerTypeComboBox.SelectedIndex > 0)
@@ -71,7 +69,7 @@ namespace EasyFactor.Factor
 
             try
             {
-                No_R = (int)DatabaseHelper.ExecuteScalarQuery("SELECT TOP 1 [No] FROM [R45] ORDER BY [No] DESC");
+                No_R = (int)DatabaseHelper.ExecuteScalarQuery("SELECT TOP 1 [Id] FROM [Factor] ORDER BY [Id] DESC");
             }
             catch { }
             No_R += 1;
@@ -101,13 +99,13 @@ namespace EasyFactor.Factor
                     Cash = TotalPrice;
                 else Cheque = TotalPrice;
 
-            strSql = "INSERT INTO [R45] ( [No], [H13], [30X], [12H], [5rh], [댩], [5vr], [fg3], [Kog], [m2M], [dHD], [89x], [Cash], [Cheque], [Pattern] ) VALUES ( @No, @H13, @30X, @12H, @5rh, @댩, @5vr, @fg3, @Kog, @m2M, @dHD, @89x, @Cash, @Cheque, @Pattern )";
+            strSql = "INSERT INTO [Factor] ( [Id], [FactorCode], [MoshtariId], [MoshtariName], [UserDate], [Free_Tas], [Tax_Ent], [Moshtari_Mali], [Comment], [User_Ident], [Type], [BedAmount], [BesAmount], [MainButton], [DocType] ) VALUES ( @No, @H13, @30X, @12H, @5rh, @댩, @dHD, @89x, @Pattern, @m2M, @fg3, @Cash, @Cheque, @Kog, 1 )";
 
             if ((AppConfiguration.SelectedSoftware != Constants.Softwares.Factor) &&
                (AppConfiguration.SelectedSoftware != Constants.Softwares.Taxpayer) &&
                (AppConfiguration.SelectedSoftware != Constants.Softwares.Asset))
             {
-                strSql = "INSERT INTO [R45] ( [No], [H13], [30X], [12H], [5rh], [댩], [5vr], [fg3], [Kog], [m2M], [dHD], [89x], [Cash], [Cheque], [Pattern], [eY8], [enM], [T_No] ) VALUES ( @No, @H13, @30X, @12H, @5rh, @댩, @5vr, @fg3, @Kog, @m2M, @dHD, @89x, @Cash, @Cheque, @Pattern, @eY8, @enM, @T_No )";
+                strSql = "INSERT INTO [Factor] ( [Id], [FactorCode], [MoshtariId], [MoshtariName], [UserDate], [Free_Tas], [Tax_Ent], [Moshtari_Mali], [Comment], [PosType], [PosTypeId], [PosTypeTitle], [User_Ident], [Type], [BedAmount], [BesAmount], [MainButton], [DocType] ) VALUES ( @No, @H13, @30X, @12H, @5rh, @댩, @dHD, @89x, @Pattern, @eY8, @enM, @T_No, @m2M, @fg3, @Cash, @Cheque, @Kog, 1 )";
             }
 
             OleDbCommand Command = new OleDbCommand(strSql, DatabaseHelper.MainConnection);
@@ -141,7 +139,7 @@ namespace EasyFactor.Factor
 
             OnFactorInserted();
 
-            strSql = "SELECT TOP 1 [No] FROM [d67] ORDER BY [No] DESC";
+            strSql = "SELECT TOP 1 [Id] FROM [Factor_Item] ORDER BY [Id] DESC";
             Command = new OleDbCommand(strSql, DatabaseHelper.MainConnection);
 
             int No_d67 = 0;
@@ -155,7 +153,7 @@ namespace EasyFactor.Factor
             {
                 No_d67 += 1;
 
-                strSql = "INSERT INTO [d67] ([No], [fZ3], [Yqk], [6Xu], [nHo], [vYe], [D1l], [xSj], [d1c]) VALUES (@No, @fZ3, @Yqk, @6Xu, @nHo, @vYe, @D1l, @xSj, @d1c)";
+                strSql = "INSERT INTO [Factor_Item] ([Id], [Factor_Id], [Item_Id], [I_Title], [I_EnterCount], [I_ScaleCount], [SalePrice], [Vahed], [SaleMali]) VALUES (@No, @fZ3, @Yqk, @6Xu, @nHo, @vYe, @D1l, @xSj, @d1c)";
                 Command = new OleDbCommand(strSql, DatabaseHelper.MainConnection);
                 Command.Parameters.AddWithValue("@No", No_d67);
                 Command.Parameters.AddWithValue("@fZ3", No_R);
@@ -186,7 +184,10 @@ namespace EasyFactor.Factor
 
         private void SavePrintButton_Click(object sender, EventArgs e)
         {
+            int saved = SavedFactorNo;
             SaveFactor();
+            if (SavedFactorNo == saved)
+                return;
 
             FactorPrintForm FactorPrint = new FactorPrintForm(SavedFactorNo, PrintTemplateComboBox.SelectedIndex + 1, DocTypes.SellFactor);
             string intPrint = FactorPrint.PrintMethod();
@@ -207,7 +208,13 @@ namespace EasyFactor.Factor
             PreFactorsMenuItem.Enabled = PreFactorsMenuItem.Visible = false;
 
             int i = 1;
-            OleDbDataReader dr = new OleDbCommand("SELECT [TOP 4] [Block], COUNT(w79) FROM [C29] GROUP BY [Block]", DatabaseHelper.MainConnection).ExecuteReader();
+            DateTime? yearFrom = null, monthFrom = null, to = null;
+            Utils.SetDates(4, ref yearFrom, ref to);
+            Utils.SetDates(3, ref monthFrom, ref to);
+            OleDbCommand otherCommand = new OleDbCommand("SELECT 1, Nz(SUM(Moshtari_Mali), 0) FROM [Factor] WHERE DocType = 1 AND UserDate >= ? UNION ALL SELECT 2, Nz(SUM(Moshtari_Mali), 0) FROM [Factor] WHERE DocType = 1 AND UserDate >= ? UNION ALL SELECT 3, Nz(SUM(Moshtari_Mali), 0) FROM [Factor] WHERE DocType = 1 AND UserDate >= ?", DatabaseHelper.MainConnection);
+            foreach (DateTime? from in new[] { yearFrom, monthFrom, DateTime.Today })
+                otherCommand.Parameters.AddWithValue("?", from.Value);
+            OleDbDataReader dr = otherCommand.ExecuteReader();
             while (dr.Read())
             {
                 switch (i)
@@ -278,7 +285,7 @@ namespace EasyFactor.Factor
             DeleteItemButton.Enabled = false;
 
             Utils.OpenConnection();
-            FactorNumberTextBox.Text = DatabaseHelper.GenerateFactorNumber("R45", "H13", "I0xHAYoXpB0", "", Constants.FactorPatterns.Sell);
+            FactorNumberTextBox.Text = DatabaseHelper.GenerateFactorNumber("Factor", "Id", "UserDate", "FactorCode", Constants.FactorPatterns.Sell);
 
             LoadOtherFactorsMenu();
 

@@ -7,6 +7,7 @@ using ValdaLor.Code;
 using ValdaLor.Classes;
 using DataAccess;
 using Setup;
+using Constants = ValdaLor.Classes.Constants;
 
 namespace EasyFactor.Factor
 {
@@ -87,12 +88,12 @@ namespace EasyFactor.Factor
             switch (documentType)
             {
                 case DocTypes.BuyFactor:
-                    this.Text = "لیست فاکتورهای خرید";
+                    this.Text = "لیست فاکتورهای خرید کالا";
                     this.NextButton.Enabled = this.SaveButton.Enabled = this.NextButton.Visible = false;
                     this.RefreshButton.Enabled = this.RefreshButton.Visible = false;
                     this.CancelButton.Enabled = this.CancelButton.Visible = false;
                     accessTag = "Buy";
-                    this.factorListView.Columns[3].Text = "فروشنده";
+                    this.factorListView.Columns[3].Text = "طرف حسابی";
                     this.factorListView.Columns[13].Text = "سرجمع خرید";
                     this.Icon = Properties.Resources.down_48;
                     this.EditButton.Image = Properties.Resources.FolderDown_48;
@@ -104,7 +105,7 @@ namespace EasyFactor.Factor
                         this.EditButton.Visible = this.EditButton.Enabled = false;
                     break;
                 case DocTypes.SellFactor:
-                    this.Text = "لیست فاکتورهای فروش";
+                    this.Text = "لیست فاکتورهای فروش کالا";
                     this.RefreshButton.Enabled = this.RefreshButton.Visible = false;
                     accessTag = "Sell";
                     this.Icon = Properties.Resources.up_48;
@@ -117,7 +118,7 @@ namespace EasyFactor.Factor
                         this.EditButton.Visible = this.EditButton.Enabled = false;
                     break;
                 case DocTypes.ReturnFactor:
-                    this.Text = "لیست برگشت از فروش";
+                    this.Text = "لیست فاکتورهای برگشت از فروش کالا";
                     this.NextButton.Enabled = this.SaveButton.Enabled = this.NextButton.Visible = false;
                     this.RefreshButton.Enabled = this.RefreshButton.Visible = false;
                     this.CancelButton.Enabled = this.CancelButton.Visible = false;
@@ -133,7 +134,7 @@ namespace EasyFactor.Factor
                         this.EditButton.Visible = this.EditButton.Enabled = false;
                     break;
                 case DocTypes.BackFactor:
-                    this.Text = "لیست برگشت از خرید";
+                    this.Text = "لیست فاکتورهای برگشت از خرید کالا";
                     this.NextButton.Enabled = this.SaveButton.Enabled = this.NextButton.Visible = false;
                     this.RefreshButton.Enabled = this.RefreshButton.Visible = false;
                     this.CancelButton.Enabled = this.CancelButton.Visible = false;
@@ -149,7 +150,7 @@ namespace EasyFactor.Factor
                         this.EditButton.Visible = this.EditButton.Enabled = false;
                     break;
                 case DocTypes.PreSellFactor:
-                    this.Text = "لیست برگه های فروش";
+                    this.Text = "لیست فاکتورهای پیش فروش کالا";
                     this.EditButton.Enabled = this.EditButton.Visible = false;
                     this.NextButton.Enabled = this.SaveButton.Enabled = this.NextButton.Visible = false;
                     this.ExportButton.Enabled = this.ExportButton.Visible = false;
@@ -205,7 +206,7 @@ namespace EasyFactor.Factor
             List<CustomShow> cs = CustomShow.GetList(this.Text);
             DatabaseHelper.MainConnection.Close();
             for (int i = factorListView.Columns.Count - 1; i >= 1; i--)
-                if (cs.FindIndex(_cs => _cs.Header == factorListView.Columns[i].Text) >= 0)
+                if (cs.FindIndex(_cs => _cs.ColumnNameFa == factorListView.Columns[i].Text) >= 0)
                     factorListView.Columns.RemoveAt(i);
             LoadItems();
         }

@@ -1,14 +1,10 @@
 using System;
 using ValdaLor;
-using EasyDate;
 using System.Web;
 using System.Windows.Forms;
 using ValdaLor.Classes;
-using ValdaLor.Report;
 using ValdaLor.Forms;
-using EasyFactor.SquareCatalog;
 using System.Management;
-using POS_PC;
 
 
 namespace EasyFactor.Factor

@@ -6,6 +6,7 @@ using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
 using Setup;
+using Constants = ValdaLor.Classes.Constants;
 
 namespace EasyFactor.Factor
 {
@@ -49,10 +50,10 @@ namespace EasyFactor.Factor
                     translated = translated.Replace(StringResources.StringDecoder.Get2(-1423258344 << 6 ^ -893759460), StringResources.StringDecoder.Get2(-360762021 ^ -361356439));
                     break;
                 case DocTypes.ReturnFactor:
-                    translated = translated.Replace(StringResources.StringDecoder.Get2(537376840 ^ 537326228), StringResources.StringDecoder.Get2(643514842 << 6 ^ -1764672988));
+                    translated = translated.Replace(StringResources.StringDecoder.Get2(595484), StringResources.StringDecoder.Get2(643514842 << 6 ^ -1764672988));
                     break;
                 case DocTypes.BackFactor:
-                    translated = translated.Replace(StringResources.StringDecoder.Get2(1775675355 >> 2 ^ 443867946), StringResources.StringDecoder.Get2(-1436383079 ^ -1436301909));
+                    translated = translated.Replace(StringResources.StringDecoder.Get2(595484), StringResources.StringDecoder.Get2(-1436383079 ^ -1436301909));
                     break;
                 case DocTypes.PreSellFactor:
                     translated = translated.Replace(StringResources.StringDecoder.Get2(333886091 ^ 333969495), StringResources.StringDecoder.Get2(961487082 ^ 961440696));
@@ -202,8 +203,8 @@ namespace EasyFactor.Factor
                 {
                     int FactorID = (int)factorListView.SelectedItems[i].Tag;
                     SyncFactorPatterns(FactorID);
-                    DatabaseHelper.ExecuteCommand(StringResources.StringDecoder.Get2(-1121950504 ^ -1121747098) + accessTag + StringResources.StringDecoder.Get2(340096699 ^ 340159107) + accessTag + StringResources.StringDecoder.Get2(643514842 << 6 ^ -1764528064) + FactorID.ToString());
-                    DatabaseHelper.ExecuteCommand(StringResources.StringDecoder.Get2(-988135319 ^ -988193833) + accessTag + StringResources.StringDecoder.Get2(-583855799 ^ -583399539) + accessTag + StringResources.StringDecoder.Get2(-1218831053 ^ -1218896909) + FactorID.ToString());
+                    DatabaseHelper.ExecuteCommand(StringResources.StringDecoder.Get2(-1121950504 ^ -1121747098) + "Factor_Item" + StringResources.StringDecoder.Get2(340096699 ^ 340159107) + "Factor_Id" + StringResources.StringDecoder.Get2(643514842 << 6 ^ -1764528064) + FactorID.ToString());
+                    DatabaseHelper.ExecuteCommand(StringResources.StringDecoder.Get2(-988135319 ^ -988193833) + "Factor" + StringResources.StringDecoder.Get2(-583855799 ^ -583399539) + "Id" + StringResources.StringDecoder.Get2(-1218831053 ^ -1218896909) + FactorID.ToString());
                     if (AppConfiguration.SelectedSoftware != Constants.Softwares.Factor)
                     {
                         if (documentType == DocTypes.SellFactor)

@@ -7,6 +7,7 @@ using ValdaLor.Code;
 using ValdaLor.Classes;
 using Setup;
 using StringDecoder = StringResources.StringDecoder;
+using Constants = ValdaLor.Classes.Constants;
 
 namespace EasyFactor.Factor
 {
@@ -104,7 +105,7 @@ namespace EasyFactor.Factor
                 for (int j = 0; j < factorListView.Columns.Count; j++)
                 {
                     string text = factorListView.Columns[j].Text;
-                    if (text.Contains(StringDecoder.Get2(43846)))
+                    if (text.Contains("("))
                     {
                         int index = text.IndexOf('(');
                         text = text.Substring(0, index).Trim();
