@@ -61,6 +61,10 @@ namespace EasyFactor.Report
             public string Memo;
 
             public string Reference;
+
+            public string AmountUnit;
+
+            public string MoneyName;
         }
 
         private class DetailFilterItem

@@ -171,7 +171,7 @@ namespace EasyFactor.Report
 
 			Utils.OpenConnection();
 
-			OleDbDataReader xdr = (new OleDbCommand("select InvoiceID,Tag from Invoice where Confirm=True",
+			OleDbDataReader xdr = (new OleDbCommand("select Id,FactorCode from Factor where IsDelete=False and DocType in (1,2)",
 				DatabaseHelper.MainConnection)).ExecuteReader();
 
 			while (xdr.Read())
@@ -255,12 +255,12 @@ namespace EasyFactor.Report
             int index = st1.IndexOf(" (");
             if (index > 0)
             {
-                st1 = st1.Substring(0, index - 1);
+                st1 = st1.Substring(0, index);
             }
             index = st2.IndexOf(" (");
             if (index > 0)
             {
-                st2 = st2.Substring(0, index - 1);
+                st2 = st2.Substring(0, index);
             }
             string f1 = ToFieldName(st1);
             string f2 = ToFieldName(st2);
@@ -319,7 +319,7 @@ namespace EasyFactor.Report
             {
                 if (xbuyer.Id==0)
                 {
-                    xcrit = " and Invoice.InvoiceID=" + xvoucherdata.Id.ToString();
+                    xcrit = " and Factor.Id=" + xvoucherdata.Id.ToString();
                     xcritor = " فاکتور با شماره " + xvoucherdata.Label;
                 }
                 else
@@ -370,7 +370,7 @@ namespace EasyFactor.Report
             }
             if (xteminv != 0)
             {
-                xcrit = StringResources.StringDecoder.Get2(-1300382216 ^ -1300579772) + xteminv.ToString(); 
+                xcrit += StringResources.StringDecoder.Get2(-1300382216 ^ -1300579772) + xteminv.ToString(); 
             }
 
             string xconvert = "";
@@ -396,7 +396,7 @@ namespace EasyFactor.Report
             xtitle = StringResources.StringDecoder.Get2(unchecked(-(575268988)) ^ -575404298) + xcritor + xcritorreal;
             if (xextein != "")
             {
-                xtitle = StringResources.StringDecoder.Get2(-2088319223 << 6 ^ -508308686) + xextein;
+                xtitle = StringResources.StringDecoder.Get2(-2088319223 << 6 ^ -508308686) + xcritor + xcritorreal + xextein;
             }
 
 			xsumline = new string[] {"جمع کل","","",""};
@@ -885,25 +885,25 @@ namespace EasyFactor.Report
             switch (val)
             {
                 case "انبار":
-                    x = "Invoice.Tag3";
+                    x = "Factor.StoreID";
                     break;
                 case "شاحه":
-                    x = "Invoice.Tag2";
+                    x = "Factor.OtherCode";
                     break;
                 case "پروژه":
-                    x = "Invoice.Tag";
+                    x = "Factor.FactorCode";
                     break;
                 case "بارکد":
-                    x = "BarCode";
+                    x = "Product.Barcode";
                     break;
                 case "کد کالا":
                     x = "Code";
                     break;
                 case "گروه کالا":
-                    x = "PCategory";
+                    x = "Product.GroupID";
                     break;
                 case "نام جنسی کالا":
-                    x = "Packing";
+                    x = "Product.Packing";
                     break;
                 case "تعداد در بسته":
                     x = "Product.Unit2Rate";
@@ -912,13 +912,13 @@ namespace EasyFactor.Report
                     x = "Quantity";
                     break;
                 case "میزان تخفیف":
-                    x = "DiscountPrice";
+                    x = "Factor_Item.Discount";
                     break;
                 case "تاریخ فاکتور":
-                    x = "Invoice.Date";
+                    x = "Factor.UserDate";
                     break;
                 case "شماره فاکتور":
-                    x = "Invoice.InvoiceID";
+                    x = "Factor.Id";
                     break;
             }
             return x;

@@ -218,13 +218,24 @@ namespace EasyFactor.Report
             }
             Utils.OpenConnection();
             System.Data.OleDb.OleDbDataReader reader = Utils.GetDateCmd(@"
-SELECT 
-IDFactor,
-ReadSP
-FROM EF_Factors
+SELECT *
+FROM (SELECT Factor.Id AS IDFactor, IIF(Factor.IsDelete, 0, 1) AS ReadSP, Factor.DocType AS IDType, Factor.StoreID AS IDItem, Factor.MoshtariId AS IDClient, Factor.User_Ident AS IDUser,
+IIF(Factor_Item.Kind = 0, Factor_Item.Item_Id, 0) AS IDProduct, Product.GroupID AS IDProductCategory, Factor_Item.I_Title AS NameProduct, Factor_Item.Id AS ID,
+Nz(Product.Code, Service.Code) AS Catalog, Factor_Item.I_Title AS Name, tblPersons.py_economiccode AS TaxCardNo, tblPersons.py_nationalcode AS TaxCardName, tblPersons.py_postalcode AS TaxRegisterOfficialNo,
+Factor_Item.Barcode AS NameContact, tblPersons.py_mobile AS MobileContact, Factor_Item.Vahed AS ClientType, tblPersons.py_code AS ClientSpecification,
+Nz(Factor_Item.I_EnterCount, 0) AS PriceTotal, Nz(Factor_Item.SalePrice, 0) AS PriceSubTotal, IIF(Factor_Item.I_EnterCount <> 0, Factor_Item.Tax / Factor_Item.I_EnterCount, 0) AS SubTotalTax,
+IIF(Factor_Item.I_EnterCount <> 0, Factor_Item.Discount / Factor_Item.I_EnterCount, 0) AS SubTotalDiscount, Nz(Factor_Item.Tax, 0) AS PaidCash,
+Nz(Factor_Item.SaleMali - Factor_Item.Discount + Factor_Item.Tax, 0) AS PaidPoint, Nz(Factor_Item.SaleMali, 0) AS PriceCost, Nz(Factor_Item.Discount, 0) AS QtyItem,
+Nz(Factor.UserDate, #01/01/1900 00:00:00#) AS AddDateTime, Nz(Factor.UserDate, #01/01/1900 00:00:00#) AS DateFactor, Nz(Factor.EditingDate, Nz(Factor.UserDate, #01/01/1900 00:00:00#)) AS DatePayment,
+Store.Name AS NameStorage, Nz(tblPersons.py_esname, Factor.MoshtariName) AS NameWarehouse,
+IIF(Factor.DocType = 1, 'فروش', IIF(Factor.DocType = 2, 'خرید', IIF(Factor.DocType = 3, 'برگشت از فروش', IIF(Factor.DocType = 4, 'برگشت از خرید', IIF(Factor.DocType = 5, 'پیش فاکتور', 'سند'))))) AS NameMoney,
+Nz(Factor.FactorCode, Factor.Factor_Number) AS NameItem, pg.title AS NameCategory, cg.title AS NameGroup, SecurityLogin.Name AS NameUser
+FROM Factor LEFT JOIN Factor_Item ON Factor_Item.Factor_Id = Factor.Id LEFT JOIN Product ON Product.ID = Factor_Item.Item_Id AND Factor_Item.Kind = 0
+LEFT JOIN Service ON Service.ID = Factor_Item.Item_Id AND Factor_Item.Kind = 1 LEFT JOIN groups pg ON pg.ID = Product.GroupID LEFT JOIN tblPersons ON tblPersons.py_id = Factor.MoshtariId
+LEFT JOIN groups cg ON cg.ID = tblPersons.py_groupid LEFT JOIN Store ON Store.ID = Factor.StoreID LEFT JOIN SecurityLogin ON SecurityLogin.UserID = Factor.User_Ident) AS Factors
 WHERE (ReadSP = 1) " + this.BuildBaseCondition() + @"
 " + itemCondition + clientCondition + typeCondition + productCondition + userCondition + @"
-" + this.BuildExtraCondition(), "IDFactor", fromDate, toDate).ExecuteReader();
+" + this.BuildExtraCondition(), "AddDateTime", fromDate, toDate).ExecuteReader();
             while (reader.Read())
             {
                 AllFactorReportForm.FactorRecord record;
