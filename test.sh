@@ -4,6 +4,8 @@ set -e
 cd "$(dirname "$0")"
 dotnet build tests/EasyFactor.Tests/EasyFactor.Tests.csproj -c Release -nologo -v q
 set +e
+# Mono's X input method can stall Xvfb when a window takes the focus; the tests type nothing.
+export MONO_WINFORMS_XIM_STYLE=disabled
 log=$(mktemp)
 timeout 1800 xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe \
   tests/EasyFactor.Tests/bin/Release/net48/EasyFactor.Tests.dll -noshadow -parallel none | tee "$log"

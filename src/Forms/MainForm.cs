@@ -45,7 +45,7 @@ namespace EasyFactor
 
         private void ShowActivationDialog(object c, System.EventArgs e)
         {
-            ActivationForm actForm = new ActivationForm(ActivationType.Extension, Config.Runtime.Options, DataAccess.DatabaseHelper.LocalConnection);
+            ActivationForm actForm = new ActivationForm(ActivationType.Extension, Launcher.Startup.License, DataAccess.DatabaseHelper.LocalConnection);
             actForm.ShowDialog();
         }
 

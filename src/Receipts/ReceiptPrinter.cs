@@ -519,7 +519,7 @@ namespace Receipts
 		public static string BuildFooterNote(string s)
 		{
 			StringBuilder stringBuilder = new StringBuilder();
-			if (!Config.Runtime.Options.HideFooterNote)
+			if (!Launcher.Startup.License.HideFooterNote)
 			{
 				stringBuilder.Append("<div style=\"font-family:" + s + "; font-size:8pt;\">");
 				stringBuilder.Append("<hr /></div>");

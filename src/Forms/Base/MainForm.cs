@@ -219,9 +219,9 @@ namespace EasyFactor
 			RefreshNameLabel();
 
 			//تاریخ پایان برنامه
-			TimeSpan d = new(Config.Runtime.Options.ExpiryDate.Ticks);
+			TimeSpan d = new(Launcher.Startup.License.ExpiryDate.Ticks);
 			int RemaindDay = d.Subtract(new TimeSpan(DateTime.Now.Ticks)).Days;
-			if(Config.Runtime.Options.IsPermanent)
+			if(Launcher.Startup.License.IsPermanent)
 			{
 				licenseMenuItem.Visible = false;
 				licenseToolButton.Visible = false;
