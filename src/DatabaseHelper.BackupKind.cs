@@ -7,9 +7,9 @@ namespace DataAccess
         {
             Auto,
             Manual,
-            Restore,
-            LocalRestore,
             Log,
+            LocalRestore,
+            Restore,
             FromWeb,
             LogExport,
             FromWebYear,

@@ -638,9 +638,9 @@ INSERT INTO CustomSort (ID, FormName, Level1Name, Level1Asc, Level2Name, Level2A
 INSERT INTO CustomSort (ID, FormName, Level1Name, Level1Asc, Level2Name, Level2Asc, UseCustomShow) VALUES (18, 'گزارش جامع برگشت از فروش کالا', 'تاریخ', 1, 'مبلغ', 1, 1);
 INSERT INTO CustomSort (ID, FormName, Level1Name, Level1Asc, Level2Name, Level2Asc, UseCustomShow) VALUES (19, 'گزارش جامع برگه های فروش', 'تاریخ', 1, 'مبلغ', 1, 1);
 INSERT INTO CustomSort (ID, FormName, Level1Name, Level1Asc, Level2Name, Level2Asc, UseCustomShow) VALUES (20, 'گزارش جامع همه اسناد', 'تاریخ', 1, 'مبلغ', 1, 1);
-INSERT INTO CustomSort (ID, FormName, Level1Name, Level1Asc, Level2Name, Level2Asc, UseCustomShow) VALUES (21, 'لیست فاکتورهای خرید کالا', 'تاریخ', 1, 'مبلغ', 1, 1);
-INSERT INTO CustomSort (ID, FormName, Level1Name, Level1Asc, Level2Name, Level2Asc, UseCustomShow) VALUES (22, 'لیست فاکتورهای فروش کالا', 'تاریخ', 1, 'مبلغ', 1, 1);
-INSERT INTO CustomSort (ID, FormName, Level1Name, Level1Asc, Level2Name, Level2Asc, UseCustomShow) VALUES (23, 'لیست فاکتورهای برگشت از خرید کالا', 'تاریخ', 1, 'مبلغ', 1, 1);
-INSERT INTO CustomSort (ID, FormName, Level1Name, Level1Asc, Level2Name, Level2Asc, UseCustomShow) VALUES (24, 'لیست فاکتورهای برگشت از فروش کالا', 'تاریخ', 1, 'مبلغ', 1, 1);
-INSERT INTO CustomSort (ID, FormName, Level1Name, Level1Asc, Level2Name, Level2Asc, UseCustomShow) VALUES (25, 'لیست فاکتورهای پیش فروش کالا', 'تاریخ', 1, 'مبلغ', 1, 1);
+INSERT INTO CustomSort (ID, FormName, Level1Name, Level1Asc, Level2Name, Level2Asc, UseCustomShow) VALUES (21, 'لیست فاکتورهای خرید', 'تاریخ', 1, 'مبلغ', 1, 1);
+INSERT INTO CustomSort (ID, FormName, Level1Name, Level1Asc, Level2Name, Level2Asc, UseCustomShow) VALUES (22, 'لیست فاکتورهای فروش', 'تاریخ', 1, 'مبلغ', 1, 1);
+INSERT INTO CustomSort (ID, FormName, Level1Name, Level1Asc, Level2Name, Level2Asc, UseCustomShow) VALUES (23, 'لیست برگشت از خرید', 'تاریخ', 1, 'مبلغ', 1, 1);
+INSERT INTO CustomSort (ID, FormName, Level1Name, Level1Asc, Level2Name, Level2Asc, UseCustomShow) VALUES (24, 'لیست برگشت از فروش', 'تاریخ', 1, 'مبلغ', 1, 1);
+INSERT INTO CustomSort (ID, FormName, Level1Name, Level1Asc, Level2Name, Level2Asc, UseCustomShow) VALUES (25, 'لیست برگه های فروش', 'تاریخ', 1, 'مبلغ', 1, 1);
 INSERT INTO CustomSort (ID, FormName, Level1Name, Level1Asc, Level2Name, Level2Asc, UseCustomShow) VALUES (26, 'لیست اسناد خروج از انبار', 'تاریخ', 1, 'مبلغ', 1, 1);

@@ -214,7 +214,7 @@ namespace EasyFactor.Factor
                     }
                 }
             }
-            dr = new OleDbCommand("SELECT *, Tax_Ent + Tax_Exit AS TaxValue FROM " + ProductName + " LEFT JOIN tblPersons ON " + ProductName + ".MoshtariId = tblPersons.py_id WHERE " + ProductName + ".Id = " + FactorCode, DatabaseHelper.MainConnection).ExecuteReader();
+            dr = new OleDbCommand("SELECT *, Tax_Ent + Tax_Exit AS TaxValue, Moshtari_Mali + Free_Tas - Tax_Ent - Tax_Exit AS FeesValue FROM " + ProductName + " LEFT JOIN tblPersons ON " + ProductName + ".MoshtariId = tblPersons.py_id WHERE " + ProductName + ".Id = " + FactorCode, DatabaseHelper.MainConnection).ExecuteReader();
             dr.Read();
             string RecepientNameValueForBarcode = dr["MoshtariName"].ToString();
             if (dr["py_office"].ToString() != "")
@@ -279,7 +279,7 @@ namespace EasyFactor.Factor
             {
                 TotalFeeValue = 0;
             }
-            double BenefitValue = double.Parse(dr["Moshtari_Mali"].ToString());
+            double BenefitValue = double.Parse(dr["FeesValue"].ToString());
 
             double TotalDisc = double.Parse(dr["Free_Tas"].ToString());
 
@@ -302,7 +302,7 @@ namespace EasyFactor.Factor
                 if (TotalDisc != 0)
                 {
 
-                    Tot1 = TotalDisc * 100 / (grandTotal - BenefitValue);
+                    Tot1 = TotalDisc * 100 / BenefitValue;
                     TotalTaxRemark = " معادل " + ValdaLor.Code.Utils.ToNumberString(Tot1, false) + "%";
                 }
             }
@@ -345,7 +345,7 @@ namespace EasyFactor.Factor
             ValuesFooter.Add(ValdaLor.Code.Utils.ToNumberString(TotalFeeValue, false));
             ValuesFooter.Add(ValdaLor.Code.Utils.ToNumberString(TotalAbzariValue, true));
             ValuesFooter.Add(ValdaLor.Code.Utils.ToNumberString(TotalTaxandAbzari, true));
-            ValuesFooter.Add(ValdaLor.Code.Utils.ToNumberString(TotalTaxandAbzari + BenefitValue, true));
+            ValuesFooter.Add(ValdaLor.Code.Utils.ToNumberString(TotalTaxandAbzari + TotalDisc, true));
             ValuesFooter.Add(ValdaLor.Code.Utils.ToNumberString(TotalAfterDisc, true));
             ValuesFooter.Add(ValdaLor.Code.Utils.ToNumberString(TotalAfterTax, true));
             ValuesFooter.Add(TpUID);

@@ -111,6 +111,28 @@ namespace EasyFactor.Tests
         }
 
         [Fact]
+        public void EveryLayoutSumsTheLinesBeforeTheInvoiceDiscountAndShowsWhatTheBuyerSaved()
+        {
+            // 3 x 12000 + 4 x 5000 less an invoice discount of 1000, saved as the sale form saves it: 55000 to pay
+            Utils.OpenConnection();
+            DatabaseHelper.ExecuteCommand("INSERT INTO Factor (DocType, Factor_Number, FactorCode, MoshtariId, MoshtariName, UserDate, Free_Tas, Moshtari_Mali) VALUES (1, 13, 'ف-13', 0, 'نقدی', #2024-03-20#, 1000, 55000)");
+            int id = Convert.ToInt32(DatabaseHelper.ExecuteScalarQuery("SELECT MAX(Id) FROM Factor"));
+            int next = DatabaseHelper.GetNextId("Factor_Item", "Id");
+            DatabaseHelper.ExecuteCommand("INSERT INTO Factor_Item (Id, Factor_Id, Item_Id, I_Title, I_EnterCount, SalePrice, Vahed) VALUES (" + next + ", " + id + ", 1, 'دفتر', 3, 12000, 'عدد')");
+            DatabaseHelper.ExecuteCommand("INSERT INTO Factor_Item (Id, Factor_Id, Item_Id, I_Title, I_EnterCount, SalePrice, Vahed) VALUES (" + (next + 1) + ", " + id + ", 2, 'خودکار', 4, 5000, 'عدد')");
+            DatabaseHelper.MainConnection.Close();
+            string share = PersianFormatting.LocalizeNumberDigits(Utils.ToNumberString(1000 * 100.0 / 56000, false));
+            foreach (int[] layout in new[] { new[] { 1, 2, 2 }, new[] { 1, 3, 1 }, new[] { 2, 2, 2 }, new[] { 3, 4, 2 } })
+            {
+                string text = Regex.Replace(Print(id, layout[0], layout[1], layout[2]), "<[^>]*>|&nbsp;", " ");
+                Assert.Matches("جمع مبالغ: +" + Money(56000) + " معادل", text);
+                Assert.Matches("تخفیف: +" + Money(1000) + " معادل " + share + "%", text);
+                Assert.Matches("سود شما از این خرید: +" + Money(1000), text);
+                Assert.Contains(PersianFormatting.FormatMoneyAmount(55000), text);
+            }
+        }
+
+        [Fact]
         public void LayoutCodeFiveToSevenPicksTheSecondVariant()
         {
             int id = WriteInvoice();

@@ -112,6 +112,22 @@ namespace EasyFactor.Tests
             typeof(MainForm).GetMethod("OnCloseActiveChildKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                 .Invoke(main, new object[] { main, new KeyEventArgs(Keys.Control | Keys.W) });
             Assert.DoesNotContain(main.MdiChildren, f => f.Name == "PersonListForm");
+            foreach (string list in new[] { "tsmnuReportPaymentDaily", "tsmnuReportPaymentRange", "tsmnuReportStatementRange", "tsmnuReportSaleFactorRange", "tsmnuReportSaleFactorDaily" })
+            {
+                Ui.Field<ToolStripMenuItem>(main, list).PerformClick();
+                Ui.Field<ToolStripMenuItem>(main, list).PerformClick();
+            }
+            Assert.Equal(5, main.MdiChildren.Count(f => f.Name == "FactorListForm"));
+            Close(main);
+        }
+
+        [Fact]
+        public void HelpThatNoViewerOpensLeavesTheMainWindowOpen()
+        {
+            MainForm main = Open();
+            TestData.AnswerDialogs(() => Ui.Field<ToolStripMenuItem>(main, "helpContentMenuItem").PerformClick());
+            Assert.False(main.IsDisposed);
+            Assert.Contains(main.MdiChildren, f => f.Name == "PdfForm");
             Close(main);
         }
 

@@ -133,6 +133,22 @@ namespace EasyFactor.Tests
         }
 
         [Fact]
+        public void PriceReportFiltersTheLinesByTheProductName()
+        {
+            using (var form = new ProductPriceReportForm())
+            {
+                form.Show();
+                Ui.Field<ToolStripComboBox>(form, "tbextrafld").SelectedIndex = 2;
+                foreach (string text in new[] { "کالای گزارش", "نامی که نیست" })
+                {
+                    Ui.Field<ToolStripTextBox>(form, "txtextrafldvalue3").Text = text;
+                    Ui.Field<ToolStripButton>(form, "btnShowRep").PerformClick();
+                    Assert.Equal(text == "کالای گزارش" ? 4 : 0, Ui.Field<List<string[]>>(form, "ReportRows").Count);
+                }
+            }
+        }
+
+        [Fact]
         public void ProductReportShowsTheStock()
         {
             using (var form = new ProductReportForm())

@@ -123,6 +123,18 @@ namespace EasyFactor.Tests
         }
 
         [Fact]
+        public void ThePagePreviewsHeadTakesAFontAndTheDateColour()
+        {
+            using (var form = new ValdaLor.Forms.MainSettingsForm(0))
+                foreach (int page in new[] { 0, 1 })
+                {
+                    string html = form.PrintMethod(page);
+                    Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(html, "style=\"font-size:8pt; font-family:[A-Za-z][^;\"]*;( color:(red|black);)?\">").Count);
+                    Assert.DoesNotContain("<tr> style=", html);
+                }
+        }
+
+        [Fact]
         public void TheThemeSavesTheBackgroundTheMainWindowLoads()
         {
             var panel = new ThemeSettings();

@@ -71,11 +71,15 @@ namespace EasyFactor.Tests
             string text = "سلام علی، فاکتور 12 & جمع: 1+2=3؟ #ok";
             int count = SMS.SMSCount;
             string result;
-            Assert.True(SMS.SendSMS("09121234567", text, out result));
-            Assert.Equal("پیامک با شناسه 1 ارسال شد.", result);
+            // each answer is let go: the third and fourth to the same panel do not wait for a free connection
+            for (int i = 1; i <= 4; i++)
+            {
+                Assert.True(SMS.SendSMS("09121234567", text, out result));
+                Assert.Equal("پیامک با شناسه " + i + " ارسال شد.", result);
+            }
             Assert.Equal("09121234567\t" + text, LastRecorded());
             SMS.ReadDB();
-            Assert.Equal(count + 1, SMS.SMSCount);
+            Assert.Equal(count + 4, SMS.SMSCount);
         }
 
         [Fact]

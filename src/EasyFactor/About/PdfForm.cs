@@ -39,7 +39,14 @@ namespace EasyFactor.About
                 Close();
                 return;
             }
-            Process.Start(path);
+            try
+            {
+                Process.Start(path);
+            }
+            catch (Exception ex)
+            {
+                MessageBoxFa.Show("فایل " + Path.GetFileName(path) + " باز نشد.\n" + ex.Message, "خطا", MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
+            }
         }
     }
 }

@@ -260,11 +260,13 @@ namespace ValdaLor.Code
                 WebRequest r = WebRequest.Create(string.Format(p.SendPattern, TelNumber, to, Uri.EscapeDataString(msg), UserName, Password, ApiKey));
                 try
                 {
-                    response = new StreamReader(r.GetResponse().GetResponseStream()).ReadToEnd();
+                    using (WebResponse answer = r.GetResponse())
+                        response = new StreamReader(answer.GetResponseStream()).ReadToEnd();
                 }
                 catch (WebException ex)
                 {
-                    response = new StreamReader(ex.Response.GetResponseStream()).ReadToEnd();
+                    using (WebResponse answer = ex.Response)
+                        response = new StreamReader(answer.GetResponseStream()).ReadToEnd();
                 }
             }
             catch (Exception ex)

@@ -242,9 +242,9 @@ namespace ValdaLor.Forms
 
             sb.Append(StringResources.StringDecoder.Get2(-125180007 ^ -125208145));
             sb.Append(StringResources.StringDecoder.Get2(2121695152 ^ 2121720076));
-            sb.Append(StringResources.StringDecoder.Get2((-283428767 + 328521904) ^ 45125241) + nameAlgin + StringResources.StringDecoder.Get2(1775675355 >> 2 ^ 443889268) + paperSize + StringResources.StringDecoder.Get2(-1143144413 << 4 ^ -1110400390) + Setup.AppConfiguration.LookupTextFour + StringResources.StringDecoder.Get2(-303464120 ^ -303488706));
+            sb.Append(StringResources.StringDecoder.Get2((-283428767 + 328521904) ^ 45125241) + nameAlgin + StringResources.StringDecoder.Get2(1775675355 >> 2 ^ 443889268) + fs[0].FontFamily.Name + StringResources.StringDecoder.Get2(-1143144413 << 4 ^ -1110400390) + Setup.AppConfiguration.LookupTextFour + StringResources.StringDecoder.Get2(-303464120 ^ -303488706));
             sb.Append("<table width=\"100%\"><tr><td>"+str+"</td></tr>");
-            sb.Append(StringResources.StringDecoder.Get2(545814328 << 4 ^ 143125736) + nameAlgin + StringResources.StringDecoder.Get2(1655987254 ^ 1656013748) + paperSize + StringResources.StringDecoder.Get2(unchecked(-1892608876 + -1904521579) ^ 497861173) + dateColor + StringResources.StringDecoder.Get2(1555794134 ^ 1555769854));
+            sb.Append(StringResources.StringDecoder.Get2(545814328 << 4 ^ 143125736) + nameAlgin + StringResources.StringDecoder.Get2(1655987254 ^ 1656013748) + fs[0].FontFamily.Name + StringResources.StringDecoder.Get2(unchecked(-1892608876 + -1904521579) ^ 497861173) + "color:" + dateColor + ";" + StringResources.StringDecoder.Get2(1555794134 ^ 1555769854));
 
             if (Info.PrintDate == 2)
             {
@@ -253,7 +253,7 @@ namespace ValdaLor.Forms
 
             sb.Append("</span></span></td></tr></table>");            
             sb.Append(StringResources.StringDecoder.Get2(-1111184737 ^ -1111225363));
-            sb.Append("<tr>"+ Receipts.ReceiptPrinter.FontDescriptor(fs[4])+"<td align='center'>شماره</td>");
+            sb.Append("<tr"+ Receipts.ReceiptPrinter.FontDescriptor(fs[4])+"><td align='center'>شماره</td>");
             sb.Append(StringResources.StringDecoder.Get2(~1779643806 ^ -1779668075) + cols + StringResources.StringDecoder.Get2(-1206498048 ^ -1206456550) + cColor + StringResources.StringDecoder.Get2(-2101873943 ^ -2101914873) + Receipts.ReceiptPrinter.ApplyFont(fs[3], LocalizeDigits(numberColumnTitle)) + StringResources.StringDecoder.Get2(-583855799 ^ -583814293));
             sb.Append(StringResources.StringDecoder.Get2(2047778793 ^ 2047753683));
             

@@ -88,7 +88,7 @@ namespace EasyFactor.Factor
             switch (documentType)
             {
                 case DocTypes.BuyFactor:
-                    this.Text = "لیست فاکتورهای خرید کالا";
+                    this.Text = "لیست فاکتورهای خرید";
                     this.NextButton.Enabled = this.SaveButton.Enabled = this.NextButton.Visible = false;
                     this.RefreshButton.Enabled = this.RefreshButton.Visible = false;
                     this.CancelButton.Enabled = this.CancelButton.Visible = false;
@@ -105,7 +105,7 @@ namespace EasyFactor.Factor
                         this.EditButton.Visible = this.EditButton.Enabled = false;
                     break;
                 case DocTypes.SellFactor:
-                    this.Text = "لیست فاکتورهای فروش کالا";
+                    this.Text = "لیست فاکتورهای فروش";
                     this.RefreshButton.Enabled = this.RefreshButton.Visible = false;
                     accessTag = "Sell";
                     this.Icon = Properties.Resources.up_48;
@@ -118,7 +118,7 @@ namespace EasyFactor.Factor
                         this.EditButton.Visible = this.EditButton.Enabled = false;
                     break;
                 case DocTypes.ReturnFactor:
-                    this.Text = "لیست فاکتورهای برگشت از فروش کالا";
+                    this.Text = "لیست برگشت از فروش";
                     this.NextButton.Enabled = this.SaveButton.Enabled = this.NextButton.Visible = false;
                     this.RefreshButton.Enabled = this.RefreshButton.Visible = false;
                     this.CancelButton.Enabled = this.CancelButton.Visible = false;
@@ -134,7 +134,7 @@ namespace EasyFactor.Factor
                         this.EditButton.Visible = this.EditButton.Enabled = false;
                     break;
                 case DocTypes.BackFactor:
-                    this.Text = "لیست فاکتورهای برگشت از خرید کالا";
+                    this.Text = "لیست برگشت از خرید";
                     this.NextButton.Enabled = this.SaveButton.Enabled = this.NextButton.Visible = false;
                     this.RefreshButton.Enabled = this.RefreshButton.Visible = false;
                     this.CancelButton.Enabled = this.CancelButton.Visible = false;
@@ -150,7 +150,7 @@ namespace EasyFactor.Factor
                         this.EditButton.Visible = this.EditButton.Enabled = false;
                     break;
                 case DocTypes.PreSellFactor:
-                    this.Text = "لیست فاکتورهای پیش فروش کالا";
+                    this.Text = "لیست برگه های فروش";
                     this.EditButton.Enabled = this.EditButton.Visible = false;
                     this.NextButton.Enabled = this.SaveButton.Enabled = this.NextButton.Visible = false;
                     this.ExportButton.Enabled = this.ExportButton.Visible = false;
