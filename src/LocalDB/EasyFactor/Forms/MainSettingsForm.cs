@@ -197,7 +197,6 @@ namespace ValdaLor.Forms
             fs[3] = Info.Fonts[3];
             fs[4] = Info.Fonts[4];
 
-            string paperSize = "638";//AA4
             string tableWidth = "90%";//AA4
             string nameHSize = Info.LogoSizeA4; //Company Size
             string nameAlgin = "right"; //right or left
@@ -210,7 +209,6 @@ namespace ValdaLor.Forms
                 fs[3] = Info.Fonts[8];
                 fs[4] = Info.Fonts[9];
 
-                paperSize = "420";//AA5
                 tableWidth = "100%";//A5
                 nameHSize = Info.LogoSizeA5;//A5
                 nameAlgin = "center";//A5
