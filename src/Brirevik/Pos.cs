@@ -258,12 +258,30 @@ namespace ValdaLor.Classes
         void fsw_Changed(object sender, System.IO.FileSystemEventArgs e)
         {
             string res = "";
+            System.IO.FileStream fs;
             try
             {
-                System.IO.StreamReader sr = new System.IO.StreamReader(OutputFile);
-                string text = sr.ReadToEnd().Replace("\0", "");
-                sr.Close();
-                res = text;
+                fs = new System.IO.FileStream(OutputFile, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.None);
+            }
+            catch (System.IO.IOException)
+            {
+                // the file is still being written; a later Changed event will follow
+                return;
+            }
+            catch (Exception ex)
+            {
+                fs = null;
+                res = ex.Message;
+            }
+            try
+            {
+                if (fs != null)
+                {
+                    System.IO.StreamReader sr = new System.IO.StreamReader(fs);
+                    string text = sr.ReadToEnd().Replace("\0", "");
+                    sr.Close();
+                    res = text;
+                }
             }
             catch (Exception ex)
             {
