@@ -176,8 +176,9 @@ namespace EasyFactor.Factor
                             AppConfiguration.SelectedSoftware == Constants.Softwares.AS)
                         {
                             if (reader[cs].ToString() == StringDecoder.Get2(2356))
-                                vs[i++] = StringDecoder.Get2(589202);
+                                vs[i] = StringDecoder.Get2(589202);
                         }
+                        i++;
                     }
                     else
                     {
