@@ -327,6 +327,8 @@ namespace ValdaLor.Code {
             DateTime? date3,
             DateTime? date4) {
             string where = "";
+            if (date2 != null) date2 = date2.Value.AddDays(1);
+            if (date4 != null) date4 = date4.Value.AddDays(1);
             if (date1 != null && date2 != null) {
                 where = " and {field}>=@from1 and {field}<@to1";
             } else if (date1 == null && date2 != null) {
@@ -503,7 +505,7 @@ namespace ValdaLor.Code {
                 for (int i = 0; i < (count*-1); i++) {
                     format += "0";
                 }
-                format = "0" + format;
+                format = "0." + format;
             } else {
                 format = "#,##0";
                 vl = Math.Round(vl/Math.Pow(10, count), 0)*Math.Pow(10, count);
@@ -520,7 +522,7 @@ namespace ValdaLor.Code {
                 for (int i = 0; i < (count*-1); i++) {
                     format += "0";
                 }
-                format = "0" + format;
+                format = "0." + format;
             } else {
                 format = "#,##0";
                 vl = Math.Round(vl/Math.Pow(10, count), 0)*Math.Pow(10, count);
@@ -546,7 +548,7 @@ namespace ValdaLor.Code {
             if (dr.Read()) {
                 char[] d = {'#'};
                 string[] datas = dr["otherInfo"].ToString().Split(d);
-                if (datas.Length < 13) {
+                if (datas.Length == 12) {
                     string value = "";
                     for (int i = 0; i < 10; i++) {
                         value += datas[i] + "#";
