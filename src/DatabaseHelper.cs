@@ -697,12 +697,18 @@ namespace DataAccess
         
         private static void FirstRead()
         {
-            ValdaLor.Code.Utils.OpenConnection();
-            OleDbCommand cmd = new OleDbCommand(StringDecoder.Get2(1249832216 ^ 1249757630), MainConnection);
-            OleDbDataReader dataReader = cmd.ExecuteReader();
-            dataReader.Read();
-            dataReader.Close();
-            MainConnection.Close();
+            try
+            {
+                ValdaLor.Code.Utils.OpenConnection();
+                OleDbCommand cmd = new OleDbCommand(StringDecoder.Get2(1249832216 ^ 1249757630), MainConnection);
+                OleDbDataReader dataReader = cmd.ExecuteReader();
+                dataReader.Read();
+                dataReader.Close();
+            }
+            finally
+            {
+                MainConnection.Close();
+            }
         }
         
         public static bool VerifyDatabaseFile()
