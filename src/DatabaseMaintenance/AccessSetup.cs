@@ -27,7 +27,7 @@ namespace DatabaseMaintenance
             {
                 if (o.PageNumber < 100)
                 {
-                    o.FormattedNumber = o.PageNumber.ToString().Substring(0, 1) + " " + o.PageNumber.ToString().Substring(1, 1);
+                    o.FormattedNumber = o.PageNumber.ToString("00").Substring(0, 1) + " " + o.PageNumber.ToString("00").Substring(1, 1);
                 }
                 else if (Int32.Parse(o.PageNumber.ToString().Substring(0, 2)) > vrSaal)
                 {
