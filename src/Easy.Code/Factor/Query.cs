@@ -15,7 +15,6 @@ namespace SalesSupport
     {
         public static void AddStartupEntries()
         {
-            DatabaseHelper.ExecuteCommand("delete from factor_salefactordebit_tbl where proforma=false and balancecode is null and (persondebit=0) and (personcredit=0) and date_s < sysdate -183");
             DatabaseHelper.ExecuteCommand("delete from factor_salefactordetail_tbl where  salefactorid in (select id from factor_salefactordebit_tbl where proforma=false and balancecode is null and (persondebit=0) and (personcredit=0) and date_s < sysdate -183)");
             DatabaseHelper.ExecuteCommand("delete from order_orderdetail_tbl where ordersid in (select id from order_orders_tbl where proforma=false and balancecode is null and date_s < sysdate -183 )");
             DatabaseHelper.ExecuteCommand("delete from order_orders_tbl where proforma=false and balancecode is null and date_s < sysdate -183 ");
@@ -35,6 +34,7 @@ namespace SalesSupport
                 DatabaseHelper.ExecuteCommand("delete from factor_salefactorexpressdetail_tbl where salefactorid in (select id from factor_salefactordebit_tbl where proforma=false and balancecode is null and (persondebit=0) and (personcredit=0) and date_s < sysdate -183)");
                 DatabaseHelper.ExecuteCommand("delete from factor_salefactortransmition_tbl where salefactorid in (select id from factor_salefactordebit_tbl where proforma=false and balancecode is null and (persondebit=0) and (personcredit=0) and date_s < sysdate -183)");
             }
+            DatabaseHelper.ExecuteCommand("delete from factor_salefactordebit_tbl where proforma=false and balancecode is null and (persondebit=0) and (personcredit=0) and date_s < sysdate -183");
         }
 
         public static double GetStoredAmount(int k)
@@ -42,7 +42,7 @@ namespace SalesSupport
             Utils.OpenConnection();
             double TotalPtu = 0;
 
-            OleDbDataReader dr = new OleDbCommand("select SUM(ptu) as TotalPtu from accounting_ptu_tbl where loanid in (select id from accounting_loans_tbl where loanid=" + k.ToString(), MainConnection).ExecuteReader();
+            OleDbDataReader dr = new OleDbCommand("select SUM(ptu) as TotalPtu from accounting_ptu_tbl where loanid in (select id from accounting_loans_tbl where loanid=" + k.ToString() + ")", MainConnection).ExecuteReader();
             if (dr.HasRows)
             {
                 dr.Read();
@@ -62,22 +62,30 @@ namespace SalesSupport
             OleDbCommand cmd = new OleDbCommand("update accounting_ptu_tbl set completed=1 where date_s>=?", MainConnection);
             cmd.Parameters.AddWithValue("@date_s", Date);
             cmd.ExecuteNonQuery();
-            new OleDbCommand("update accounting_loans_tbl set ptu_completed=1 where id in(select loanid from accounting_generaljournalbig_tbl where ptu_save_date>=@save_date)", MainConnection).ExecuteNonQuery();
+            cmd = new OleDbCommand("update accounting_loans_tbl set ptu_completed=1 where id in(select loanid from accounting_generaljournalbig_tbl where ptu_save_date>=@save_date)", MainConnection);
+            cmd.Parameters.AddWithValue("@save_date", Date);
+            cmd.ExecuteNonQuery();
             cmd = new OleDbCommand("update Accounting_generaljournalbig_tbl set ptu_completed = 1 where ptu_save_date>=?", MainConnection);
             cmd.Parameters.AddWithValue("@ptu_save_date", Date);
             cmd.ExecuteNonQuery();
-            new OleDbCommand("update Accounting_table_tbl set ptu_completed = 1 where id in (select table_id from accounting_generaljournalbig_tbl where ptu_save_date>=@ptu_save_date)", MainConnection).ExecuteNonQuery();
+            cmd = new OleDbCommand("update Accounting_table_tbl set ptu_completed = 1 where id in (select table_id from accounting_generaljournalbig_tbl where ptu_save_date>=@ptu_save_date)", MainConnection);
+            cmd.Parameters.AddWithValue("@ptu_save_date", Date);
+            cmd.ExecuteNonQuery();
 
             if (AppConfiguration.SelectedSoftware != Softwares.Bourse & AppConfiguration.SelectedSoftware != Softwares.Coin)
             {
                 cmd = new OleDbCommand("update factor_salefactordebit_tbl set ptu_completed = 1 where ptu_save_date>=?", MainConnection);
                 cmd.Parameters.AddWithValue("@ptu_save_date", Date);
                 cmd.ExecuteNonQuery();
-                new OleDbCommand("update factor_salefactordebit_tbl set ptu_completed = 1 where id in (select salefactorid from  report_pharmas_tbl where report_pharma_id in (select mastertable_id from accounting_generaljournalbig_tbl where ptu_save_date>=@ptu_save_date))", MainConnection).ExecuteNonQuery();
+                cmd = new OleDbCommand("update factor_salefactordebit_tbl set ptu_completed = 1 where id in (select salefactorid from  report_pharmas_tbl where report_pharma_id in (select mastertable_id from accounting_generaljournalbig_tbl where ptu_save_date>=@ptu_save_date))", MainConnection);
+                cmd.Parameters.AddWithValue("@ptu_save_date", Date);
+                cmd.ExecuteNonQuery();
                 cmd = new OleDbCommand("update factor_salecloseings_tbl set ptu_completed = 1 where ptu_save_date>=?", MainConnection);
                 cmd.Parameters.AddWithValue("@ptu_save_date", Date);
                 cmd.ExecuteNonQuery();
-                new OleDbCommand("update factor_salecloseings_tbl set ptu_completed = 1 where salefactorid in (select salefactorid from factor_salecloseingpharmasdetail_tbl where ID IN(select closingid from report_closings_tbl where report_pharma_id in (select mastertable_id from accounting_generaljournalbig_tbl where ptu_save_date>=@ptu_save_date)))", MainConnection).ExecuteNonQuery();
+                cmd = new OleDbCommand("update factor_salecloseings_tbl set ptu_completed = 1 where salefactorid in (select salefactorid from factor_salecloseingpharmasdetail_tbl where ID IN(select closingid from report_closings_tbl where report_pharma_id in (select mastertable_id from accounting_generaljournalbig_tbl where ptu_save_date>=@ptu_save_date)))", MainConnection);
+                cmd.Parameters.AddWithValue("@ptu_save_date", Date);
+                cmd.ExecuteNonQuery();
             }
 
             if (AppConfiguration.SelectedSoftware == Softwares.Taxpayer | AppConfiguration.SelectedSoftware == Softwares.Accounting | AppConfiguration.SelectedSoftware == Softwares.AccountingPlus | AppConfiguration.SelectedSoftware == Softwares.AS)
@@ -111,6 +119,7 @@ namespace SalesSupport
                 cmd = new OleDbCommand("update accounting_generaljournalbig_tbl set ptu_new=@ptu_new where mastertable_id in(select id from order_orders_tbl where personid=@personid and ordersdate_s=@date_s)", MainConnection);
                 cmd.Parameters.AddWithValue("@ptu_new", ptuItem.Amount);
                 cmd.Parameters.AddWithValue("@personid", ptuItem.RecordId);
+                cmd.Parameters.AddWithValue("@date_s", Date);
                 cmd.ExecuteNonQuery();
             }
         }
