@@ -25,6 +25,8 @@ namespace EasyFactor.Factor
 			{
 				where += "Factor.Id = " + this.factorListView.SelectedItems[i].Tag?.ToString() + " OR ";
 			}
+			if (where.Length == 0)
+				return;
 			where = where.Substring(0, where.Length - 3);
 
 			ValdaLor.Code.Utils.OpenConnection();
@@ -96,7 +98,10 @@ namespace EasyFactor.Factor
 			ValdaLor.Code.Utils.OpenConnection();
 			DatabaseHelper.ExecuteCommand("UPDATE Factor SET IsDelete = true, EditingDate = now(), User_Ident = " + ValdaLor.Classes.User.CurrentUser.ID.ToString() + " WHERE Id = " + FactorID.ToString());
 
-			this.SaveFactorToStore();
+			if ((AppConfiguration.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.AccountingPlus ||
+				AppConfiguration.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.AS) &&
+				ValdaLor.Code.Utils.DisplayData.AutoStore == 2)
+				DatabaseHelper.ExecuteCommand("UPDATE Factor SET IsDelete = true WHERE DocType = 20 AND DocID = " + FactorID.ToString());
 
 			DatabaseHelper.MainConnection.Close();
 
@@ -146,9 +151,6 @@ namespace EasyFactor.Factor
 					sqlString = "UPDATE Factor SET IsDelete = true WHERE DocType = 20 AND DocID = " + factorID;
 					DatabaseHelper.ExecuteCommand(sqlString);
 
-					sqlString = "SELECT Id FROM Factor WHERE DocType = 20 AND IsDelete = false ORDER BY Id DESC";
-					int MaxID = (int)DatabaseHelper.ExecuteScalarQuery(sqlString);
-
 					sqlString = "SELECT MAX(FactorCode) FROM Factor WHERE DocType = 20";
 					string maxANum = (string)DatabaseHelper.ExecuteScalarQuery(sqlString);
 
@@ -171,6 +173,9 @@ namespace EasyFactor.Factor
 					Command.Parameters.AddWithValue("DocID", factorID);
 					Command.Parameters.AddWithValue("userID", ValdaLor.Classes.User.CurrentUser.ID);
 					Command.ExecuteNonQuery();
+
+					sqlString = "SELECT MAX(Id) FROM Factor WHERE DocType = 20";
+					int MaxID = (int)DatabaseHelper.ExecuteScalarQuery(sqlString);
 
 					sqlString = "SELECT MAX(Id) FROM Factor_Item";
 					int anWareID = 0;
