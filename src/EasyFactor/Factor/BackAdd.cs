@@ -100,7 +100,11 @@ namespace EasyFactor.Factor
                     reader = command.ExecuteReader();
                     reader.Read();
                     hl9HacL0Giv.Text = reader[StringDecoder.Get2(608696)].ToString();
-                    pABHap68J2D.Text = HjQHsu3jcEe.Find(item => item.Id == (int)reader["MoshtariId"]).Name;
+                    var customer = HjQHsu3jcEe.Find(item => item.Id == (int)reader["MoshtariId"]);
+                    if (customer != null)
+                    {
+                        pABHap68J2D.Text = customer.Name;
+                    }
                     ReSHaCcKtuk.Value = (DateTime)reader[StringDecoder.Get2(467460)];
                     odLHaVlZFnd.Text = reader[StringDecoder.Get2(608800)].ToString();
                     u5vHaxWnwjO.Text = reader[StringDecoder.Get2(608828)].ToString();
