@@ -116,8 +116,11 @@ namespace EasyFactor.Factor
                 ? "INSERT INTO Factor (FactorCode, MoshtariId, MoshtariName, UserDate, Enter_Price, Free_Tas, Tax_Ent, Moshtari_Mali, Comment, PosType, PosTypeId, User_Ident, DocType) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)"
                 : "UPDATE Factor SET FactorCode = ?, MoshtariId = ?, MoshtariName = ?, UserDate = ?, Enter_Price = ?, Free_Tas = ?, Tax_Ent = ?, Moshtari_Mali = ?, Comment = ?, PosType = ?, PosTypeId = ?, User_Ident = ?, DocType = ? WHERE Id = ?",
                 DatabaseHelper.MainConnection);
-            foreach (object value in new object[] { hl9HacL0Giv.Text, person.Id, person.Name.Split(new[] { separator }, StringSplitOptions.None)[0], ReSHaCcKtuk.Value.Value, fkaHsWAJeR5,
-                double.Parse(odLHaVlZFnd.Text), double.Parse(u5vHaxWnwjO.Text), kv6HsO13aOn, WT7Hsi0K1IM.Text, payType, bankId, User.CurrentUser.ID, (int)DocTypes.BackFactor })
+            double discount, tax;
+            double.TryParse(odLHaVlZFnd.Text, out discount);
+            double.TryParse(u5vHaxWnwjO.Text, out tax);
+            foreach (object value in new object[] { hl9HacL0Giv.Text, person.Id, person.Name.Split(new[] { separator }, StringSplitOptions.None)[0], ReSHaCcKtuk.Value.Value, ouVHsPBVu7J,
+                discount, tax, kv6HsO13aOn, WT7Hsi0K1IM.Text, payType, bankId, User.CurrentUser.ID, (int)DocTypes.BackFactor })
                 cmd.Parameters.AddWithValue("?", value);
             bool isNew = TAZHslfni0x == 0;
             if (!isNew)
