@@ -128,6 +128,8 @@ AppConfiguration.SelectedSoftware == Constants.Softwares.Factor || AppConfigurat
                 cmd.Parameters.AddWithValue("DocType", (int)docType);
 
                 cmd.ExecuteNonQuery();
+                factornumber = (int)DatabaseHelper.ExecuteScalarQuery("SELECT Max(Id) From Factor");
+                DatabaseHelper.ExecuteCommand("UPDATE Factor SET Factor_Number = Id WHERE Id = " + factornumber.ToString());
                 fHKHlqvkntP = factornumber;
                 CheckRialMode();
             }
