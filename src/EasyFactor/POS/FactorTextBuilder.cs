@@ -55,10 +55,10 @@ namespace Receipts2
                 tblName = "factorStoreCode" + factorNo.ToString();
                 billName = "PK";
             }
-            string sql = "";
+            string sql = "SELECT * FROM " + tblName;
 
             List<FactorTextBuilder.InvoiceLine> ds = new List<FactorTextBuilder.InvoiceLine>();
-            OleDbDataReader dr = new OleDbCommand(tblName, DatabaseHelper.MainConnection).ExecuteReader();
+            OleDbDataReader dr = new OleDbCommand(sql, DatabaseHelper.MainConnection).ExecuteReader();
             while (dr.Read())
             {
                 FactorTextBuilder.InvoiceLine dd = new FactorTextBuilder.InvoiceLine();
@@ -161,7 +161,7 @@ namespace Receipts2
                 string[] sD = new string[heads.Count];
                 for (int k = 0; k < heads.Count; ++k)
                 {
-                    sD[idx] = d[k];
+                    sD[idx] = EscapeJsonText(d[k]);
                     ++idx;
                 }
                 datas.Add(sD);
@@ -730,6 +730,15 @@ namespace Receipts2
             sb.Append("]");
 
             return sb.ToString();
+        }
+
+        private static string EscapeJsonText(string value)
+        {
+            if (value == null)
+            {
+                return value;
+            }
+            return value.Replace("\\", "\\\\").Replace("\"", "\\\"");
         }
     }
 }
