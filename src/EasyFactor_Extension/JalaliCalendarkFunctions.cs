@@ -260,7 +260,8 @@ namespace PersianDateUtilities
 		
 		public static string FormatMoneyAmount(double amount)
 		{
-            amount = (long)Math.Round(amount);
+            if ((int)ValdaLor.Code.Utils.DisplayData.FormatMoney >= 0)
+                amount = (long)Math.Round(amount);
             long hezar;
             string noDigit = "";
 
