@@ -76,7 +76,7 @@ namespace ValdaLor.Classes
             else
             {
                 // بدون توان به سادگی تبدیل می کنیم
-                var val = value.ToString($"0.{new string('0', decimalPlaces)}").TrimEnd('0').TrimEnd('.');
+                var val = value.ToString($"0.{new string('0', decimalPlaces)}").TrimEnd('0').TrimEnd(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.ToCharArray());
                 return val;
             }
         }
