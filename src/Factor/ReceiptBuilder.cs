@@ -140,9 +140,9 @@ namespace FactorPrinting
             sql = "select sum(Count * Price) as " + tname + "SumAmount, sum(Amounttax) as " + tname + "SumTax, sum(Fareother) as " + tname + "SumFee from " + tname + " where Number=" + factorNumber;
             reader = new OleDbCommand(sql, ConnectionSettings.Kih5asdG3e).ExecuteReader();
             reader.Read();
-            double totalAmount = double.Parse(reader[tname + "SumAmount"].ToString());
-            double totalTax = double.Parse(reader[tname + "SumTax"].ToString());
-            double totalFee = double.Parse(reader[tname + "SumFee"].ToString());
+            double totalAmount = reader[tname + "SumAmount"] == DBNull.Value ? 0 : double.Parse(reader[tname + "SumAmount"].ToString());
+            double totalTax = reader[tname + "SumTax"] == DBNull.Value ? 0 : double.Parse(reader[tname + "SumTax"].ToString());
+            double totalFee = reader[tname + "SumFee"] == DBNull.Value ? 0 : double.Parse(reader[tname + "SumFee"].ToString());
             double totalCollection = totalFee + totalAmount - totalTax; // 总实收 = 总金额 - 总税 + 总服务费
             reader.Close();
 
@@ -153,7 +153,7 @@ namespace FactorPrinting
                 double totalDiscountRate = 0;
                 if (totalAmount != 0)
                 {
-                    totalDiscountRate = totalAmount * 100 / totalCollection;
+                    totalDiscountRate = discount * 100 / totalAmount;
                     totalDiscount = " (" + ValdaLor.Code.Utils.ToNumberString(totalDiscountRate, false) + "%)";
                 }
                 double totalFareotherRate = 0;
