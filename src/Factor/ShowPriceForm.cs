@@ -61,7 +61,7 @@ namespace EasyFactor.Factor
             }
             // PrepaidStock
             dataReader.Close();
-            dataReader = new OleDbCommand("SELECT MAX(Factor_Item.SalePrice) AS PurPrice, Product.SalePrice, Factor_Item.BuyPrice AS PurCost, UserDate AS Dates FROM Factor, Factor_Item LEFT JOIN Product ON Factor_Item.Item_Id = Product.ID WHERE (Item_Id = " + _id.ToString() + ") AND (Factor_Item.Kind = 0) AND (Factor_Item.Factor_Id = Factor.Id) AND (DocType = 1) GROUP BY Product.SalePrice, Factor_Item.BuyPrice, UserDate", DatabaseHelper.MainConnection).ExecuteReader();
+            dataReader = new OleDbCommand("SELECT MAX(Factor_Item.SalePrice) AS PurPrice, Product.SalePrice, Factor_Item.BuyPrice AS PurCost, UserDate AS Dates FROM Factor, Factor_Item LEFT JOIN Product ON Factor_Item.Item_Id = Product.ID WHERE (Item_Id = " + _id.ToString() + ") AND (Factor_Item.Kind = 0) AND (Factor_Item.Factor_Id = Factor.Id) AND (DocType = 1) GROUP BY Product.SalePrice, Factor_Item.BuyPrice, UserDate ORDER BY UserDate DESC", DatabaseHelper.MainConnection).ExecuteReader();
             if (dataReader.Read())
             {
                 prepaidStock = Double.Parse(dataReader["PurPrice"].ToString()); profitPrepaidStock = Double.Parse(dataReader["SalePrice"].ToString()) - Double.Parse(dataReader["PurCost"].ToString());
