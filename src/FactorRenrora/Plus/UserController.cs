@@ -112,13 +112,13 @@ namespace DatabaseMaintenance {
             {whereClause = " where [ID]" + "=" + subjectId;}
             List<Subjects.SubjectItem> items = new List<Subjects.SubjectItem>();
             ValdaLor.Code.Utils.OpenConnection();
-            OleDbDataReader reader = new OleDbCommand(@"SELECT [ID],[WithWeight],[Name],[Barcode] FROM Product" + whereClause, MainConnection).ExecuteReader();
+            OleDbDataReader reader = new OleDbCommand(@"SELECT [ID],[WithWeight],[Name],[Barcode],[Binary] FROM Product" + whereClause, MainConnection).ExecuteReader();
             while (reader.Read()) {
                 string weightNote = "";
-                if (reader[@"ID"].ToString() == @"True") {
+                if (reader[@"WithWeight"].ToString() == @"True") {
                     weightNote = @"   وزن تشخیصی کالاها را می پذیرند";
                 }
-                else if (reader[@"ID"].ToString() == @"False") {
+                else if (reader[@"WithWeight"].ToString() == @"False") {
                     weightNote = @"   وزن تشخیصی کالاها را نمی پذیرند ";
                 }
                 Subjects.SubjectItem item = new Subjects.SubjectItem { SubID = (int)reader[@"ID"], Extra1 = reader[@"Barcode"].ToString().Trim(), SubName = reader[@"Name"].ToString().Trim(), Extra3 = reader[@"WithWeight"].ToString().Trim(), Extra4 = reader[@"Binary"].ToString(), Extra5 = weightNote
