@@ -914,7 +914,8 @@ namespace PersianCalendarUtilities
 
     public static string FormatMoneyAmount(double c)
     {
-      c = (long)Math.Round(c);
+      if (DisplayData.FormatMoney >= 0)
+        c = (long)Math.Round(c);
       long v;
       string s = "";
       int DigitPrecisionToRound = DisplayData.FormatMoney;
