@@ -640,7 +640,32 @@ namespace PersianDateTools
             {
                 d = " و ";
             }
-            return PersianDateHelper.DigitConnector(c.Substring(0, 1)) + d + PersianDateHelper.ThreeDigitWords(c.Substring(1, 2));
+            return PersianDateHelper.HundredWord(c.Substring(0, 1)) + d + PersianDateHelper.ThreeDigitWords(c.Substring(1, 2));
+        }
+        private static string HundredWord(string c)
+        {
+            switch (c)
+            {
+                case "1":
+                    return "صد";
+                case "2":
+                    return "دویست";
+                case "3":
+                    return "سیصد";
+                case "4":
+                    return "چهارصد";
+                case "5":
+                    return "پانصد";
+                case "6":
+                    return "ششصد";
+                case "7":
+                    return "هفتصد";
+                case "8":
+                    return "هشتصد";
+                case "9":
+                    return "نهصد";
+            }
+            return "";
         }
         public static string NumberToPersianWords(string c)
         {
@@ -719,7 +744,7 @@ namespace PersianDateTools
             }
             if (c.Substring(3, 3) != "000")
             {
-                d = d + PersianDateHelper.ThreeDigitGroupWords(c.Substring(3, 3)) + " بیلیون ";
+                d = d + PersianDateHelper.ThreeDigitGroupWords(c.Substring(3, 3)) + " میلیارد ";
                 if (c.Substring(6, 9) != "000000000")
                 {
                     d += "و ";
@@ -731,7 +756,7 @@ namespace PersianDateTools
             }
             if (c.Substring(6, 3) != "000")
             {
-                d = d + PersianDateHelper.ThreeDigitGroupWords(c.Substring(6, 3)) + " میلیارد ";
+                d = d + PersianDateHelper.ThreeDigitGroupWords(c.Substring(6, 3)) + " میلیون ";
                 if (c.Substring(9, 6) != "000000")
                 {
                     d += "و ";
@@ -739,7 +764,7 @@ namespace PersianDateTools
             }
             if (c.Substring(9, 3) != "000")
             {
-                d = d + PersianDateHelper.ThreeDigitGroupWords(c.Substring(9, 3)) + " میلیون ";
+                d = d + PersianDateHelper.ThreeDigitGroupWords(c.Substring(9, 3)) + " هزار ";
                 if (c.Substring(12, 3) != "000")
                 {
                     d += "و ";
@@ -757,7 +782,7 @@ namespace PersianDateTools
         }
         public static string FormatMoneyWords(double c)
         {
-            c = (long)Math.Round(c);
+            if (ValdaLor.Code.Utils.DisplayData.FormatMoney >= 0) c = (long)Math.Round(c);
             long h;
             string f = "";
             int d = ValdaLor.Code.Utils.DisplayData.FormatMoney;
