@@ -19,7 +19,7 @@ namespace EasyFactor.Report
             string group = SelectedId(groupBox) == 0 ? "" : " WHERE Product.GroupID = " + SelectedId(groupBox);
             OleDbDataReader reader = Read("SELECT Product.Code, Product.Name, g.title AS GroupName, Unit.Name AS UnitName, " +
                 "SUM(IIF(m.DocType IN (2, 3), m.I_EnterCount, 0)) AS InQty, SUM(IIF(m.DocType IN (1, 4), m.I_EnterCount, 0)) AS OutQty " +
-                "FROM Product LEFT JOIN groups g ON g.ID = Product.GroupID LEFT JOIN Unit ON Unit.ID = Product.UnitID " +
+                "FROM ((Product LEFT JOIN groups g ON g.ID = Product.GroupID) LEFT JOIN Unit ON Unit.ID = Product.UnitID) " +
                 "LEFT JOIN (SELECT Factor_Item.Item_Id, Factor.DocType, Factor_Item.I_EnterCount FROM Factor, Factor_Item " +
                 "WHERE Factor_Item.Factor_Id = Factor.Id AND Factor_Item.Kind = 0 AND Factor.IsDelete = False {where}) AS m ON m.Item_Id = Product.ID" +
                 group + " GROUP BY Product.ID, Product.Code, Product.Name, g.title, Unit.Name ORDER BY Product.Code, Product.Name", "Factor.UserDate");
