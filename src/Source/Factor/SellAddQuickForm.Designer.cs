@@ -113,7 +113,7 @@ namespace EasyFactor.Factor
             }
             SellRow product = O4CH1rmt8x0[dNtHNGqvqsY.SelectedIndex];
             nyJHNjgjWdG.Items.Add(new ListViewItem(new[] { (nyJHNjgjWdG.Items.Count + 1).ToString(), product.rHcH3D8nIp9, product.JSTH3iGqmHh, omgHN9l3IKS.Text, "0",
-                nhYHNudDKuV.Text, CDGHNbn6RZY.Text, zkvHNPFIEJa.Text, FXPHUsr7qmo.Text, product.yVwH32Lj9su }) { Tag = product.L6qH3KvFd8s });
+                nhYHNudDKuV.Text == "" ? "0" : nhYHNudDKuV.Text, CDGHNbn6RZY.Text, zkvHNPFIEJa.Text, FXPHUsr7qmo.Text, product.yVwH32Lj9su }) { Tag = product.L6qH3KvFd8s });
         }
 
         private void DeleteLineButtonClick(object sender, EventArgs e)
