@@ -51,7 +51,7 @@ namespace EasyFactor.Products
                         e.ErrorString = StringResources.StringDecoder.Get2(1813535847 ^ 1813810991);
                         e.ValidateOK = false;
                     }
-                    else if (DataAccess.DatabaseHelper.RecordExistsWithFilter(StringResources.StringDecoder.Get2(754567884 << 3 ^ 1741476440), StringResources.StringDecoder.Get2(176115720 ^ 176102292), ywOzsVXkCH.Text.Trim(), StringResources.StringDecoder.Get2(102974910 ^ 102882092), this.zedzVgGlS1[miGzlL1rBV.SelectedIndex].Id.ToString(), StringResources.StringDecoder.Get2(-778106205 ^ -778092251), mBszcOSJQ5))
+                    else if (miGzlL1rBV.SelectedIndex >= 0 && DataAccess.DatabaseHelper.RecordExistsWithFilter(StringResources.StringDecoder.Get2(754567884 << 3 ^ 1741476440), StringResources.StringDecoder.Get2(176115720 ^ 176102292), ywOzsVXkCH.Text.Trim(), StringResources.StringDecoder.Get2(102974910 ^ 102882092), this.zedzVgGlS1[miGzlL1rBV.SelectedIndex].Id.ToString(), StringResources.StringDecoder.Get2(-778106205 ^ -778092251), mBszcOSJQ5))
                     {
                         e.ErrorString = StringResources.StringDecoder.Get2(336151720 - 614414412 ^ -277944642);
                         e.ValidateOK = false;
@@ -65,7 +65,7 @@ namespace EasyFactor.Products
                         e.ErrorString = StringResources.StringDecoder.Get2(223768260 ^ 223526284);
                         e.ValidateOK = false;
                     }
-                    else if (DataAccess.DatabaseHelper.RecordExistsWithFilter(StringResources.StringDecoder.Get2(-215354698 ^ -215255410), StringResources.StringDecoder.Get2(19266126 ^ 1587355094 ^ 1605938180), ywOzsVXkCH.Text.Trim(), StringResources.StringDecoder.Get2(-9440286 << 3 ^ -75677782), this.zedzVgGlS1[miGzlL1rBV.SelectedIndex].Id.ToString(), StringResources.StringDecoder.Get2(-2025282747 ^ -2025264957), mBszcOSJQ5))
+                    else if (miGzlL1rBV.SelectedIndex >= 0 && DataAccess.DatabaseHelper.RecordExistsWithFilter(StringResources.StringDecoder.Get2(-215354698 ^ -215255410), StringResources.StringDecoder.Get2(19266126 ^ 1587355094 ^ 1605938180), ywOzsVXkCH.Text.Trim(), StringResources.StringDecoder.Get2(-9440286 << 3 ^ -75677782), this.zedzVgGlS1[miGzlL1rBV.SelectedIndex].Id.ToString(), StringResources.StringDecoder.Get2(-2025282747 ^ -2025264957), mBszcOSJQ5))
                     {
                         e.ErrorString = StringResources.StringDecoder.Get2(-1166804069 ^ -1166601863);
                         e.ValidateOK = false;
@@ -142,7 +142,7 @@ namespace EasyFactor.Products
                         e.ErrorString = StringResources.StringDecoder.Get2(564380650 ^ 564380902);
                         e.ValidateOK = false;
                     }
-                    else if (double.Parse(LvDz6gWkiW.Text.Trim()) > double.Parse(ePdzv5RiBh.Text.Trim()))
+                    else if (IsGreaterThan(LvDz6gWkiW.Text.Trim(), ePdzv5RiBh.Text.Trim()))
                     {
                         e.ErrorString = StringResources.StringDecoder.Get2(-1491130382 ^ -1491132162);
                         e.ValidateOK = false;
@@ -165,7 +165,7 @@ namespace EasyFactor.Products
                         e.ErrorString = StringResources.StringDecoder.Get2(-(-1717520517) ^ 1717522313);
                         e.ValidateOK = false;
                     }
-                    else if (double.Parse(LirzPpKo5X.Text.Trim()) > double.Parse(ePdzv5RiBh.Text.Trim()))
+                    else if (IsGreaterThan(LirzPpKo5X.Text.Trim(), ePdzv5RiBh.Text.Trim()))
                     {
                         e.ErrorString = StringResources.StringDecoder.Get2(1156651636 ^ 1156652408);
                         e.ValidateOK = false;
@@ -188,7 +188,7 @@ namespace EasyFactor.Products
                         e.ErrorString = StringResources.StringDecoder.Get2(-1588605008 ^ 1442777094 ^ -189742918);
                         e.ValidateOK = false;
                     }
-                    else if (double.Parse(CWEz7s9t5e.Text.Trim()) > double.Parse(aO2zCVEKeu.Text.Trim()))
+                    else if (IsGreaterThan(CWEz7s9t5e.Text.Trim(), aO2zCVEKeu.Text.Trim()))
                     {
                         e.ErrorString = StringResources.StringDecoder.Get2(647633421 >> 4 ^ 40478380);
                         e.ValidateOK = false;
@@ -211,7 +211,7 @@ namespace EasyFactor.Products
                         e.ErrorString = StringResources.StringDecoder.Get2(-765252198 ^ -765252970);
                         e.ValidateOK = false;
                     }
-                    else if (double.Parse(w4NzOCNNFZ.Text.Trim()) > double.Parse(aO2zCVEKeu.Text.Trim()))
+                    else if (IsGreaterThan(w4NzOCNNFZ.Text.Trim(), aO2zCVEKeu.Text.Trim()))
                     {
                         e.ErrorString = StringResources.StringDecoder.Get2(1524887398 - 322993393 ^ 1201894777);
                         e.ValidateOK = false;
@@ -357,6 +357,12 @@ namespace EasyFactor.Products
                     }
                 }
             }
+        }
+
+        private static bool IsGreaterThan(string value, string limit)
+        {
+            double limitValue;
+            return double.TryParse(limit, out limitValue) && double.Parse(value) > limitValue;
         }
 
         private void GroupComboBox_SelectedIndexChanged(object c, EventArgs e)
