@@ -241,8 +241,8 @@ class ExcelImporter {
                         cmd.Parameters.AddWithValue("@EWE_INVOICEID", (string)excelRows[i].Values[2]);
                         cmd.Parameters.AddWithValue("@EWE_RESERVATIONCARNUMBER", (string)excelRows[i].Values[3]);
                         cmd.Parameters.AddWithValue("@EWE_PERSENT", (double)excelRows[i].Values[8]);
-                        cmd.Parameters.AddWithValue("@EWE_PRICE", (double)excelRows[i].Values[6]);
-                        cmd.Parameters.AddWithValue("@EWE_QUANTITY", (double)excelRows[i].Values[7]);
+                        cmd.Parameters.AddWithValue("@EWE_PRICE", (double)excelRows[i].Values[7]);
+                        cmd.Parameters.AddWithValue("@EWE_QUANTITY", (double)excelRows[i].Values[6]);
                         cmd.Parameters.AddWithValue("@EWE_NOTE", (string)excelRows[i].Values[9]);
                         cmd.Parameters.AddWithValue("@EWE_LISTID", ListID);
                         cmd.Parameters.AddWithValue("@EWE_CUSTOMERID", CustomerID);
@@ -261,8 +261,8 @@ class ExcelImporter {
                         cmd.Parameters.AddWithValue("@EWE_INVOICEID", (string)excelRows[i].Values[2]);
                         cmd.Parameters.AddWithValue("@EWE_RESERVATIONCARNUMBER", (string)excelRows[i].Values[3]);
                         cmd.Parameters.AddWithValue("@EWE_PERSENT", (double)excelRows[i].Values[8]);
-                        cmd.Parameters.AddWithValue("@EWE_PRICE", (double)excelRows[i].Values[6]);
-                        cmd.Parameters.AddWithValue("@EWE_QUANTITY", (double)excelRows[i].Values[7]);
+                        cmd.Parameters.AddWithValue("@EWE_PRICE", (double)excelRows[i].Values[7]);
+                        cmd.Parameters.AddWithValue("@EWE_QUANTITY", (double)excelRows[i].Values[6]);
                         cmd.Parameters.AddWithValue("@EWE_NOTE", (string)excelRows[i].Values[9]);
                         cmd.Parameters.AddWithValue("@EWE_LISTID", ListID);
                         cmd.Parameters.AddWithValue("@EWE_CUSTOMERID", CustomerID);
@@ -438,7 +438,7 @@ class ExcelImporter {
 
                     double dbPersent = 0;
                     if (excelRows[i].Values[6].ToString() != "")
-                        dbPersent = (double)excelRows[i].Values[8];
+                        dbPersent = (double)excelRows[i].Values[6];
 
                     string sBatch = "";
                     if (excelRows[i].Values[13].ToString() != "")
