@@ -4,6 +4,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 using ValdaLor.Code;
+using ValdaLor.Controls;
 
 namespace ValdaLor.SettingsUC
 {
@@ -73,8 +74,16 @@ namespace ValdaLor.SettingsUC
             {
                 if (dialog.ShowDialog() != DialogResult.OK)
                     return;
-                using (Image logo = Image.FromFile(dialog.FileName))
-                    logo.Save(Path.Combine(Setup.AppConfiguration.AppDirectory, "Logo.jpg"), ImageFormat.Jpeg);
+                try
+                {
+                    using (MemoryStream stream = new MemoryStream(File.ReadAllBytes(dialog.FileName)))
+                    using (Image logo = Image.FromStream(stream))
+                        logo.Save(Path.Combine(Setup.AppConfiguration.AppDirectory, "Logo.jpg"), ImageFormat.Jpeg);
+                }
+                catch (Exception ex)
+                {
+                    MessageBoxFa.Show("لوگو ذخیره نشد.\n" + ex.Message, "خطا", MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
+                }
             }
         }
     }
