@@ -230,9 +230,9 @@ Nz(Factor.UserDate, #01/01/1900 00:00:00#) AS AddDateTime, Nz(Factor.UserDate, #
 Store.Name AS NameStorage, Nz(tblPersons.py_esname, Factor.MoshtariName) AS NameWarehouse,
 IIF(Factor.DocType = 1, 'فروش', IIF(Factor.DocType = 2, 'خرید', IIF(Factor.DocType = 3, 'برگشت از فروش', IIF(Factor.DocType = 4, 'برگشت از خرید', IIF(Factor.DocType = 5, 'پیش فاکتور', 'سند'))))) AS NameMoney,
 Nz(Factor.FactorCode, Factor.Factor_Number) AS NameItem, pg.title AS NameCategory, cg.title AS NameGroup, SecurityLogin.Name AS NameUser
-FROM Factor LEFT JOIN Factor_Item ON Factor_Item.Factor_Id = Factor.Id LEFT JOIN Product ON Product.ID = Factor_Item.Item_Id AND Factor_Item.Kind = 0
-LEFT JOIN Service ON Service.ID = Factor_Item.Item_Id AND Factor_Item.Kind = 1 LEFT JOIN groups pg ON pg.ID = Product.GroupID LEFT JOIN tblPersons ON tblPersons.py_id = Factor.MoshtariId
-LEFT JOIN groups cg ON cg.ID = tblPersons.py_groupid LEFT JOIN Store ON Store.ID = Factor.StoreID LEFT JOIN SecurityLogin ON SecurityLogin.UserID = Factor.User_Ident) AS Factors
+FROM (((((((Factor LEFT JOIN Factor_Item ON Factor_Item.Factor_Id = Factor.Id) LEFT JOIN Product ON Product.ID = Factor_Item.Item_Id AND Factor_Item.Kind = 0)
+LEFT JOIN Service ON Service.ID = Factor_Item.Item_Id AND Factor_Item.Kind = 1) LEFT JOIN groups pg ON pg.ID = Product.GroupID) LEFT JOIN tblPersons ON tblPersons.py_id = Factor.MoshtariId)
+LEFT JOIN groups cg ON cg.ID = tblPersons.py_groupid) LEFT JOIN Store ON Store.ID = Factor.StoreID) LEFT JOIN SecurityLogin ON SecurityLogin.UserID = Factor.User_Ident) AS Factors
 WHERE (ReadSP = 1) " + this.BuildBaseCondition() + @"
 " + itemCondition + clientCondition + typeCondition + productCondition + userCondition + @"
 " + this.BuildExtraCondition(), "AddDateTime", fromDate, toDate).ExecuteReader();
