@@ -180,6 +180,12 @@ namespace EasyFactor.Tests
             Assert.False(SMS.Enable);
             Assert.Equal("**nnnn**", Array.Find(AppConfiguration.Patterns, p => p.ID == (int)Constants.FactorPatterns.Sell).PatternCode);
             Assert.Equal(System.Data.ConnectionState.Closed, DatabaseHelper.MainConnection.State);
+
+            // a web info row with nothing stored in it
+            Utils.OpenConnection();
+            DatabaseHelper.ExecuteCommand("INSERT INTO webInfo (otherInfo) VALUES ('')");
+            DatabaseHelper.MainConnection.Close();
+            Utils.InitValues();
         }
     }
 }

@@ -98,6 +98,7 @@ namespace EasyFactor.Tests
         {
             var list = new FactorListForm(DocTypes.SellFactor);
             list.Show();
+            Press(list, "DeleteButton"); // SMS to the customers of no selected invoice: nothing to send
             int id = NewSale(list);
             Assert.Equal(3, (int)Scalar("SELECT COUNT(*) FROM Factor_Item WHERE Factor_Id = " + id));
             Assert.Equal(Utils.ToNumberStringList(6500, true), Net(list, Row(list, id)));
@@ -133,6 +134,10 @@ namespace EasyFactor.Tests
             Assert.Null(Row(list, copy));
             Assert.NotNull(Row(list, id));
             Assert.Equal(0, (int)Scalar("SELECT COUNT(*) FROM Factor_Item WHERE Factor_Id = " + copy));
+
+            // the next invoice, saved after the last one was deleted, is numbered by its own id
+            int next = NewSale(list);
+            Assert.Equal(next, Convert.ToInt32(Scalar("SELECT Factor_Number FROM Factor WHERE Id = " + next)));
             list.Close();
         }
 
@@ -182,9 +187,11 @@ namespace EasyFactor.Tests
                 products.SelectedIndex = products.FindString("کالای الف");
                 Ui.Field<TextBox>(form, "quantityTextBox").Text = "3";
                 Ui.Field<Button>(form, "addItemButton").PerformClick();
+                Ui.Field<TextBox>(form, "odLHaVlZFnd").Text = "";
                 Ui.Field<Button>(form, "okButton").PerformClick();
             });
             saved[DocTypes.BackFactor] = (int)Scalar("SELECT MAX(Id) FROM Factor");
+            Assert.Equal(3106.5, Scalar("SELECT Enter_Price FROM Factor WHERE Id = " + saved[DocTypes.BackFactor]));
             Assert.Equal(Utils.ToNumberStringList(3106.5, true), Net(backList, Row(backList, saved[DocTypes.BackFactor])));
             backList.Close();
 
@@ -258,6 +265,14 @@ namespace EasyFactor.Tests
             Assert.Equal(3, (int)Scalar("SELECT PosType FROM Factor WHERE Id = " + id));
             Assert.Equal(3106.5, Scalar("SELECT Moshtari_Mali FROM Factor WHERE Id = " + id));
             Assert.Equal(id, Ui.Field<Button>(form, "pmeHUxbnmxa").Tag);
+
+            // a line added with its discount box emptied is saved with no discount
+            products.SelectedIndex = products.FindStringExact("کالای ب");
+            Ui.Field<TextBox>(form, "omgHN9l3IKS").Text = "1";
+            Ui.Field<TextBox>(form, "nhYHNudDKuV").Text = "";
+            Ui.Click(form, "افزودن");
+            TestData.AnswerDialogs(() => Ui.Click(form, "کارتخوان"));
+            Assert.Equal(2500.0, Scalar("SELECT Moshtari_Mali FROM Factor WHERE Id = " + (int)Scalar("SELECT MAX(Id) FROM Factor")));
             form.Close();
         }
     }

@@ -42,6 +42,15 @@ namespace EasyFactor.Tests
         }
 
         [Fact]
+        public void WithDecimalPlacesSetAnAmountKeepsItsFractionInFiguresAndWords()
+        {
+            Utils.DisplayData.FormatMoney = -2;
+            Assert.Equal("1234.50", Utils.ToNumberStringList(1234.5, true));
+            Assert.Equal("یک هزار و دویست و سی و چهار ممیز پنج دهم", PersianFormatting.FormatMoneyAmount(1234.5));
+            Utils.ReadDisplayInfo();
+        }
+
+        [Fact]
         public void MonthDayYearIsReadBackAsWritten()
         {
             var day = new DateTime(2024, 3, 9);
