@@ -1,4 +1,4 @@
-// Stand-in for the card-reader helper programs that Pos (src/Brirevik/Pos.cs) talks to outside the SDKs, built as
+// Stand-in for the card-reader helper programs that Pos (src/ValdaLor/Classes/Pos.cs) talks to outside the SDKs, built as
 // PosSend.exe beside EasyFactor (the build compiles it with mcs together with ../PcPosReader.cs). Each answers
 // from the card reader stand-in PcPosReader.
 //   PosSend.exe "PSPID" DeviceID "Terminal" ConType "IP" "Com" price "outputN.txt"
