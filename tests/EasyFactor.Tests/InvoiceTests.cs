@@ -98,7 +98,7 @@ namespace EasyFactor.Tests
         {
             var list = new FactorListForm(DocTypes.SellFactor);
             list.Show();
-            Press(list, "DeleteButton"); // SMS to the customers of no selected invoice: nothing to send
+            Press(list, "smsButton"); // SMS to the customers of no selected invoice: nothing to send
             int id = NewSale(list);
             Assert.Equal(3, (int)Scalar("SELECT COUNT(*) FROM Factor_Item WHERE Factor_Id = " + id));
             Assert.Equal(Utils.ToNumberStringList(6500, true), Net(list, Row(list, id)));
@@ -122,7 +122,7 @@ namespace EasyFactor.Tests
             list.Show();
             int id = NewSale(list);
             Row(list, id).Selected = true;
-            WithDialog<SellAddForm>(() => Press(list, "NewButton"), form => Ui.Field<Button>(form, "okButton").PerformClick());
+            WithDialog<SellAddForm>(() => Press(list, "copyButton"), form => Ui.Field<Button>(form, "okButton").PerformClick());
             int copy = (int)Scalar("SELECT MAX(Id) FROM Factor");
             Assert.NotEqual(id, copy);
             Assert.NotEqual(Scalar("SELECT FactorCode FROM Factor WHERE Id = " + id), Scalar("SELECT FactorCode FROM Factor WHERE Id = " + copy));
@@ -148,9 +148,9 @@ namespace EasyFactor.Tests
             list.Show();
             int id = NewSale(list);
             Row(list, id).Selected = true;
-            Press(list, "MoveUpButton");
+            Press(list, "starButton");
             Assert.Equal(true, Scalar("SELECT Star FROM Factor WHERE Id = " + id));
-            Press(list, "refreshButton2");
+            Press(list, "refreshButton");
             Assert.Equal(0, Row(list, id).ImageIndex);
 
             string html = null;
@@ -182,12 +182,12 @@ namespace EasyFactor.Tests
             backList.Show();
             WithDialog<BackAddForm>(() => Press(backList, "newButton"), form =>
             {
-                Ui.Field<ComboBox>(form, "pABHap68J2D").SelectedIndex = 0;
-                var products = Ui.Field<ComboBox>(form, "wNgHaN0lyEy");
+                Ui.Field<ComboBox>(form, "personComboBox").SelectedIndex = 0;
+                var products = Ui.Field<ComboBox>(form, "productComboBox");
                 products.SelectedIndex = products.FindString("کالای الف");
                 Ui.Field<TextBox>(form, "quantityTextBox").Text = "3";
                 Ui.Field<Button>(form, "addItemButton").PerformClick();
-                Ui.Field<TextBox>(form, "odLHaVlZFnd").Text = "";
+                Ui.Field<TextBox>(form, "discountTextBox").Text = "";
                 Ui.Field<Button>(form, "okButton").PerformClick();
             });
             saved[DocTypes.BackFactor] = (int)Scalar("SELECT MAX(Id) FROM Factor");
@@ -251,25 +251,25 @@ namespace EasyFactor.Tests
         {
             var form = new SellAddQuickForm();
             form.Show();
-            var products = Ui.Field<ComboBox>(form, "dNtHNGqvqsY");
+            var products = Ui.Field<ComboBox>(form, "productComboBox");
             products.SelectedIndex = products.FindStringExact("کالای الف");
-            Ui.Field<TextBox>(form, "omgHN9l3IKS").Text = "3";
-            Assert.Equal("3000", Ui.Field<TextBox>(form, "do2HN2tpMYV").Text);
-            Assert.Equal("150", Ui.Field<TextBox>(form, "nhYHNudDKuV").Text);
-            Assert.Equal("256.5", Ui.Field<TextBox>(form, "FXPHUsr7qmo").Text);
-            Assert.Equal("3106.5", Ui.Field<TextBox>(form, "zkvHNPFIEJa").Text);
+            Ui.Field<TextBox>(form, "quantityTextBox").Text = "3";
+            Assert.Equal("3000", Ui.Field<TextBox>(form, "amountTextBox").Text);
+            Assert.Equal("150", Ui.Field<TextBox>(form, "discountTextBox").Text);
+            Assert.Equal("256.5", Ui.Field<TextBox>(form, "taxTextBox").Text);
+            Assert.Equal("3106.5", Ui.Field<TextBox>(form, "netTextBox").Text);
 
             Ui.Click(form, "افزودن");
             TestData.AnswerDialogs(() => Ui.Click(form, "کارتخوان"));
             int id = (int)Scalar("SELECT MAX(Id) FROM Factor");
             Assert.Equal(3, (int)Scalar("SELECT PosType FROM Factor WHERE Id = " + id));
             Assert.Equal(3106.5, Scalar("SELECT Moshtari_Mali FROM Factor WHERE Id = " + id));
-            Assert.Equal(id, Ui.Field<Button>(form, "pmeHUxbnmxa").Tag);
+            Assert.Equal(id, Ui.Field<Button>(form, "lastPosButton").Tag);
 
             // a line added with its discount box emptied is saved with no discount
             products.SelectedIndex = products.FindStringExact("کالای ب");
-            Ui.Field<TextBox>(form, "omgHN9l3IKS").Text = "1";
-            Ui.Field<TextBox>(form, "nhYHNudDKuV").Text = "";
+            Ui.Field<TextBox>(form, "quantityTextBox").Text = "1";
+            Ui.Field<TextBox>(form, "discountTextBox").Text = "";
             Ui.Click(form, "افزودن");
             TestData.AnswerDialogs(() => Ui.Click(form, "کارتخوان"));
             Assert.Equal(2500.0, Scalar("SELECT Moshtari_Mali FROM Factor WHERE Id = " + (int)Scalar("SELECT MAX(Id) FROM Factor")));

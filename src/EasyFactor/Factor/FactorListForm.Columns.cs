@@ -17,12 +17,12 @@ namespace EasyFactor.Factor
 			if (imageToolStrip.Visible)
 			{
 				imageToolStrip.Visible = false;
-				sendButton.Image = EasyFactor.Properties.Resources.down_1_16;
+				toggleToolStripButton.Image = EasyFactor.Properties.Resources.down_1_16;
 			}
 			else
 			{
 				imageToolStrip.Visible = true;
-				sendButton.Image = EasyFactor.Properties.Resources.up_1_16;
+				toggleToolStripButton.Image = EasyFactor.Properties.Resources.up_1_16;
 			}
 		}
 		private void AutoSizeColumns(object c, EventArgs e)

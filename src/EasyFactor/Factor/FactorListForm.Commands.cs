@@ -77,25 +77,25 @@ namespace EasyFactor.Factor
                         break;
                     }
                 }
-                deleteButton.Enabled = editButton.Enabled = refreshButton.Enabled = NewButton.Enabled = DeleteButton.Enabled = true;
-                ExportButton.Enabled = MoveUpButton.Enabled = EditButton.Enabled = RemoveButton.Enabled = true;
-                PrintButton.Enabled = RefreshButton.Enabled = NextButton.Enabled = SaveButton.Enabled = CancelButton.Enabled = true;
+                deleteButton.Enabled = editButton.Enabled = printSlipButton.Enabled = copyButton.Enabled = smsButton.Enabled = true;
+                settleButton.Enabled = starButton.Enabled = expenseButton.Enabled = printOfficialButton.Enabled = true;
+                PrintButton.Enabled = deleteSheetButton.Enabled = profitButton.Enabled = storeExitButton.Enabled = postPrintButton.Enabled = true;
                 if (AppConfiguration.SelectedSoftware == Constants.Softwares.Factor || AppConfiguration.SelectedSoftware == Constants.Softwares.Asset || AppConfiguration.SelectedSoftware == Constants.Softwares.Taxpayer || documentType == DocTypes.PreSellFactor)
                 {
-                    SaveButton.Enabled = false;
+                    storeExitButton.Enabled = false;
                     return;
                 }
                 if (PaymentDocIndex >= 0 && (factorListView.SelectedItems[0].SubItems[PaymentDocIndex].Text == StringResources.StringDecoder.Get2(-317707171 ^ -317364177) || factorListView.SelectedItems[0].SubItems[PaymentDocIndex].Text == StringResources.StringDecoder.Get2(-804649988 >> 5 ^ -24832959)))
                 {
-                    SaveButton.Enabled = false;
+                    storeExitButton.Enabled = false;
                     return;
                 }
             }
             else
             {
-                deleteButton.Enabled = editButton.Enabled = refreshButton.Enabled = NewButton.Enabled = DeleteButton.Enabled = false;
-                ExportButton.Enabled = MoveUpButton.Enabled = EditButton.Enabled = RemoveButton.Enabled = false;
-                PrintButton.Enabled = RefreshButton.Enabled = NextButton.Enabled = SaveButton.Enabled = CancelButton.Enabled = false;
+                deleteButton.Enabled = editButton.Enabled = printSlipButton.Enabled = copyButton.Enabled = smsButton.Enabled = false;
+                settleButton.Enabled = starButton.Enabled = expenseButton.Enabled = printOfficialButton.Enabled = false;
+                PrintButton.Enabled = deleteSheetButton.Enabled = profitButton.Enabled = storeExitButton.Enabled = postPrintButton.Enabled = false;
             }
         }
 
@@ -322,7 +322,7 @@ namespace EasyFactor.Factor
                         OnSellFactorToolClick(sender, e);
                     }
                 }
-                else if (e.Control && e.KeyCode == Keys.V && CancelButton.Visible)
+                else if (e.Control && e.KeyCode == Keys.V && postPrintButton.Visible)
                 {
                     if (documentType == DocTypes.SellFactor)
                     {

@@ -36,8 +36,8 @@ namespace EasyFactor.Factor
             filterLabel = new ToolStripLabel("جستجو:");
             searchTextBox = new ToolStripTextBox { Width = 150 };
             searchTextBox.TextChanged += RefreshListIfWithinLimit;
-            refreshButton2 = new ToolStripButton("نمایش (F5)");
-            refreshButton2.Click += ClearSearchText;
+            refreshButton = new ToolStripButton("نمایش (F5)");
+            refreshButton.Click += ClearSearchText;
             fromDateLabel = new ToolStripLabel("از تاریخ:");
             FromDatePicker = new ToolStripEasyDateTime { AutoSize = false, Width = 90 };
             toDateLabel = new ToolStripLabel("تا تاریخ:");
@@ -50,33 +50,33 @@ namespace EasyFactor.Factor
             SearchLimitLabel = new ToolStripLabel("تعداد زیاد است: برای جستجو دکمه جستجو را بزنید") { Visible = false };
             ShowAllButton = new ToolStripButton("جستجو") { Visible = false };
             ShowAllButton.Click += OnRefreshClick;
-            sendButton = new ToolStripButton { Image = Properties.Resources.up_1_16, ToolTipText = "نمایش نوار ابزار" };
-            sendButton.Click += ToggleToolStrip;
+            toggleToolStripButton = new ToolStripButton { Image = Properties.Resources.up_1_16, ToolTipText = "نمایش نوار ابزار" };
+            toggleToolStripButton.Click += ToggleToolStrip;
             closeButton = new ToolStripButton("بستن");
             closeButton.Click += (s, e) => Close();
-            mainToolStrip.Items.AddRange(new ToolStripItem[] { filterLabel, searchTextBox, refreshButton2, new ToolStripSeparator(), fromDateLabel, FromDatePicker, toDateLabel, ToDatePicker,
-                datePeriodComboBox, TypeFilterComboBox, SearchLimitLabel, ShowAllButton, sendButton, closeButton });
+            mainToolStrip.Items.AddRange(new ToolStripItem[] { filterLabel, searchTextBox, refreshButton, new ToolStripSeparator(), fromDateLabel, FromDatePicker, toDateLabel, ToDatePicker,
+                datePeriodComboBox, TypeFilterComboBox, SearchLimitLabel, ShowAllButton, toggleToolStripButton, closeButton });
 
             imageToolStrip = new ToolStrip { Dock = DockStyle.Top, ImageScalingSize = new Size(48, 48) };
             newButton = Command("جدید (Ctrl+N)", Properties.Resources.FolderAdd_48, AddDocument);
             editButton = Command("ویرایش (Ctrl+E)", Properties.Resources.FolderEdit_48, EditDocument);
-            NewButton = Command("کپی (Ctrl+C)", Properties.Resources.FolderAdd_48, CopyDocument);
+            copyButton = Command("کپی (Ctrl+C)", Properties.Resources.FolderAdd_48, CopyDocument);
             deleteButton = Command("حذف (Ctrl+D)", Properties.Resources.FolderDelete_48, DeleteSelectedDocuments);
             PrintButton = Command("چاپ (Ctrl+P)", Properties.Resources.FolderPrint_48, PrintDocument);
-            refreshButton = Command("چاپ فیش (Ctrl+Q)", Properties.Resources.FolderPrint_48, PrintDocumentCopy);
-            RemoveButton = Command("چاپ رسمی (Ctrl+R)", Properties.Resources.FolderPrint_48, PrintDocumentAlternate);
+            printSlipButton = Command("چاپ فیش (Ctrl+Q)", Properties.Resources.FolderPrint_48, PrintDocumentCopy);
+            printOfficialButton = Command("چاپ رسمی (Ctrl+R)", Properties.Resources.FolderPrint_48, PrintDocumentAlternate);
             accountsButton = Command("تنظیمات چاپ (Ctrl+S)", Properties.Resources.FolderInfo_48, OpenPrintSettings);
-            DeleteButton = Command("پیامک (Ctrl+M)", Properties.Resources.FolderInfo_48, OnSendSmsClick);
-            MoveUpButton = Command("ستاره", Properties.Resources.FolderInfo_48, ToggleSelectedFlag);
-            NextButton = Command("سود فروش (Ctrl+G)", Properties.Resources.FolderInfo_48, ShowProfitSellReport);
-            CancelButton = Command("چاپ پستی (Ctrl+V)", Properties.Resources.FolderPrint_48, OpenPostPrint);
-            SaveButton = Command("حواله انبار (Ctrl+Y)", Properties.Resources.FolderDown_48, OnConvertDetailsClick);
-            RefreshButton = Command("حذف برگه (Ctrl+T)", Properties.Resources.FolderCancel_48, OnDeleteFactorClick);
-            ExportButton = Command("تسویه (Ctrl+O)", Properties.Resources.FolderInfo_48, OnPlaceholderClick);
-            EditButton = Command("هزینه (Ctrl+T)", Properties.Resources.FolderInfo_48, ReservedShortcutAction);
+            smsButton = Command("پیامک (Ctrl+M)", Properties.Resources.FolderInfo_48, OnSendSmsClick);
+            starButton = Command("ستاره", Properties.Resources.FolderInfo_48, ToggleSelectedFlag);
+            profitButton = Command("سود فروش (Ctrl+G)", Properties.Resources.FolderInfo_48, ShowProfitSellReport);
+            postPrintButton = Command("چاپ پستی (Ctrl+V)", Properties.Resources.FolderPrint_48, OpenPostPrint);
+            storeExitButton = Command("حواله انبار (Ctrl+Y)", Properties.Resources.FolderDown_48, OnConvertDetailsClick);
+            deleteSheetButton = Command("حذف برگه (Ctrl+T)", Properties.Resources.FolderCancel_48, OnDeleteFactorClick);
+            settleButton = Command("تسویه (Ctrl+O)", Properties.Resources.FolderInfo_48, OnPlaceholderClick);
+            expenseButton = Command("هزینه (Ctrl+T)", Properties.Resources.FolderInfo_48, ReservedShortcutAction);
             extraButton = Command("تنظیمات نمایش", Properties.Resources.FolderInfo_48, ApplyCustomColumnSettings);
-            imageToolStrip.Items.AddRange(new ToolStripItem[] { newButton, editButton, NewButton, deleteButton, PrintButton, refreshButton, RemoveButton, accountsButton,
-                DeleteButton, MoveUpButton, NextButton, CancelButton, SaveButton, RefreshButton, ExportButton, EditButton, extraButton });
+            imageToolStrip.Items.AddRange(new ToolStripItem[] { newButton, editButton, copyButton, deleteButton, PrintButton, printSlipButton, printOfficialButton, accountsButton,
+                smsButton, starButton, profitButton, postPrintButton, storeExitButton, deleteSheetButton, settleButton, expenseButton, extraButton });
 
             statusStrip = new StatusStrip();
             recordCountLabel = new ToolStripStatusLabel("تعداد:");

@@ -214,10 +214,10 @@ namespace EasyFactor.Factor
             TotalLabel.Text = StringDecoder.Get2(589270) + Utils.ToNumberStringList(TotalAmount, true) + StringDecoder.Get2(10316) + CurrencyLabel.Currency;
             CountLabel.Text = factorListView.Items.Count + "";
 
-            NewButton.Enabled = DeleteButton.Enabled = RemoveButton.Enabled =
-                ExportButton.Enabled = MoveUpButton.Enabled = EditButton.Enabled =
+            copyButton.Enabled = smsButton.Enabled = printOfficialButton.Enabled =
+                settleButton.Enabled = starButton.Enabled = expenseButton.Enabled =
                 deleteButton.Enabled = editButton.Enabled = PrintButton.Enabled =
-                RefreshButton.Enabled = refreshButton.Enabled = SaveButton.Enabled = NextButton.Enabled = CancelButton.Enabled = false;
+                deleteSheetButton.Enabled = printSlipButton.Enabled = storeExitButton.Enabled = profitButton.Enabled = postPrintButton.Enabled = false;
 
             factorListView.Visible = true;
 

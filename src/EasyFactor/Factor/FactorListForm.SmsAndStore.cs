@@ -310,12 +310,12 @@ namespace EasyFactor.Factor
 			this.CountLabel.Text = this.factorListView.Items.Count.ToString();
 
 			this.deleteButton.Enabled = this.editButton.Enabled =
-				this.refreshButton.Enabled = this.NewButton.Enabled =
-				this.DeleteButton.Enabled = this.ExportButton.Enabled =
-				this.MoveUpButton.Enabled = this.EditButton.Enabled =
-				this.RemoveButton.Enabled = this.PrintButton.Enabled =
-				this.RefreshButton.Enabled = this.NextButton.Enabled =
-				this.SaveButton.Enabled = this.CancelButton.Enabled = false;
+				this.printSlipButton.Enabled = this.copyButton.Enabled =
+				this.smsButton.Enabled = this.settleButton.Enabled =
+				this.starButton.Enabled = this.expenseButton.Enabled =
+				this.printOfficialButton.Enabled = this.PrintButton.Enabled =
+				this.deleteSheetButton.Enabled = this.profitButton.Enabled =
+				this.storeExitButton.Enabled = this.postPrintButton.Enabled = false;
 		}
 	}
 }

@@ -26,7 +26,7 @@ namespace EasyFactor.Factor
         private ToolStripTextBox searchTextBox;
         private ToolStrip mainToolStrip;
         private ToolStripLabel filterLabel;
-        private ToolStripButton refreshButton2;
+        private ToolStripButton refreshButton;
         private ColumnHeader amountColumn;
         private ColumnHeader statusColumn;
         private ToolStrip imageToolStrip;
@@ -34,7 +34,7 @@ namespace EasyFactor.Factor
         private ToolStripButton editButton;
         private ToolStripButton deleteButton;
         private ListView factorListView;
-        private ToolStripButton NewButton;
+        private ToolStripButton copyButton;
         private ColumnHeader dateColumn;
         private ColumnHeader descriptionColumn;
         private ColumnHeader warehouseColumn;
@@ -44,32 +44,32 @@ namespace EasyFactor.Factor
         private ToolStripComboBox datePeriodComboBox;
         private ColumnHeader totalColumn;
         private ColumnHeader noteColumn;
-        private ToolStripButton DeleteButton;
+        private ToolStripButton smsButton;
         private ToolStripEasyDateTime FromDatePicker;
         private ToolStripEasyDateTime ToDatePicker;
         private ToolStripButton accountsButton;
         private ColumnHeader balanceColumn;
-        private ToolStripButton EditButton;
-        private ToolStripButton MoveUpButton;
+        private ToolStripButton expenseButton;
+        private ToolStripButton starButton;
         private ToolStripStatusLabel statusLabel;
         private ToolStripStatusLabel TotalLabel;
-        private ToolStripButton RemoveButton;
+        private ToolStripButton printOfficialButton;
         private ToolStripButton PrintButton;
-        private ToolStripButton ExportButton;
-        private ToolStripButton RefreshButton;
+        private ToolStripButton settleButton;
+        private ToolStripButton deleteSheetButton;
         private ToolStripButton ShowAllButton;
         private ToolStripLabel SearchLimitLabel;
-        private ToolStripButton NextButton;
-        private ToolStripButton sendButton;
+        private ToolStripButton profitButton;
+        private ToolStripButton toggleToolStripButton;
         private ToolStripButton extraButton;
-        private ToolStripButton SaveButton;
-        private ToolStripButton CancelButton;
+        private ToolStripButton storeExitButton;
+        private ToolStripButton postPrintButton;
         private ColumnHeader quantityColumn;
         private ColumnHeader priceColumn;
         private ColumnHeader discountColumn;
         private ImageList iconList;
         private ColumnHeader vatColumn;
-        private ToolStripButton refreshButton;
+        private ToolStripButton printSlipButton;
         private ToolStripComboBox TypeFilterComboBox;
         private ToolStripButton closeButton;
         private List<ListViewItem> LoadedItems = new List<ListViewItem>();
@@ -89,73 +89,73 @@ namespace EasyFactor.Factor
             {
                 case DocTypes.BuyFactor:
                     this.Text = "لیست فاکتورهای خرید";
-                    this.NextButton.Enabled = this.SaveButton.Enabled = this.NextButton.Visible = false;
-                    this.RefreshButton.Enabled = this.RefreshButton.Visible = false;
-                    this.CancelButton.Enabled = this.CancelButton.Visible = false;
+                    this.profitButton.Enabled = this.storeExitButton.Enabled = this.profitButton.Visible = false;
+                    this.deleteSheetButton.Enabled = this.deleteSheetButton.Visible = false;
+                    this.postPrintButton.Enabled = this.postPrintButton.Visible = false;
                     accessTag = "Buy";
                     this.factorListView.Columns[3].Text = "طرف حسابی";
                     this.factorListView.Columns[13].Text = "سرجمع خرید";
                     this.Icon = Properties.Resources.down_48;
-                    this.EditButton.Image = Properties.Resources.FolderDown_48;
+                    this.expenseButton.Image = Properties.Resources.FolderDown_48;
                     if (Utils.DisplayData.ToolbarImageSize == 1)
-                        this.EditButton.Image = Properties.Resources.Down_16;
+                        this.expenseButton.Image = Properties.Resources.Down_16;
                     if (!UserAccess.GetFromTag("BuyFactor").HasAccess(AccessRules.View, false))
-                        this.SaveButton.Visible = this.SaveButton.Enabled = false;
+                        this.storeExitButton.Visible = this.storeExitButton.Enabled = false;
                     if (!UserAccess.GetFromTag("BuyFactor").HasAccess(AccessRules.Add, false))
-                        this.EditButton.Visible = this.EditButton.Enabled = false;
+                        this.expenseButton.Visible = this.expenseButton.Enabled = false;
                     break;
                 case DocTypes.SellFactor:
                     this.Text = "لیست فاکتورهای فروش";
-                    this.RefreshButton.Enabled = this.RefreshButton.Visible = false;
+                    this.deleteSheetButton.Enabled = this.deleteSheetButton.Visible = false;
                     accessTag = "Sell";
                     this.Icon = Properties.Resources.up_48;
-                    this.SaveButton.Image = Properties.Resources.FolderDown_48;
+                    this.storeExitButton.Image = Properties.Resources.FolderDown_48;
                     if (Utils.DisplayData.ToolbarImageSize == 1)
-                        this.SaveButton.Image = Properties.Resources.Down_16;
+                        this.storeExitButton.Image = Properties.Resources.Down_16;
                     if (!UserAccess.GetFromTag("SellFactor").HasAccess(AccessRules.View, false))
-                        this.SaveButton.Visible = this.SaveButton.Enabled = false;
+                        this.storeExitButton.Visible = this.storeExitButton.Enabled = false;
                     if (!UserAccess.GetFromTag("SellFactor").HasAccess(AccessRules.Add, false))
-                        this.EditButton.Visible = this.EditButton.Enabled = false;
+                        this.expenseButton.Visible = this.expenseButton.Enabled = false;
                     break;
                 case DocTypes.ReturnFactor:
                     this.Text = "لیست برگشت از فروش";
-                    this.NextButton.Enabled = this.SaveButton.Enabled = this.NextButton.Visible = false;
-                    this.RefreshButton.Enabled = this.RefreshButton.Visible = false;
-                    this.CancelButton.Enabled = this.CancelButton.Visible = false;
+                    this.profitButton.Enabled = this.storeExitButton.Enabled = this.profitButton.Visible = false;
+                    this.deleteSheetButton.Enabled = this.deleteSheetButton.Visible = false;
+                    this.postPrintButton.Enabled = this.postPrintButton.Visible = false;
                     accessTag = "ReturnBuy";
                     factorListView.Columns[3].Text = "مشتری";
                     this.Icon = Properties.Resources.up_48;
-                    this.SaveButton.Image = Properties.Resources.FolderDown_48;
+                    this.storeExitButton.Image = Properties.Resources.FolderDown_48;
                     if (Utils.DisplayData.ToolbarImageSize == 1)
-                        this.SaveButton.Image = Properties.Resources.Down_16;
+                        this.storeExitButton.Image = Properties.Resources.Down_16;
                     if (!UserAccess.GetFromTag("ReturnBuy").HasAccess(AccessRules.View, false))
-                        this.SaveButton.Visible = this.SaveButton.Enabled = false;
+                        this.storeExitButton.Visible = this.storeExitButton.Enabled = false;
                     if (!UserAccess.GetFromTag("ReturnBuy").HasAccess(AccessRules.Add, false))
-                        this.EditButton.Visible = this.EditButton.Enabled = false;
+                        this.expenseButton.Visible = this.expenseButton.Enabled = false;
                     break;
                 case DocTypes.BackFactor:
                     this.Text = "لیست برگشت از خرید";
-                    this.NextButton.Enabled = this.SaveButton.Enabled = this.NextButton.Visible = false;
-                    this.RefreshButton.Enabled = this.RefreshButton.Visible = false;
-                    this.CancelButton.Enabled = this.CancelButton.Visible = false;
+                    this.profitButton.Enabled = this.storeExitButton.Enabled = this.profitButton.Visible = false;
+                    this.deleteSheetButton.Enabled = this.deleteSheetButton.Visible = false;
+                    this.postPrintButton.Enabled = this.postPrintButton.Visible = false;
                     accessTag = "ReturnSell";
                     factorListView.Columns[13].Text = "سرجمع برگشت از خرید";
                     this.Icon = Properties.Resources.down_48;
-                    this.EditButton.Image = Properties.Resources.FolderDown_48;
+                    this.expenseButton.Image = Properties.Resources.FolderDown_48;
                     if (Utils.DisplayData.ToolbarImageSize == 1)
-                        this.EditButton.Image = Properties.Resources.Down_16;
+                        this.expenseButton.Image = Properties.Resources.Down_16;
                     if (!UserAccess.GetFromTag("ReturnSell").HasAccess(AccessRules.View, false))
-                        this.SaveButton.Visible = this.SaveButton.Enabled = false;
+                        this.storeExitButton.Visible = this.storeExitButton.Enabled = false;
                     if (!UserAccess.GetFromTag("ReturnSell").HasAccess(AccessRules.Add, false))
-                        this.EditButton.Visible = this.EditButton.Enabled = false;
+                        this.expenseButton.Visible = this.expenseButton.Enabled = false;
                     break;
                 case DocTypes.PreSellFactor:
                     this.Text = "لیست برگه های فروش";
-                    this.EditButton.Enabled = this.EditButton.Visible = false;
-                    this.NextButton.Enabled = this.SaveButton.Enabled = this.NextButton.Visible = false;
-                    this.ExportButton.Enabled = this.ExportButton.Visible = false;
-                    this.CancelButton.Enabled = this.CancelButton.Visible = false;
-                    this.SaveButton.Enabled = this.SaveButton.Visible = false;
+                    this.expenseButton.Enabled = this.expenseButton.Visible = false;
+                    this.profitButton.Enabled = this.storeExitButton.Enabled = this.profitButton.Visible = false;
+                    this.settleButton.Enabled = this.settleButton.Visible = false;
+                    this.postPrintButton.Enabled = this.postPrintButton.Visible = false;
+                    this.storeExitButton.Enabled = this.storeExitButton.Visible = false;
                     accessTag = "Sell";
                     this.Icon = Properties.Resources.Up_Orange_48;
                     break;
@@ -166,7 +166,7 @@ namespace EasyFactor.Factor
             if (!UserAccess.GetFromTag("Balance").HasAccess(AccessRules.View, false))
                 this.accountsButton.Visible = this.accountsButton.Enabled = false;
             if (!UserAccess.GetFromTag(accessTag + "Factor").HasAccess(AccessRules.View, false))
-                this.CancelButton.Visible = this.CancelButton.Enabled = false;
+                this.postPrintButton.Visible = this.postPrintButton.Enabled = false;
         }
 
         void OnFormLoad(object sender, EventArgs e)
@@ -183,17 +183,17 @@ namespace EasyFactor.Factor
             if ((documentType == DocTypes.PreSellFactor) || ((AppConfiguration.SelectedSoftware != Constants.Softwares.AccountingPlus) && (AppConfiguration.SelectedSoftware != Constants.Softwares.AS)))
             {
                 factorListView.Columns.RemoveAt(14);
-                this.EditButton.Visible = this.EditButton.Enabled = false;
+                this.expenseButton.Visible = this.expenseButton.Enabled = false;
             }
             if ((documentType == DocTypes.PreSellFactor) || (AppConfiguration.SelectedSoftware == Constants.Softwares.Factor)
                 || (AppConfiguration.SelectedSoftware == Constants.Softwares.Asset) || (AppConfiguration.SelectedSoftware == Constants.Softwares.Taxpayer))
             {
                 factorListView.Columns.RemoveAt(13);
-                this.ExportButton.Visible = this.ExportButton.Enabled = false;
-                this.SaveButton.Visible = this.SaveButton.Enabled = false;
+                this.settleButton.Visible = this.settleButton.Enabled = false;
+                this.storeExitButton.Visible = this.storeExitButton.Enabled = false;
             }
             if (AppConfiguration.SelectedSoftware == Constants.Softwares.Taxpayer)
-                this.CancelButton.Enabled = this.CancelButton.Visible = false;
+                this.postPrintButton.Enabled = this.postPrintButton.Visible = false;
             for (int i = 0; i < factorListView.Columns.Count; i++)
             {
                 if (factorListView.Columns[i].Text != "")

@@ -17,47 +17,47 @@ namespace EasyFactor.Factor
         /// or a store (id in the first field, name in the last).</summary>
         private struct SellRow
         {
-            public int f6AH3I93CZa;
-            public int L6qH3KvFd8s;
-            public string rHcH3D8nIp9;
-            public string JSTH3iGqmHh;
-            public double MfvH3q26LEA;
-            public double dXkH33nKpxg;
-            public double idtH3FL43eO;
-            public string yVwH32Lj9su;
+            public int GroupOrStoreId;
+            public int ProductId;
+            public string ProductName;
+            public string Barcode;
+            public double SalePrice;
+            public double UnitDiscount;
+            public double TaxPercent;
+            public string UnitOrStoreName;
 
             public override string ToString()
             {
-                return rHcH3D8nIp9 ?? yVwH32Lj9su;
+                return ProductName ?? UnitOrStoreName;
             }
         }
 
         private sealed class ItemIdFilter
         {
-            public int b52HF16VsKA;
+            public int ItemId;
 
-            public bool icLHFth4UM7(SellRow row)
+            public bool MatchesItemId(SellRow row)
             {
-                return row.L6qH3KvFd8s == b52HF16VsKA;
+                return row.ProductId == ItemId;
             }
         }
 
         private sealed class ItemTagFilter
         {
-            public int WyDHFUDAWqY;
+            public int ItemTagId;
 
-            public bool kEOHFNYRBGt(SellRow row)
+            public bool MatchesItemTagId(SellRow row)
             {
-                return row.L6qH3KvFd8s == WyDHFUDAWqY;
+                return row.ProductId == ItemTagId;
             }
         }
 
-        private ComboBox dNtHNGqvqsY, PwSHN0oRLiq;
-        private readonly List<SellRow> O4CH1rmt8x0 = new List<SellRow>(), vS0H1DIhU2T = new List<SellRow>();
-        private int C49H1KYl4Vv;
-        private ListView nyJHNjgjWdG;
-        private NumericTextBox omgHN9l3IKS, CDGHNbn6RZY, do2HN2tpMYV, nhYHNudDKuV, jMDHUoLZpN4, FXPHUsr7qmo, zkvHNPFIEJa, DIEHUU4rjwa;
-        private Button k9nHUyNfHNl, sw0HUVeLFGb, pmeHUxbnmxa, rVEHUnf2BSp, HbdHUSjV2Lg;
+        private ComboBox productComboBox, storeComboBox;
+        private readonly List<SellRow> productList = new List<SellRow>(), storeList = new List<SellRow>();
+        private int savedFactorId;
+        private ListView sellItemsListView;
+        private NumericTextBox quantityTextBox, priceTextBox, amountTextBox, discountTextBox, taxPercentTextBox, taxTextBox, netTextBox, discountPercentTextBox;
+        private Button lastCashButton, lastChequeButton, lastPosButton, lastPos2Button, lastFactorButton;
 
         public SellAddQuickForm()
         {
@@ -70,27 +70,27 @@ namespace EasyFactor.Factor
             Utils.OpenConnection();
             OleDbDataReader reader = new OleDbCommand("SELECT P.ID, P.GroupID, P.Name, P.Barcode, P.SalePrice, P.Discount, P.Tax, U.Name AS Unit FROM Product AS P LEFT JOIN Unit AS U ON P.UnitID = U.ID ORDER BY P.Name", DatabaseHelper.MainConnection).ExecuteReader();
             while (reader.Read())
-                O4CH1rmt8x0.Add(new SellRow { f6AH3I93CZa = (int)reader["GroupID"], L6qH3KvFd8s = (int)reader["ID"], rHcH3D8nIp9 = reader["Name"].ToString(), JSTH3iGqmHh = reader["Barcode"].ToString(),
-                    MfvH3q26LEA = double.Parse(reader["SalePrice"].ToString()), dXkH33nKpxg = double.Parse(reader["Discount"].ToString()), idtH3FL43eO = double.Parse(reader["Tax"].ToString()), yVwH32Lj9su = reader["Unit"].ToString() });
+                productList.Add(new SellRow { GroupOrStoreId = (int)reader["GroupID"], ProductId = (int)reader["ID"], ProductName = reader["Name"].ToString(), Barcode = reader["Barcode"].ToString(),
+                    SalePrice = double.Parse(reader["SalePrice"].ToString()), UnitDiscount = double.Parse(reader["Discount"].ToString()), TaxPercent = double.Parse(reader["Tax"].ToString()), UnitOrStoreName = reader["Unit"].ToString() });
             reader.Close();
             reader = new OleDbCommand("SELECT ID, Name FROM Store ORDER BY ID", DatabaseHelper.MainConnection).ExecuteReader();
             while (reader.Read())
-                vS0H1DIhU2T.Add(new SellRow { f6AH3I93CZa = (int)reader["ID"], yVwH32Lj9su = reader["Name"].ToString() });
+                storeList.Add(new SellRow { GroupOrStoreId = (int)reader["ID"], UnitOrStoreName = reader["Name"].ToString() });
             reader.Close();
             DatabaseHelper.MainConnection.Close();
-            foreach (SellRow row in O4CH1rmt8x0)
-                dNtHNGqvqsY.Items.Add(row);
-            foreach (SellRow row in vS0H1DIhU2T)
-                PwSHN0oRLiq.Items.Add(row);
-            PwSHN0oRLiq.SelectedIndex = vS0H1DIhU2T.Count > 0 ? 0 : -1;
+            foreach (SellRow row in productList)
+                productComboBox.Items.Add(row);
+            foreach (SellRow row in storeList)
+                storeComboBox.Items.Add(row);
+            storeComboBox.SelectedIndex = storeList.Count > 0 ? 0 : -1;
         }
 
         private void ProductSelected(object sender, EventArgs e)
         {
-            if (dNtHNGqvqsY.SelectedIndex < 0)
+            if (productComboBox.SelectedIndex < 0)
                 return;
-            CDGHNbn6RZY.Text = O4CH1rmt8x0[dNtHNGqvqsY.SelectedIndex].MfvH3q26LEA.ToString();
-            jMDHUoLZpN4.Text = O4CH1rmt8x0[dNtHNGqvqsY.SelectedIndex].idtH3FL43eO.ToString();
+            priceTextBox.Text = productList[productComboBox.SelectedIndex].SalePrice.ToString();
+            taxPercentTextBox.Text = productList[productComboBox.SelectedIndex].TaxPercent.ToString();
             QuantityTextChanged(sender, e);
         }
 
@@ -98,30 +98,30 @@ namespace EasyFactor.Factor
         private void DiscountPercentChanged(object sender, EventArgs e)
         {
             double percent, amount;
-            if (DIEHUU4rjwa.Focused && double.TryParse(DIEHUU4rjwa.Text, out percent) && double.TryParse(do2HN2tpMYV.Text, out amount))
-                nhYHNudDKuV.Text = (amount * percent / 100).ToString();
+            if (discountPercentTextBox.Focused && double.TryParse(discountPercentTextBox.Text, out percent) && double.TryParse(amountTextBox.Text, out amount))
+                discountTextBox.Text = (amount * percent / 100).ToString();
         }
 
         /// <summary>The line in the entry boxes becomes a row of the sale: name, quantity, discount, price, net, tax, unit.</summary>
         private void AddLineButtonClick(object sender, EventArgs e)
         {
             double quantity;
-            if (dNtHNGqvqsY.SelectedIndex < 0 || !double.TryParse(omgHN9l3IKS.Text, out quantity) || quantity <= 0 || zkvHNPFIEJa.Text == "")
+            if (productComboBox.SelectedIndex < 0 || !double.TryParse(quantityTextBox.Text, out quantity) || quantity <= 0 || netTextBox.Text == "")
             {
                 MessageBoxFa.Show("کالا و تعداد را وارد کنید.", "توجه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                 return;
             }
-            SellRow product = O4CH1rmt8x0[dNtHNGqvqsY.SelectedIndex];
-            nyJHNjgjWdG.Items.Add(new ListViewItem(new[] { (nyJHNjgjWdG.Items.Count + 1).ToString(), product.rHcH3D8nIp9, product.JSTH3iGqmHh, omgHN9l3IKS.Text, "0",
-                nhYHNudDKuV.Text == "" ? "0" : nhYHNudDKuV.Text, CDGHNbn6RZY.Text, zkvHNPFIEJa.Text, FXPHUsr7qmo.Text, product.yVwH32Lj9su }) { Tag = product.L6qH3KvFd8s });
+            SellRow product = productList[productComboBox.SelectedIndex];
+            sellItemsListView.Items.Add(new ListViewItem(new[] { (sellItemsListView.Items.Count + 1).ToString(), product.ProductName, product.Barcode, quantityTextBox.Text, "0",
+                discountTextBox.Text == "" ? "0" : discountTextBox.Text, priceTextBox.Text, netTextBox.Text, taxTextBox.Text, product.UnitOrStoreName }) { Tag = product.ProductId });
         }
 
         private void DeleteLineButtonClick(object sender, EventArgs e)
         {
-            foreach (ListViewItem item in nyJHNjgjWdG.SelectedItems)
-                nyJHNjgjWdG.Items.Remove(item);
-            for (int i = 0; i < nyJHNjgjWdG.Items.Count; i++)
-                nyJHNjgjWdG.Items[i].SubItems[0].Text = (i + 1).ToString();
+            foreach (ListViewItem item in sellItemsListView.SelectedItems)
+                sellItemsListView.Items.Remove(item);
+            for (int i = 0; i < sellItemsListView.Items.Count; i++)
+                sellItemsListView.Items[i].SubItems[0].Text = (i + 1).ToString();
         }
 
         /// <summary>
@@ -129,15 +129,15 @@ namespace EasyFactor.Factor
         /// (1 cash, 2 cheque, 3 card reader, 4 second card reader), its store document made (StorageFactor), and the
         /// mode's button (and the last-invoice button) opens it.
         /// </summary>
-        private void kZ3H1ZQwCLj(int mode)
+        private void SaveSale(int mode)
         {
-            if (nyJHNjgjWdG.Items.Count == 0)
+            if (sellItemsListView.Items.Count == 0)
             {
                 MessageBoxFa.Show("هیچ کالایی در فاکتور وجود ندارد", "خطا در ثبت فاکتور", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                 return;
             }
             double discount = 0, tax = 0, total = 0;
-            foreach (ListViewItem item in nyJHNjgjWdG.Items)
+            foreach (ListViewItem item in sellItemsListView.Items)
             {
                 discount += double.Parse(item.SubItems[5].Text);
                 total += double.Parse(item.SubItems[7].Text);
@@ -146,17 +146,17 @@ namespace EasyFactor.Factor
             Utils.OpenConnection();
             string number = DatabaseHelper.GenerateFactorNumber("Factor", "Id", "UserDate", "FactorCode", FactorPatterns.Sell);
             var cmd = new OleDbCommand("INSERT INTO Factor (FactorCode, MoshtariId, MoshtariName, UserDate, Enter_Price, Free_Tas, Tax_Ent, Moshtari_Mali, PosType, StoreID, User_Ident, DocType) SELECT ?, py_id, py_esname, ?, ?, ?, ?, ?, ?, ?, ?, ? FROM tblPersons WHERE py_id = 1", DatabaseHelper.MainConnection);
-            foreach (object value in new object[] { number, DateTime.Today, total, discount, tax, total, mode, PwSHN0oRLiq.SelectedIndex < 0 ? 0 : vS0H1DIhU2T[PwSHN0oRLiq.SelectedIndex].f6AH3I93CZa, User.CurrentUser.ID, (int)DocTypes.SellFactor })
+            foreach (object value in new object[] { number, DateTime.Today, total, discount, tax, total, mode, storeComboBox.SelectedIndex < 0 ? 0 : storeList[storeComboBox.SelectedIndex].GroupOrStoreId, User.CurrentUser.ID, (int)DocTypes.SellFactor })
                 cmd.Parameters.AddWithValue("?", value);
             cmd.ExecuteNonQuery();
-            C49H1KYl4Vv = (int)DatabaseHelper.ExecuteScalarQuery("SELECT Max(Id) FROM Factor");
+            savedFactorId = (int)DatabaseHelper.ExecuteScalarQuery("SELECT Max(Id) FROM Factor");
             object maxId = DatabaseHelper.ExecuteScalarQuery("SELECT Max(Id) FROM Factor_Item");
             int itemId = maxId is int ? (int)maxId : 0;
-            for (int i = 0; i < nyJHNjgjWdG.Items.Count; i++)
+            for (int i = 0; i < sellItemsListView.Items.Count; i++)
             {
-                ListViewItem.ListViewSubItemCollection row = nyJHNjgjWdG.Items[i].SubItems;
+                ListViewItem.ListViewSubItemCollection row = sellItemsListView.Items[i].SubItems;
                 cmd = new OleDbCommand("INSERT INTO Factor_Item (Id, Factor_Id, Factor_Item_ID, Item_Id, I_Title, Barcode, I_EnterCount, Discount, SalePrice, SaleMali, Tax, Vahed) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", DatabaseHelper.MainConnection);
-                foreach (object value in new object[] { ++itemId, C49H1KYl4Vv, i + 1, (int)nyJHNjgjWdG.Items[i].Tag, row[1].Text, row[2].Text, double.Parse(row[3].Text), double.Parse(row[5].Text),
+                foreach (object value in new object[] { ++itemId, savedFactorId, i + 1, (int)sellItemsListView.Items[i].Tag, row[1].Text, row[2].Text, double.Parse(row[3].Text), double.Parse(row[5].Text),
                     double.Parse(row[6].Text), double.Parse(row[7].Text), double.Parse(row[8].Text), row[9].Text })
                     cmd.Parameters.AddWithValue("?", value);
                 cmd.ExecuteNonQuery();
@@ -164,12 +164,12 @@ namespace EasyFactor.Factor
             StorageFactor();
             DatabaseHelper.MainConnection.Close();
             Pattern.UpdateNumber(FactorPatterns.Sell);
-            foreach (Button button in new[] { new[] { k9nHUyNfHNl, sw0HUVeLFGb, pmeHUxbnmxa, rVEHUnf2BSp }[mode - 1], HbdHUSjV2Lg })
+            foreach (Button button in new[] { new[] { lastCashButton, lastChequeButton, lastPosButton, lastPos2Button }[mode - 1], lastFactorButton })
             {
-                button.Tag = C49H1KYl4Vv;
+                button.Tag = savedFactorId;
                 button.Enabled = true;
             }
-            nyJHNjgjWdG.Items.Clear();
+            sellItemsListView.Items.Clear();
             MessageBoxFa.Show("فاکتور فروش شماره " + number + " ثبت شد", "ثبت فاکتور", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
         }
 
@@ -182,17 +182,17 @@ namespace EasyFactor.Factor
 
         private void InitializeComponent()
         {
-            dNtHNGqvqsY = new ComboBox { Name = "productComboBox", Bounds = new Rectangle(70, 12, 260, 23), AutoCompleteMode = AutoCompleteMode.SuggestAppend, AutoCompleteSource = AutoCompleteSource.ListItems };
-            dNtHNGqvqsY.SelectedIndexChanged += ProductSelected;
-            PwSHN0oRLiq = new ComboBox { Name = "storeComboBox", Bounds = new Rectangle(420, 12, 160, 23), DropDownStyle = ComboBoxStyle.DropDownList };
+            productComboBox = new ComboBox { Name = "productComboBox", Bounds = new Rectangle(70, 12, 260, 23), AutoCompleteMode = AutoCompleteMode.SuggestAppend, AutoCompleteSource = AutoCompleteSource.ListItems };
+            productComboBox.SelectedIndexChanged += ProductSelected;
+            storeComboBox = new ComboBox { Name = "storeComboBox", Bounds = new Rectangle(420, 12, 160, 23), DropDownStyle = ComboBoxStyle.DropDownList };
             Controls.Add(new Label { Text = "کالا:", Bounds = new Rectangle(12, 15, 55, 23) });
             Controls.Add(new Label { Text = "انبار:", Bounds = new Rectangle(360, 15, 55, 23) });
-            Controls.AddRange(new Control[] { dNtHNGqvqsY, PwSHN0oRLiq, NewButton("قیمت گروهی", 600, 9, ButtonGroupPriceClick) });
+            Controls.AddRange(new Control[] { productComboBox, storeComboBox, NewButton("قیمت گروهی", 600, 9, ButtonGroupPriceClick) });
 
-            NumericTextBox[] boxes = { omgHN9l3IKS = new NumericTextBox { Name = "quantityTextBox" }, CDGHNbn6RZY = new NumericTextBox { Name = "priceTextBox" },
-                do2HN2tpMYV = new NumericTextBox { Name = "amountTextBox", ReadOnly = true }, DIEHUU4rjwa = new NumericTextBox { Name = "discountPercentTextBox" },
-                nhYHNudDKuV = new NumericTextBox { Name = "discountTextBox" }, jMDHUoLZpN4 = new NumericTextBox { Name = "taxPercentTextBox" },
-                FXPHUsr7qmo = new NumericTextBox { Name = "taxTextBox", ReadOnly = true }, zkvHNPFIEJa = new NumericTextBox { Name = "netTextBox", ReadOnly = true } };
+            NumericTextBox[] boxes = { quantityTextBox = new NumericTextBox { Name = "quantityTextBox" }, priceTextBox = new NumericTextBox { Name = "priceTextBox" },
+                amountTextBox = new NumericTextBox { Name = "amountTextBox", ReadOnly = true }, discountPercentTextBox = new NumericTextBox { Name = "discountPercentTextBox" },
+                discountTextBox = new NumericTextBox { Name = "discountTextBox" }, taxPercentTextBox = new NumericTextBox { Name = "taxPercentTextBox" },
+                taxTextBox = new NumericTextBox { Name = "taxTextBox", ReadOnly = true }, netTextBox = new NumericTextBox { Name = "netTextBox", ReadOnly = true } };
             string[] captions = { "تعداد:", "فی:", "مبلغ:", "درصد تخفیف:", "تخفیف:", "درصد مالیات:", "مالیات:", "خالص:" };
             for (int i = 0; i < boxes.Length; i++)
             {
@@ -200,28 +200,28 @@ namespace EasyFactor.Factor
                 boxes[i].Bounds = new Rectangle(95 + i % 4 * 190, 44 + i / 4 * 30, 90, 23);
                 Controls.Add(boxes[i]);
             }
-            omgHN9l3IKS.TextChanged += QuantityTextChanged;
-            CDGHNbn6RZY.TextChanged += QuantityTextChanged;
-            jMDHUoLZpN4.TextChanged += QuantityTextChanged;
-            DIEHUU4rjwa.TextChanged += DiscountPercentChanged;
-            do2HN2tpMYV.TextChanged += KuliMelliMaskedTextBoxTextChanged;
-            nhYHNudDKuV.TextChanged += KuliMelliMaskedTextBoxTextChanged;
-            FXPHUsr7qmo.TextChanged += KuliMelliMaskedTextBoxTextChanged;
+            quantityTextBox.TextChanged += QuantityTextChanged;
+            priceTextBox.TextChanged += QuantityTextChanged;
+            taxPercentTextBox.TextChanged += QuantityTextChanged;
+            discountPercentTextBox.TextChanged += DiscountPercentChanged;
+            amountTextBox.TextChanged += KuliMelliMaskedTextBoxTextChanged;
+            discountTextBox.TextChanged += KuliMelliMaskedTextBoxTextChanged;
+            taxTextBox.TextChanged += KuliMelliMaskedTextBoxTextChanged;
             Controls.AddRange(new Control[] { NewButton("محاسبه", 770, 42, OKButtonClick), NewButton("افزودن", 770, 72, AddLineButtonClick) });
 
-            nyJHNjgjWdG = new ListView { Name = "sellItemsListView", View = View.Details, FullRowSelect = true, GridLines = true, HideSelection = false, Bounds = new Rectangle(12, 110, 760, 260) };
+            sellItemsListView = new ListView { Name = "sellItemsListView", View = View.Details, FullRowSelect = true, GridLines = true, HideSelection = false, Bounds = new Rectangle(12, 110, 760, 260) };
             foreach (string header in new[] { "ردیف", "شرح کالا", "بارکد", "تعداد", "مقدار", "تخفیف", "فی", "خالص", "مالیات", "واحد" })
-                nyJHNjgjWdG.Columns.Add(header, 75);
-            nyJHNjgjWdG.ColumnClick += SellItemsListColumnClick;
-            Controls.Add(nyJHNjgjWdG);
+                sellItemsListView.Columns.Add(header, 75);
+            sellItemsListView.ColumnClick += SellItemsListColumnClick;
+            Controls.Add(sellItemsListView);
             Controls.AddRange(new Control[] { NewButton("اول", 780, 110, ButtonItemUpEndClick), NewButton("بالا", 780, 144, ButtonItemUpClick), NewButton("پایین", 780, 178, ButtonItemDownClick),
                 NewButton("آخر", 780, 212, ButtonItemDownEndClick), NewButton("حذف ردیف", 780, 246, DeleteLineButtonClick) });
 
             Controls.AddRange(new Control[] { NewButton("نقدی", 12, 380, ButtonMode1Click), NewButton("چک", 132, 380, ButtonMode2Click), NewButton("کارتخوان", 252, 380, ButtonMode3Click),
                 NewButton("کارتخوان ۲", 372, 380, ButtonMode4Click) });
-            Button[] last = { k9nHUyNfHNl = NewButton("آخرین نقدی", 12, 416, ButtonItemStoreClick), sw0HUVeLFGb = NewButton("آخرین چک", 132, 416, ButtonItemChequeStoreClick),
-                pmeHUxbnmxa = NewButton("آخرین کارتخوان", 252, 416, ButtonItemPOSClick), rVEHUnf2BSp = NewButton("آخرین کارتخوان ۲", 372, 416, ButtonItemPOS2Click),
-                HbdHUSjV2Lg = NewButton("آخرین فاکتور", 492, 416, IatBankPOSClick) };
+            Button[] last = { lastCashButton = NewButton("آخرین نقدی", 12, 416, ButtonItemStoreClick), lastChequeButton = NewButton("آخرین چک", 132, 416, ButtonItemChequeStoreClick),
+                lastPosButton = NewButton("آخرین کارتخوان", 252, 416, ButtonItemPOSClick), lastPos2Button = NewButton("آخرین کارتخوان ۲", 372, 416, ButtonItemPOS2Click),
+                lastFactorButton = NewButton("آخرین فاکتور", 492, 416, IatBankPOSClick) };
             foreach (Button button in last)
                 button.Enabled = false;
             Controls.AddRange(last);
