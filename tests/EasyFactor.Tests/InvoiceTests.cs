@@ -106,8 +106,8 @@ namespace EasyFactor.Tests
             Row(list, id).Selected = true;
             WithDialog<SellAddForm>(() => Press(list, "editButton"), form =>
             {
-                Assert.Equal(3, Ui.Field<ListView>(form, "bZiHGnUDqLx").Items.Count);
-                Ui.Field<TextBox>(form, "MXOHGs9VSSj").Text = "500";
+                Assert.Equal(3, Ui.Field<ListView>(form, "itemsListView").Items.Count);
+                Ui.Field<TextBox>(form, "discountTextBox").Text = "500";
                 Sell(form, 2, 1);
             });
             Assert.Equal(Utils.ToNumberStringList(6400, true), Net(list, Row(list, id)));
@@ -216,7 +216,7 @@ namespace EasyFactor.Tests
             string number = (string)Scalar("SELECT FactorCode FROM Factor WHERE Id = " + (int)Scalar("SELECT MAX(Id) FROM Factor"));
             form = new SellAddForm(0, Mode(541802));
             form.Show();
-            Ui.Field<TextBox>(form, "VnsHGp3TV4E").Text = number;
+            Ui.Field<TextBox>(form, "factorCodeTextBox").Text = number;
             shown = TestData.AnswerDialogs(() => Sell(form, 2, 1), "خیر");
             Assert.Contains("شماره فاکتور انتخاب شده قبلا ثبت گردیده است", shown.Single());
             Assert.Equal(count + 1, (int)Scalar("SELECT COUNT(*) FROM Factor"));

@@ -31,18 +31,18 @@ namespace EasyFactor.Factor
         }
 
         private IContainer components;
-        private ValidatorExtender HysHGH2XZlo;
-        private ListView bZiHGnUDqLx;
-        private TextBox VnsHGp3TV4E, Df1HGRI0Rv9;
-        private ComboBox TvVHG0uRx3J, qw1H8EeIiO4, kfGH8pPDvUt, productComboBox;
-        private EasyDateTime zKoHGIZsIBD;
-        private NumericTextBox G6EHGoce3O2, MXOHGs9VSSj, quantityTextBox, priceTextBox;
+        private ValidatorExtender validator;
+        private ListView itemsListView;
+        private TextBox factorCodeTextBox, descriptionTextBox;
+        private ComboBox customerComboBox, payTypeComboBox, bankComboBox, productComboBox;
+        private EasyDateTime factorDatePicker;
+        private NumericTextBox paidTextBox, discountTextBox, quantityTextBox, priceTextBox;
         private Button addItemButton, deleteItemButton, okButton, cancelButton;
         private Label totalLabel;
-        private readonly List<CustomerItem> hOYHl67MduC = new List<CustomerItem>();
+        private readonly List<CustomerItem> customers = new List<CustomerItem>();
         private readonly List<CustomerItem> products = new List<CustomerItem>();
-        private double QxYHlglrFfG, bkGHlrg2ZDg;
-        private int fHKHlqvkntP;
+        private double totalAmount, maxPaidAmount;
+        private int factorId;
         private readonly string mode;
         private readonly DocTypes docType;
         private readonly Constants.FactorPatterns pattern;
@@ -55,7 +55,7 @@ namespace EasyFactor.Factor
         /// <summary>The same form for another kind of invoice (BuyAddForm, ReturnAddForm, PreSellAddForm).</summary>
         protected SellAddForm(int id, string mode, DocTypes docType, Constants.FactorPatterns pattern, string title)
         {
-            fHKHlqvkntP = id;
+            factorId = id;
             this.mode = mode;
             this.docType = docType;
             this.pattern = pattern;
@@ -66,17 +66,17 @@ namespace EasyFactor.Factor
 
         private void SellAddForm_Load(object sender, EventArgs e)
         {
-            zKoHGIZsIBD.Value = DateTime.Today;
+            factorDatePicker.Value = DateTime.Today;
             if (Utils.DisplayData.EnterDateLanguage == 1)
-                zKoHGIZsIBD.UsePersianFormat = false;
-            qw1H8EeIiO4.SelectedIndex = 0;
+                factorDatePicker.UsePersianFormat = false;
+            payTypeComboBox.SelectedIndex = 0;
             Utils.OpenConnection();
             OleDbDataReader reader = new OleDbCommand("SELECT py_id, py_esname, py_mobile FROM tblPersons ORDER BY py_id", DatabaseHelper.MainConnection).ExecuteReader();
             while (reader.Read())
-                hOYHl67MduC.Add(new CustomerItem { Id = (int)reader["py_id"], Title = reader["py_esname"].ToString(), Mobile = reader["py_mobile"].ToString() });
+                customers.Add(new CustomerItem { Id = (int)reader["py_id"], Title = reader["py_esname"].ToString(), Mobile = reader["py_mobile"].ToString() });
             reader.Close();
-            TvVHG0uRx3J.Items.AddRange(hOYHl67MduC.ToArray());
-            TvVHG0uRx3J.SelectedIndex = hOYHl67MduC.Count > 0 ? 0 : -1;
+            customerComboBox.Items.AddRange(customers.ToArray());
+            customerComboBox.SelectedIndex = customers.Count > 0 ? 0 : -1;
             reader = new OleDbCommand("SELECT P.ID, P.Name, P." + (docType == DocTypes.BuyFactor ? "BuyPrice" : "SalePrice") + " AS Price, U.Name AS Unit FROM Product AS P LEFT JOIN Unit AS U ON P.UnitID = U.ID ORDER BY P.Name", DatabaseHelper.MainConnection).ExecuteReader();
             while (reader.Read())
                 products.Add(new CustomerItem { Id = (int)reader["ID"], Title = reader["Name"].ToString(), Mobile = reader["Unit"].ToString(), Price = double.Parse(reader["Price"].ToString()) });
@@ -86,31 +86,31 @@ namespace EasyFactor.Factor
             {
                 reader = new OleDbCommand("SELECT ID, Name FROM Bank ORDER BY ID", DatabaseHelper.MainConnection).ExecuteReader();
                 while (reader.Read())
-                    kfGH8pPDvUt.Items.Add(new CustomerItem { Id = (int)reader["ID"], Title = reader["Name"].ToString() });
+                    bankComboBox.Items.Add(new CustomerItem { Id = (int)reader["ID"], Title = reader["Name"].ToString() });
                 reader.Close();
-                qw1H8EeIiO4.Enabled = true;
+                payTypeComboBox.Enabled = true;
             }
-            VnsHGp3TV4E.Text = DatabaseHelper.GenerateFactorNumber("Factor", "Id", "UserDate", "FactorCode", pattern);
-            if (fHKHlqvkntP != 0)
+            factorCodeTextBox.Text = DatabaseHelper.GenerateFactorNumber("Factor", "Id", "UserDate", "FactorCode", pattern);
+            if (factorId != 0)
             {
                 if (mode == StringResources.StringDecoder.Get2(541812))
                 {
-                    reader = new OleDbCommand("SELECT * FROM Factor WHERE Id = " + fHKHlqvkntP, DatabaseHelper.MainConnection).ExecuteReader();
+                    reader = new OleDbCommand("SELECT * FROM Factor WHERE Id = " + factorId, DatabaseHelper.MainConnection).ExecuteReader();
                     reader.Read();
-                    VnsHGp3TV4E.Text = reader["FactorCode"].ToString();
-                    TvVHG0uRx3J.SelectedIndex = hOYHl67MduC.FindIndex(c => c.Id == (int)reader["MoshtariId"]);
-                    zKoHGIZsIBD.Value = (DateTime)reader["UserDate"];
-                    G6EHGoce3O2.Text = reader["Enter_Price"].ToString();
-                    MXOHGs9VSSj.Text = reader["Free_Tas"].ToString();
-                    Df1HGRI0Rv9.Text = reader["Comment"].ToString();
-                    if (qw1H8EeIiO4.Enabled)
+                    factorCodeTextBox.Text = reader["FactorCode"].ToString();
+                    customerComboBox.SelectedIndex = customers.FindIndex(c => c.Id == (int)reader["MoshtariId"]);
+                    factorDatePicker.Value = (DateTime)reader["UserDate"];
+                    paidTextBox.Text = reader["Enter_Price"].ToString();
+                    discountTextBox.Text = reader["Free_Tas"].ToString();
+                    descriptionTextBox.Text = reader["Comment"].ToString();
+                    if (payTypeComboBox.Enabled)
                     {
-                        qw1H8EeIiO4.SelectedIndex = Math.Max(0, (int)reader["PosType"] - 1);
-                        kfGH8pPDvUt.SelectedIndex = kfGH8pPDvUt.FindStringExact(reader["PosTypeTitle"].ToString());
+                        payTypeComboBox.SelectedIndex = Math.Max(0, (int)reader["PosType"] - 1);
+                        bankComboBox.SelectedIndex = bankComboBox.FindStringExact(reader["PosTypeTitle"].ToString());
                     }
                     reader.Close();
                 }
-                reader = new OleDbCommand("SELECT * FROM Factor_Item WHERE Factor_Id = " + fHKHlqvkntP + " ORDER BY Id", DatabaseHelper.MainConnection).ExecuteReader();
+                reader = new OleDbCommand("SELECT * FROM Factor_Item WHERE Factor_Id = " + factorId + " ORDER BY Id", DatabaseHelper.MainConnection).ExecuteReader();
                 while (reader.Read())
                     AddItemRow((int)reader["Item_Id"], reader["I_Title"].ToString(), double.Parse(reader["I_EnterCount"].ToString()), reader["I_ScaleCount"].ToString(),
                         double.Parse(reader["SalePrice"].ToString()), double.Parse(reader["SaleMali"].ToString()), reader["Vahed"].ToString());
@@ -118,29 +118,29 @@ namespace EasyFactor.Factor
             }
             DatabaseHelper.MainConnection.Close();
             if (mode == StringResources.StringDecoder.Get2(514554))
-                fHKHlqvkntP = 0;
+                factorId = 0;
             UpdateTotal(sender, e);
             if (Utils.DisplayData.AutoSizeList != 2)
-                ControlTools.ListAutoSizeColumns(bZiHGnUDqLx);
+                ControlTools.ListAutoSizeColumns(itemsListView);
         }
 
         /// <summary>After a new invoice is written: its items go under the id the database gave it.</summary>
         private void CheckRialMode()
         {
-            fHKHlqvkntP = (int)DatabaseHelper.ExecuteScalarQuery("SELECT Max(Id) From Factor");
+            factorId = (int)DatabaseHelper.ExecuteScalarQuery("SELECT Max(Id) From Factor");
         }
 
         /// <summary>After an edited invoice is written: its old items go, the list is written again.</summary>
         private void UpdateEditMode()
         {
-            DatabaseHelper.ExecuteCommand("DELETE FROM Factor_Item WHERE Factor_Id = " + fHKHlqvkntP);
+            DatabaseHelper.ExecuteCommand("DELETE FROM Factor_Item WHERE Factor_Id = " + factorId);
         }
 
         private void AddItemRow(int productId, string title, double quantity, string scaleCount, double price, double total, string unit)
         {
-            var item = new ListViewItem(new[] { (bZiHGnUDqLx.Items.Count + 1).ToString(), title, "", quantity.ToString(), scaleCount, "", price.ToString(), total.ToString(), "", unit });
+            var item = new ListViewItem(new[] { (itemsListView.Items.Count + 1).ToString(), title, "", quantity.ToString(), scaleCount, "", price.ToString(), total.ToString(), "", unit });
             item.Tag = productId;
-            bZiHGnUDqLx.Items.Add(item);
+            itemsListView.Items.Add(item);
         }
 
         private void AddItemButton_Click(object sender, EventArgs e)
@@ -158,10 +158,10 @@ namespace EasyFactor.Factor
 
         private void DeleteItemButton_Click(object sender, EventArgs e)
         {
-            foreach (ListViewItem item in bZiHGnUDqLx.SelectedItems)
-                bZiHGnUDqLx.Items.Remove(item);
-            for (int i = 0; i < bZiHGnUDqLx.Items.Count; i++)
-                bZiHGnUDqLx.Items[i].Text = (i + 1).ToString();
+            foreach (ListViewItem item in itemsListView.SelectedItems)
+                itemsListView.Items.Remove(item);
+            for (int i = 0; i < itemsListView.Items.Count; i++)
+                itemsListView.Items[i].Text = (i + 1).ToString();
             UpdateTotal(sender, e);
         }
 
@@ -169,25 +169,25 @@ namespace EasyFactor.Factor
         private void UpdateTotal(object sender, EventArgs e)
         {
             double sum = 0, discount;
-            foreach (ListViewItem item in bZiHGnUDqLx.Items)
+            foreach (ListViewItem item in itemsListView.Items)
                 sum += double.Parse(item.SubItems[7].Text);
-            double.TryParse(MXOHGs9VSSj.Text, out discount);
-            QxYHlglrFfG = bkGHlrg2ZDg = sum - discount;
-            totalLabel.Text = "جمع کل: " + Utils.ToNumberString(QxYHlglrFfG, true) + " " + CurrencyLabel.Currency;
+            double.TryParse(discountTextBox.Text, out discount);
+            totalAmount = maxPaidAmount = sum - discount;
+            totalLabel.Text = "جمع کل: " + Utils.ToNumberString(totalAmount, true) + " " + CurrencyLabel.Currency;
         }
 
         private void InitializeComponent()
         {
             components = new Container();
-            HysHGH2XZlo = new ValidatorExtender(components);
-            VnsHGp3TV4E = new TextBox { Name = "FileNumberBox" };
-            TvVHG0uRx3J = new ComboBox { Name = "UserBox", AutoCompleteMode = AutoCompleteMode.SuggestAppend, AutoCompleteSource = AutoCompleteSource.ListItems };
-            zKoHGIZsIBD = new EasyDateTime { Name = "DateBox" };
-            qw1H8EeIiO4 = new ComboBox { Name = "PayTypeBox", DropDownStyle = ComboBoxStyle.DropDownList, Enabled = false };
-            qw1H8EeIiO4.Items.AddRange(new object[] { "نقدی", "بانک و کارتخوان", "نسیه", "چک" });
-            kfGH8pPDvUt = new ComboBox { Name = "PayType", DropDownStyle = ComboBoxStyle.DropDownList, Enabled = false };
-            qw1H8EeIiO4.SelectedIndexChanged += (s, e) => kfGH8pPDvUt.Enabled = qw1H8EeIiO4.Enabled && qw1H8EeIiO4.SelectedIndex == 1;
-            Control[] fields = { VnsHGp3TV4E, TvVHG0uRx3J, zKoHGIZsIBD, qw1H8EeIiO4, kfGH8pPDvUt };
+            validator = new ValidatorExtender(components);
+            factorCodeTextBox = new TextBox { Name = "FileNumberBox" };
+            customerComboBox = new ComboBox { Name = "UserBox", AutoCompleteMode = AutoCompleteMode.SuggestAppend, AutoCompleteSource = AutoCompleteSource.ListItems };
+            factorDatePicker = new EasyDateTime { Name = "DateBox" };
+            payTypeComboBox = new ComboBox { Name = "PayTypeBox", DropDownStyle = ComboBoxStyle.DropDownList, Enabled = false };
+            payTypeComboBox.Items.AddRange(new object[] { "نقدی", "بانک و کارتخوان", "نسیه", "چک" });
+            bankComboBox = new ComboBox { Name = "PayType", DropDownStyle = ComboBoxStyle.DropDownList, Enabled = false };
+            payTypeComboBox.SelectedIndexChanged += (s, e) => bankComboBox.Enabled = payTypeComboBox.Enabled && payTypeComboBox.SelectedIndex == 1;
+            Control[] fields = { factorCodeTextBox, customerComboBox, factorDatePicker, payTypeComboBox, bankComboBox };
             string[] captions = { "شماره فاکتور:", "طرف حساب:", "تاریخ:", "نحوه پرداخت:", "بانک یا کارتخوان:" };
             for (int i = 0; i < fields.Length; i++)
             {
@@ -209,16 +209,16 @@ namespace EasyFactor.Factor
             Controls.Add(new Label { Text = "فی:", Bounds = new Rectangle(450, 87, 30, 23) });
             Controls.AddRange(new Control[] { productComboBox, quantityTextBox, priceTextBox, addItemButton, deleteItemButton });
 
-            bZiHGnUDqLx = new ListView { Name = "ItemsListView", View = View.Details, FullRowSelect = true, GridLines = true, HideSelection = false, Bounds = new Rectangle(12, 118, 880, 260) };
+            itemsListView = new ListView { Name = "ItemsListView", View = View.Details, FullRowSelect = true, GridLines = true, HideSelection = false, Bounds = new Rectangle(12, 118, 880, 260) };
             foreach (string header in new[] { "ردیف", "شرح کالا", "کد", "تعداد", "مقدار", "", "فی", "مبلغ کل", "", "واحد" })
-                bZiHGnUDqLx.Columns.Add(header, header == "" ? 0 : 90);
-            Controls.Add(bZiHGnUDqLx);
+                itemsListView.Columns.Add(header, header == "" ? 0 : 90);
+            Controls.Add(itemsListView);
 
-            MXOHGs9VSSj = new NumericTextBox { Name = "ArzBox", Text = "0" };
-            MXOHGs9VSSj.TextChanged += UpdateTotal;
-            G6EHGoce3O2 = new NumericTextBox { Name = "PriceBox", Text = "0" };
-            Df1HGRI0Rv9 = new TextBox { Name = "DescriptionBox" };
-            fields = new Control[] { MXOHGs9VSSj, G6EHGoce3O2, Df1HGRI0Rv9 };
+            discountTextBox = new NumericTextBox { Name = "ArzBox", Text = "0" };
+            discountTextBox.TextChanged += UpdateTotal;
+            paidTextBox = new NumericTextBox { Name = "PriceBox", Text = "0" };
+            descriptionTextBox = new TextBox { Name = "DescriptionBox" };
+            fields = new Control[] { discountTextBox, paidTextBox, descriptionTextBox };
             captions = new[] { "تخفیف و بسته بندی:", "دریافتی:", "توضیحات:" };
             for (int i = 0; i < fields.Length; i++)
             {
@@ -233,9 +233,9 @@ namespace EasyFactor.Factor
             cancelButton.Click += cnlButton_Click;
             Controls.AddRange(new Control[] { totalLabel, okButton, cancelButton });
 
-            foreach (Control field in new Control[] { VnsHGp3TV4E, TvVHG0uRx3J, zKoHGIZsIBD, G6EHGoce3O2, MXOHGs9VSSj, kfGH8pPDvUt })
-                HysHGH2XZlo.SetRequired(field, true);
-            HysHGH2XZlo.ValidatePro += Validator_OnValidate;
+            foreach (Control field in new Control[] { factorCodeTextBox, customerComboBox, factorDatePicker, paidTextBox, discountTextBox, bankComboBox })
+                validator.SetRequired(field, true);
+            validator.ValidatePro += Validator_OnValidate;
             Load += SellAddForm_Load;
             ClientSize = new Size(904, 470);
             FormBorderStyle = FormBorderStyle.FixedDialog;

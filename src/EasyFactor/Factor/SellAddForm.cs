@@ -25,22 +25,22 @@ namespace EasyFactor.Factor
 
         private void OkButton_Click(object sender, EventArgs e)
         {
-            if (bZiHGnUDqLx.Items.Count == 0)
+            if (itemsListView.Items.Count == 0)
             {
                 MessageBoxFa.Show("هیچ کالایی برای فروش ثبت نشده است.", "عدم فرم پر", MessageBoxFaButtons.OK,
                     MessageBoxFaIcon.Information);
                 return;
             }
-            if (!HysHGH2XZlo.Validate())
+            if (!validator.Validate())
             {
                 return;
             }
-            if (DatabaseHelper.RecordExists("Factor", "FactorCode", VnsHGp3TV4E.Text.Trim(), "Id", fHKHlqvkntP) &&
+            if (DatabaseHelper.RecordExists("Factor", "FactorCode", factorCodeTextBox.Text.Trim(), "Id", factorId) &&
                 MessageBoxFa.Show("شماره فاکتور انتخاب شده قبلا ثبت گردیده است.آیا برای ذخیره تغییر داده شود؟", "عدم فرم پر",
                     MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.No)
                 return;
 
-            if (zKoHGIZsIBD.Value > DateTime.Today && MessageBoxFa.Show("تاریخ انتخاب شده بزرگ تر از تاریخ جاری است.آیا میخواهید قبض ثبت شود.", "عدم فرم پر",
+            if (factorDatePicker.Value > DateTime.Today && MessageBoxFa.Show("تاریخ انتخاب شده بزرگ تر از تاریخ جاری است.آیا میخواهید قبض ثبت شود.", "عدم فرم پر",
                     MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.No)
                 return;
             string query;
@@ -48,13 +48,13 @@ namespace EasyFactor.Factor
             int factornumber = 0;
             Utils.OpenConnection();
             int cuid = 0;
-            if (qw1H8EeIiO4.SelectedIndex > 0)
-                cuid = qw1H8EeIiO4.SelectedIndex + 1;
+            if (payTypeComboBox.SelectedIndex > 0)
+                cuid = payTypeComboBox.SelectedIndex + 1;
 
             int BankId = -1; string BankTitle = "";
-            if (AppConfiguration.SelectedSoftware != Constants.Softwares.Factor && AppConfiguration.SelectedSoftware != Constants.Softwares.Taxpayer && qw1H8EeIiO4.SelectedIndex == 1)
+            if (AppConfiguration.SelectedSoftware != Constants.Softwares.Factor && AppConfiguration.SelectedSoftware != Constants.Softwares.Taxpayer && payTypeComboBox.SelectedIndex == 1)
             {
-                CustomerItem sel = (CustomerItem)kfGH8pPDvUt.SelectedItem;
+                CustomerItem sel = (CustomerItem)bankComboBox.SelectedItem;
                 BankId = sel.Id;
                 BankTitle = sel.Title;
                 if (sel.Id == 0) cuid = 1;
@@ -62,7 +62,7 @@ namespace EasyFactor.Factor
 
             bool newEditMode = false;
             bool changeCounterNumber = false;
-            if (fHKHlqvkntP == 0)
+            if (factorId == 0)
             {
                 newEditMode = true;
                 changeCounterNumber = true;
@@ -91,9 +91,9 @@ namespace EasyFactor.Factor
                 if (Utils.DisplayData.BillPayEnable)
                 {
                     if (Utils.DisplayData.BillPay == 0)
-                        BillBed = QxYHlglrFfG;
+                        BillBed = totalAmount;
                     else
-                        BillBes = QxYHlglrFfG;
+                        BillBes = totalAmount;
                 }
 
                 query =
@@ -105,14 +105,14 @@ AppConfiguration.SelectedSoftware == Constants.Softwares.Factor || AppConfigurat
 
                 cmd = new OleDbCommand(query, DatabaseHelper.MainConnection);
                 cmd.Parameters.AddWithValue("Factor_Number", factornumber);
-                cmd.Parameters.AddWithValue("Comment", VnsHGp3TV4E.Text);
-                cmd.Parameters.AddWithValue("MoshtariId", hOYHl67MduC[TvVHG0uRx3J.SelectedIndex].Id);
-                cmd.Parameters.AddWithValue("UserDate", hOYHl67MduC[TvVHG0uRx3J.SelectedIndex].Title);
-                cmd.Parameters.AddWithValue("UserDate", zKoHGIZsIBD.Value);
-                cmd.Parameters.AddWithValue("EnterPrice", double.Parse(G6EHGoce3O2.Text));
-                cmd.Parameters.AddWithValue("FreeTas", double.Parse(MXOHGs9VSSj.Text));
-                cmd.Parameters.AddWithValue("Mali", QxYHlglrFfG);
-                cmd.Parameters.AddWithValue("Comment", Df1HGRI0Rv9.Text);
+                cmd.Parameters.AddWithValue("Comment", factorCodeTextBox.Text);
+                cmd.Parameters.AddWithValue("MoshtariId", customers[customerComboBox.SelectedIndex].Id);
+                cmd.Parameters.AddWithValue("UserDate", customers[customerComboBox.SelectedIndex].Title);
+                cmd.Parameters.AddWithValue("UserDate", factorDatePicker.Value);
+                cmd.Parameters.AddWithValue("EnterPrice", double.Parse(paidTextBox.Text));
+                cmd.Parameters.AddWithValue("FreeTas", double.Parse(discountTextBox.Text));
+                cmd.Parameters.AddWithValue("Mali", totalAmount);
+                cmd.Parameters.AddWithValue("Comment", descriptionTextBox.Text);
                 if (AppConfiguration.SelectedSoftware != Constants.Softwares.Factor && AppConfiguration.SelectedSoftware != Constants.Softwares.Taxpayer)
                 {
                     cmd.Parameters.AddWithValue("PosType", cuid);
@@ -130,7 +130,7 @@ AppConfiguration.SelectedSoftware == Constants.Softwares.Factor || AppConfigurat
                 cmd.ExecuteNonQuery();
                 factornumber = (int)DatabaseHelper.ExecuteScalarQuery("SELECT Max(Id) From Factor");
                 DatabaseHelper.ExecuteCommand("UPDATE Factor SET Factor_Number = Id WHERE Id = " + factornumber.ToString());
-                fHKHlqvkntP = factornumber;
+                factorId = factornumber;
                 CheckRialMode();
             }
             else
@@ -140,14 +140,14 @@ AppConfiguration.SelectedSoftware == Constants.Softwares.Factor || AppConfigurat
 @"UPDATE Factor SET FactorCode=?,MoshtariId=?,MoshtariName=?,UserDate=?,Enter_Price=?,Free_Tas=?,Moshtari_Mali=?,Comment=?,User_Ident=? WHERE Id=?" :
 @"UPDATE Factor SET FactorCode=?,MoshtariId=?,MoshtariName=?,UserDate=?,Enter_Price=?,Free_Tas=?,Moshtari_Mali=?,Comment=?,PosType=?,PosTypeId=?,PosTypeTitle=?,User_Ident=? WHERE Id=?";
                 cmd = new OleDbCommand(query, DatabaseHelper.MainConnection);
-                cmd.Parameters.AddWithValue("Comment", VnsHGp3TV4E.Text);
-                cmd.Parameters.AddWithValue("MoshtariId", hOYHl67MduC[TvVHG0uRx3J.SelectedIndex].Id);
-                cmd.Parameters.AddWithValue("UserDate", hOYHl67MduC[TvVHG0uRx3J.SelectedIndex].Title);
-                cmd.Parameters.AddWithValue("UserDate", zKoHGIZsIBD.Value);
-                cmd.Parameters.AddWithValue("EnterPrice", double.Parse(G6EHGoce3O2.Text));
-                cmd.Parameters.AddWithValue("FreeTas", double.Parse(MXOHGs9VSSj.Text));
-                cmd.Parameters.AddWithValue("Mali", QxYHlglrFfG);
-                cmd.Parameters.AddWithValue("Comment", Df1HGRI0Rv9.Text);
+                cmd.Parameters.AddWithValue("Comment", factorCodeTextBox.Text);
+                cmd.Parameters.AddWithValue("MoshtariId", customers[customerComboBox.SelectedIndex].Id);
+                cmd.Parameters.AddWithValue("UserDate", customers[customerComboBox.SelectedIndex].Title);
+                cmd.Parameters.AddWithValue("UserDate", factorDatePicker.Value);
+                cmd.Parameters.AddWithValue("EnterPrice", double.Parse(paidTextBox.Text));
+                cmd.Parameters.AddWithValue("FreeTas", double.Parse(discountTextBox.Text));
+                cmd.Parameters.AddWithValue("Mali", totalAmount);
+                cmd.Parameters.AddWithValue("Comment", descriptionTextBox.Text);
                 if (AppConfiguration.SelectedSoftware != Constants.Softwares.Factor && AppConfiguration.SelectedSoftware != Constants.Softwares.Taxpayer)
                 {
                     cmd.Parameters.AddWithValue("PosType", cuid);
@@ -155,9 +155,9 @@ AppConfiguration.SelectedSoftware == Constants.Softwares.Factor || AppConfigurat
                     cmd.Parameters.AddWithValue("PosTypeTitle", BankTitle);
                 }
                 cmd.Parameters.AddWithValue("User_Ident", User.CurrentUser.ID);
-                cmd.Parameters.AddWithValue("Factor_Number", fHKHlqvkntP);
+                cmd.Parameters.AddWithValue("Factor_Number", factorId);
                 cmd.ExecuteNonQuery();
-                DatabaseHelper.ExecuteCommand("UPDATE Factor SET Factor_Number = Id WHERE Id = " + fHKHlqvkntP.ToString());
+                DatabaseHelper.ExecuteCommand("UPDATE Factor SET Factor_Number = Id WHERE Id = " + factorId.ToString());
                 UpdateEditMode();
             }
             query = "SELECT Max(Id) From Factor_Item ";
@@ -165,21 +165,21 @@ AppConfiguration.SelectedSoftware == Constants.Softwares.Factor || AppConfigurat
             int Factor_Item = 0;
             try { Factor_Item = (int)cmd.ExecuteScalar(); }
             catch { }
-            for (int i = 0; i < bZiHGnUDqLx.Items.Count; i++)
+            for (int i = 0; i < itemsListView.Items.Count; i++)
             {
                 Factor_Item++;
                 query = @"INSERT INTO Factor_Item (Id,Factor_Id,[Item_Id],[I_Title],I_EnterCount,I_ScaleCount,SalePrice,Vahed,SaleMali)
                           VALUES (?,?,?,?,?,?,?,?,?)";
                 cmd = new OleDbCommand(query, DatabaseHelper.MainConnection);
                 cmd.Parameters.AddWithValue("Id", Factor_Item);
-                cmd.Parameters.AddWithValue("Factor_Item_ID", fHKHlqvkntP);
-                cmd.Parameters.AddWithValue("Item_Id", int.Parse(bZiHGnUDqLx.Items[i].Tag.ToString()));
-                cmd.Parameters.AddWithValue("I_Title", bZiHGnUDqLx.Items[i].SubItems[1].Text);
-                cmd.Parameters.AddWithValue("I_EnterCount", double.Parse(bZiHGnUDqLx.Items[i].SubItems[3].Text));
-                cmd.Parameters.AddWithValue("I_ScaleCount", double.Parse(bZiHGnUDqLx.Items[i].SubItems[4].Text));
-                cmd.Parameters.AddWithValue("SalePrice", double.Parse(bZiHGnUDqLx.Items[i].SubItems[6].Text));
-                cmd.Parameters.AddWithValue("Vahed", bZiHGnUDqLx.Items[i].SubItems[9].Text);
-                cmd.Parameters.AddWithValue("SaleMali", double.Parse(bZiHGnUDqLx.Items[i].SubItems[7].Text));
+                cmd.Parameters.AddWithValue("Factor_Item_ID", factorId);
+                cmd.Parameters.AddWithValue("Item_Id", int.Parse(itemsListView.Items[i].Tag.ToString()));
+                cmd.Parameters.AddWithValue("I_Title", itemsListView.Items[i].SubItems[1].Text);
+                cmd.Parameters.AddWithValue("I_EnterCount", double.Parse(itemsListView.Items[i].SubItems[3].Text));
+                cmd.Parameters.AddWithValue("I_ScaleCount", double.Parse(itemsListView.Items[i].SubItems[4].Text));
+                cmd.Parameters.AddWithValue("SalePrice", double.Parse(itemsListView.Items[i].SubItems[6].Text));
+                cmd.Parameters.AddWithValue("Vahed", itemsListView.Items[i].SubItems[9].Text);
+                cmd.Parameters.AddWithValue("SaleMali", double.Parse(itemsListView.Items[i].SubItems[7].Text));
                 cmd.ExecuteNonQuery();
                 System.Threading.Thread.Sleep(10);
             }
@@ -194,7 +194,7 @@ AppConfiguration.SelectedSoftware == Constants.Softwares.Factor || AppConfigurat
 
         private void SendMessageTOCustomer(int c)
         {
-            if (hOYHl67MduC[TvVHG0uRx3J.SelectedIndex].Mobile == "") return;
+            if (customers[customerComboBox.SelectedIndex].Mobile == "") return;
             if (!SMS.Enable) return;
             if (Array.Find(AppConfiguration.SmsSections, s => s.ID == (int)DatabaseHelper.ToSmsSection(docType)).AutoSend)
                 SalesHelper.SendAutoSms(c);
@@ -211,7 +211,7 @@ AppConfiguration.SelectedSoftware == Constants.Softwares.Factor || AppConfigurat
             if (e.Control.Name == "FileNumberBox")
             {
                 e.PerformDefault = false;
-                if (VnsHGp3TV4E.Text == "")
+                if (factorCodeTextBox.Text == "")
                 {
                     e.ErrorString = "وارد کردن کد فاکتور الزامی میباشد.";
                     e.ValidateOK = false;
@@ -220,14 +220,14 @@ AppConfiguration.SelectedSoftware == Constants.Softwares.Factor || AppConfigurat
             else if (e.Control.Name == "UserBox")
             {
                 e.PerformDefault = false;
-                if (TvVHG0uRx3J.Text == "")
+                if (customerComboBox.Text == "")
                 {
                     e.ErrorString = "انتخاب کردن مشتری الزامی میباشد.";
                     e.ValidateOK = false;
                     return;
                 }
 
-                if (TvVHG0uRx3J.SelectedIndex == -1)
+                if (customerComboBox.SelectedIndex == -1)
                 {
                     e.ErrorString = "مشتری وارد شده در بانک اطلاعاتی یافت نشد.";
                     e.ValidateOK = false;
@@ -237,7 +237,7 @@ AppConfiguration.SelectedSoftware == Constants.Softwares.Factor || AppConfigurat
             else if (e.Control.Name == "DateBox")
             {
                 e.PerformDefault = false;
-                if (zKoHGIZsIBD.Value == null)
+                if (factorDatePicker.Value == null)
                 {
                     e.ErrorString = "پر کردن تاریخ فاکتور الزامی میباشد";
                     e.ValidateOK = false;
@@ -246,20 +246,20 @@ AppConfiguration.SelectedSoftware == Constants.Softwares.Factor || AppConfigurat
             else if (e.Control.Name == "PriceBox")
             {
                 e.PerformDefault = false;
-                if (G6EHGoce3O2.Text == "")
+                if (paidTextBox.Text == "")
                 {
                     e.ErrorString = "پر کردن فیلد بهای کالاها دریافتی در قسمت جزئیات فاکتور الزامی میباشد";
                     e.ValidateOK = false;
                     return;
                 }
                 double n;
-                if (!double.TryParse(G6EHGoce3O2.Text, out n))
+                if (!double.TryParse(paidTextBox.Text, out n))
                 {
                     e.ErrorString = "مقدار وارد شده عددی نیست";
                     e.ValidateOK = false;
                     return;
                 }
-                if (double.Parse(G6EHGoce3O2.Text) > bkGHlrg2ZDg)
+                if (double.Parse(paidTextBox.Text) > maxPaidAmount)
                 {
                     e.ErrorString = "مقدار وارد شده از کل مبلغ فاکتور بزرگ تر است.";
                     e.ValidateOK = false;
@@ -269,14 +269,14 @@ AppConfiguration.SelectedSoftware == Constants.Softwares.Factor || AppConfigurat
             else if (e.Control.Name == "ArzBox")
             {
                 e.PerformDefault = false;
-                if (MXOHGs9VSSj.Text == "")
+                if (discountTextBox.Text == "")
                 {
                     e.ErrorString = "پر کردن فیلد مبلغ تخفیف و بسته بندی در قسمت جزئیات فاکتور الزامی میباشد";
                     e.ValidateOK = false;
                     return;
                 }
                 double n;
-                if (!double.TryParse(MXOHGs9VSSj.Text, out n))
+                if (!double.TryParse(discountTextBox.Text, out n))
                 {
                     e.ErrorString = "مقدار وارد شده عددی نیست";
                     e.ValidateOK = false;
@@ -286,7 +286,7 @@ AppConfiguration.SelectedSoftware == Constants.Softwares.Factor || AppConfigurat
             else if (e.Control.Name == "PayType")
             {
                 e.PerformDefault = false;
-                if (kfGH8pPDvUt.SelectedIndex == -1)
+                if (bankComboBox.SelectedIndex == -1)
                 {
                     e.ErrorString = "پر کردن فیلد نحوه وصول نقدی در قسمت جزئیات فاکتور الزامی میباشد";
                     e.ValidateOK = false;

@@ -10,13 +10,13 @@ namespace EasyFactor.Products
     {
         private IContainer components;
         private ValidatorExtender validator;
-        private ComboBox rlpzGtQfQr, miGzlL1rBV, xcNzZVLEwk;
-        private TextBox ywOzsVXkCH, rNlzEWYseb, SYQzWwPwae, aeazuowPYO;
-        private NumericTextBox ePdzv5RiBh, LvDz6gWkiW, LirzPpKo5X, aO2zCVEKeu, CWEz7s9t5e, w4NzOCNNFZ, deIz0dbcWQ, PufHBHwZYb7, spJHBBY9PZB, y5gHBAD6tiG;
+        private ComboBox cmbGroup, cmbSub, cmbUnit;
+        private TextBox txtName, txtCode, txtBarcode, txtBarcode2;
+        private NumericTextBox txtPrice, txtCost, txtDiscount, txtBuy, txtBuyCost, txtBuyDiscount, txtShopPrice, txtUnit2Rate, txtMinStock, txtTax;
         private Button saveButton;
-        private List<ProductItem> yjrzx5cce5 = new List<ProductItem>();
-        private List<ProductItem> zedzVgGlS1 = new List<ProductItem>();
-        private int mBszcOSJQ5;
+        private List<ProductItem> groups = new List<ProductItem>();
+        private List<ProductItem> subGroups = new List<ProductItem>();
+        private int currentProductId;
 
         protected override void Dispose(bool disposing)
         {
@@ -29,25 +29,25 @@ namespace EasyFactor.Products
         {
             components = new Container();
             validator = new ValidatorExtender(components);
-            rlpzGtQfQr = new ComboBox { Name = "cmbGroup" };
-            miGzlL1rBV = new ComboBox { Name = "cmbSub" };
-            ywOzsVXkCH = new TextBox { Name = "textBox1" };
-            rNlzEWYseb = new TextBox { Name = "txtCode" };
-            xcNzZVLEwk = new ComboBox { Name = "cmbUnit" };
-            SYQzWwPwae = new TextBox { Name = "txtBarcode", RightToLeft = RightToLeft.No };
-            aeazuowPYO = new TextBox { Name = "txtBarcode2", RightToLeft = RightToLeft.No };
-            PufHBHwZYb7 = new NumericTextBox { Name = "txtUnit2Rate", Text = "1" };
-            spJHBBY9PZB = new NumericTextBox { Name = "txtMinStock", Text = "1" };
-            ePdzv5RiBh = new NumericTextBox { Name = "txtPrice", Text = "0" };
-            LvDz6gWkiW = new NumericTextBox { Name = "txtCost", Text = "0" };
-            LirzPpKo5X = new NumericTextBox { Name = "txtDiscount", Text = "0" };
-            aO2zCVEKeu = new NumericTextBox { Name = "txtBuy", Text = "0" };
-            CWEz7s9t5e = new NumericTextBox { Name = "txtBuyCost", Text = "0" };
-            w4NzOCNNFZ = new NumericTextBox { Name = "txtBuyDiscount", Text = "0" };
-            deIz0dbcWQ = new NumericTextBox { Name = "txtShopPrice", Text = "0" };
-            y5gHBAD6tiG = new NumericTextBox { Name = "txtTax", Text = "0" };
-            Control[] fields = { rlpzGtQfQr, miGzlL1rBV, ywOzsVXkCH, rNlzEWYseb, xcNzZVLEwk, SYQzWwPwae, aeazuowPYO, PufHBHwZYb7, spJHBBY9PZB,
-                ePdzv5RiBh, LvDz6gWkiW, LirzPpKo5X, aO2zCVEKeu, CWEz7s9t5e, w4NzOCNNFZ, deIz0dbcWQ, y5gHBAD6tiG };
+            cmbGroup = new ComboBox { Name = "cmbGroup" };
+            cmbSub = new ComboBox { Name = "cmbSub" };
+            txtName = new TextBox { Name = "textBox1" };
+            txtCode = new TextBox { Name = "txtCode" };
+            cmbUnit = new ComboBox { Name = "cmbUnit" };
+            txtBarcode = new TextBox { Name = "txtBarcode", RightToLeft = RightToLeft.No };
+            txtBarcode2 = new TextBox { Name = "txtBarcode2", RightToLeft = RightToLeft.No };
+            txtUnit2Rate = new NumericTextBox { Name = "txtUnit2Rate", Text = "1" };
+            txtMinStock = new NumericTextBox { Name = "txtMinStock", Text = "1" };
+            txtPrice = new NumericTextBox { Name = "txtPrice", Text = "0" };
+            txtCost = new NumericTextBox { Name = "txtCost", Text = "0" };
+            txtDiscount = new NumericTextBox { Name = "txtDiscount", Text = "0" };
+            txtBuy = new NumericTextBox { Name = "txtBuy", Text = "0" };
+            txtBuyCost = new NumericTextBox { Name = "txtBuyCost", Text = "0" };
+            txtBuyDiscount = new NumericTextBox { Name = "txtBuyDiscount", Text = "0" };
+            txtShopPrice = new NumericTextBox { Name = "txtShopPrice", Text = "0" };
+            txtTax = new NumericTextBox { Name = "txtTax", Text = "0" };
+            Control[] fields = { cmbGroup, cmbSub, txtName, txtCode, cmbUnit, txtBarcode, txtBarcode2, txtUnit2Rate, txtMinStock,
+                txtPrice, txtCost, txtDiscount, txtBuy, txtBuyCost, txtBuyDiscount, txtShopPrice, txtTax };
             string[] captions = { "گروه:", "زیر گروه:", "شرح کالا:", "کد کالا:", "واحد:", "بارکد:", "بارکد دوم:", "تعداد در بسته:", "حداقل موجودی:",
                 "قیمت فروش:", "بهای تمام شده فروش:", "تخفیف فروش:", "قیمت خرید:", "بهای تمام شده خرید:", "تخفیف خرید:", "قیمت مصرف کننده:", "درصد مالیات:" };
             for (int i = 0; i < fields.Length; i++)
@@ -57,11 +57,11 @@ namespace EasyFactor.Products
                 Controls.Add(fields[i]);
             }
             // the order in which the validator checks them (OnValidatePro compares one price with the one before it)
-            foreach (Control field in new Control[] { rlpzGtQfQr, miGzlL1rBV, ywOzsVXkCH, deIz0dbcWQ, ePdzv5RiBh, aO2zCVEKeu, LvDz6gWkiW, LirzPpKo5X, CWEz7s9t5e,
-                w4NzOCNNFZ, xcNzZVLEwk, rNlzEWYseb, SYQzWwPwae, aeazuowPYO, PufHBHwZYb7, spJHBBY9PZB, y5gHBAD6tiG })
+            foreach (Control field in new Control[] { cmbGroup, cmbSub, txtName, txtShopPrice, txtPrice, txtBuy, txtCost, txtDiscount, txtBuyCost,
+                txtBuyDiscount, cmbUnit, txtCode, txtBarcode, txtBarcode2, txtUnit2Rate, txtMinStock, txtTax })
                 validator.SetRequired(field, true);
             validator.ValidatePro += OnValidatePro;
-            rlpzGtQfQr.SelectedIndexChanged += GroupComboBox_SelectedIndexChanged;
+            cmbGroup.SelectedIndexChanged += GroupComboBox_SelectedIndexChanged;
 
             saveButton = new Button { Name = "saveButton", Text = "ذخیره", Bounds = new Rectangle(12, 305, 110, 30) };
             saveButton.Click += SaveButton_Click;

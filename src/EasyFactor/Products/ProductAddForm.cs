@@ -22,7 +22,7 @@ namespace EasyFactor.Products
         {
             InitializeComponent();
             ControlTools.SetFormFont(this);
-            mBszcOSJQ5 = productId;
+            currentProductId = productId;
             if (!string.IsNullOrEmpty(title))
                 Text = title;
             Utils.OpenConnection();
@@ -30,17 +30,17 @@ namespace EasyFactor.Products
             while (reader.Read())
             {
                 ProductItem item = new ProductItem { Id = (int)reader[0], Name = reader[1].ToString() };
-                yjrzx5cce5.Add(item);
-                rlpzGtQfQr.Items.Add(item);
+                groups.Add(item);
+                cmbGroup.Items.Add(item);
             }
             reader.Close();
             reader = new OleDbCommand("SELECT ID, Name FROM Unit ORDER BY ID", DatabaseHelper.MainConnection).ExecuteReader();
             while (reader.Read())
-                xcNzZVLEwk.Items.Add(new ProductItem { Id = (int)reader[0], Name = reader[1].ToString() });
+                cmbUnit.Items.Add(new ProductItem { Id = (int)reader[0], Name = reader[1].ToString() });
             reader.Close();
             int groupId = categoryId, subGroupId = 0, unitId = 1;
-            ywOzsVXkCH.Text = name;
-            SYQzWwPwae.Text = barcode;
+            txtName.Text = name;
+            txtBarcode.Text = barcode;
             if (edit)
             {
                 reader = new OleDbCommand("SELECT * FROM Product WHERE ID = " + productId, DatabaseHelper.MainConnection).ExecuteReader();
@@ -49,19 +49,19 @@ namespace EasyFactor.Products
                     groupId = (int)reader["GroupID"];
                     subGroupId = (int)reader["SubGroupID"];
                     unitId = (int)reader["UnitID"];
-                    ywOzsVXkCH.Text = reader["Name"].ToString();
-                    rNlzEWYseb.Text = reader["Code"].ToString();
-                    SYQzWwPwae.Text = reader["Barcode"].ToString();
-                    aeazuowPYO.Text = reader["Barcode2"].ToString();
+                    txtName.Text = reader["Name"].ToString();
+                    txtCode.Text = reader["Code"].ToString();
+                    txtBarcode.Text = reader["Barcode"].ToString();
+                    txtBarcode2.Text = reader["Barcode2"].ToString();
                     for (int i = 0; i < PriceColumns.Length; i++)
                         PriceBoxes[i].Text = reader[PriceColumns[i]].ToString();
                 }
                 reader.Close();
             }
             DatabaseHelper.MainConnection.Close();
-            SelectItem(rlpzGtQfQr, groupId);
-            SelectItem(miGzlL1rBV, subGroupId);
-            SelectItem(xcNzZVLEwk, unitId);
+            SelectItem(cmbGroup, groupId);
+            SelectItem(cmbSub, subGroupId);
+            SelectItem(cmbUnit, unitId);
         }
 
         /// <summary>ستون های عددی کالا و جعبه های متن آن ها</summary>
@@ -69,7 +69,7 @@ namespace EasyFactor.Products
 
         private TextBox[] PriceBoxes
         {
-            get { return new TextBox[] { ePdzv5RiBh, LvDz6gWkiW, LirzPpKo5X, aO2zCVEKeu, CWEz7s9t5e, w4NzOCNNFZ, deIz0dbcWQ, PufHBHwZYb7, spJHBBY9PZB, y5gHBAD6tiG }; }
+            get { return new TextBox[] { txtPrice, txtCost, txtDiscount, txtBuy, txtBuyCost, txtBuyDiscount, txtShopPrice, txtUnit2Rate, txtMinStock, txtTax }; }
         }
 
         private static void SelectItem(ComboBox comboBox, int id)
@@ -87,17 +87,17 @@ namespace EasyFactor.Products
             columns.AddRange(PriceColumns);
             string sql = "UPDATE Product SET " + string.Join(" = ?, ", columns) + " = ? WHERE ID = ?";
             Utils.OpenConnection();
-            if (mBszcOSJQ5 <= 0)
+            if (currentProductId <= 0)
             {
-                mBszcOSJQ5 = DatabaseHelper.GetNextId("Product", "ID");
+                currentProductId = DatabaseHelper.GetNextId("Product", "ID");
                 sql = "INSERT INTO Product (" + string.Join(", ", columns) + ", ID) VALUES (" + string.Join(", ", columns.ConvertAll(c => "?")) + ", ?)";
             }
             OleDbCommand command = new OleDbCommand(sql, DatabaseHelper.MainConnection);
-            var values = new List<object> { rNlzEWYseb.Text.Trim(), ywOzsVXkCH.Text.Trim(), yjrzx5cce5[rlpzGtQfQr.SelectedIndex].Id, zedzVgGlS1[miGzlL1rBV.SelectedIndex].Id,
-                ((ProductItem)xcNzZVLEwk.SelectedItem).Id, SYQzWwPwae.Text.Trim(), aeazuowPYO.Text.Trim(), User.CurrentUser.ID };
+            var values = new List<object> { txtCode.Text.Trim(), txtName.Text.Trim(), groups[cmbGroup.SelectedIndex].Id, subGroups[cmbSub.SelectedIndex].Id,
+                ((ProductItem)cmbUnit.SelectedItem).Id, txtBarcode.Text.Trim(), txtBarcode2.Text.Trim(), User.CurrentUser.ID };
             foreach (TextBox box in PriceBoxes)
                 values.Add(double.Parse(box.Text.Trim()));
-            values.Add(mBszcOSJQ5);
+            values.Add(currentProductId);
             foreach (object value in values)
                 command.Parameters.AddWithValue("?", value);
             command.ExecuteNonQuery();
