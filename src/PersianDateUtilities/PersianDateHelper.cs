@@ -260,7 +260,7 @@ namespace PersianDateUtilities
 		
 		public static string FormatMoneyAmount(double amount)
 		{
-            if ((int)ValdaLor.Code.Utils.DisplayData.FormatMoney >= 0)
+            if (ValdaLor.Code.Utils.DisplayData.FormatMoney >= 0)
                 amount = (long)Math.Round(amount);
             long hezar;
             string noDigit = "";
