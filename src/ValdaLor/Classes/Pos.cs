@@ -652,6 +652,15 @@ namespace ValdaLor.Classes
 
         void fsw2_Changed(object sender, System.IO.FileSystemEventArgs e)
         {
+            try
+            {
+                new System.IO.FileStream(e.FullPath, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.None).Close();
+            }
+            catch (System.IO.IOException)
+            {
+                // the file is still being written; a later Changed event will follow
+                return;
+            }
             tm.Stop();
             try
             {
