@@ -257,31 +257,15 @@ namespace ValdaLor.Classes
 
         void fsw_Changed(object sender, System.IO.FileSystemEventArgs e)
         {
-            string res = "";
-            System.IO.FileStream fs;
-            try
-            {
-                fs = new System.IO.FileStream(OutputFile, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.None);
-            }
-            catch (System.IO.IOException)
-            {
-                // the file is still being written; a later Changed event will follow
+            if (IsBeingWritten(OutputFile))
                 return;
-            }
-            catch (Exception ex)
-            {
-                fs = null;
-                res = ex.Message;
-            }
+            string res = "";
             try
             {
-                if (fs != null)
-                {
-                    System.IO.StreamReader sr = new System.IO.StreamReader(fs);
-                    string text = sr.ReadToEnd().Replace("\0", "");
-                    sr.Close();
-                    res = text;
-                }
+                System.IO.StreamReader sr = new System.IO.StreamReader(OutputFile);
+                string text = sr.ReadToEnd().Replace("\0", "");
+                sr.Close();
+                res = text;
             }
             catch (Exception ex)
             {
@@ -299,6 +283,24 @@ namespace ValdaLor.Classes
                 {
                     // do nothing
                 }
+            }
+        }
+
+        // A reader's answer file that cannot be opened alone is still being written; a later Changed event will follow.
+        static bool IsBeingWritten(string path)
+        {
+            try
+            {
+                new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.None).Close();
+                return false;
+            }
+            catch (System.IO.IOException)
+            {
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
             }
         }
 
@@ -652,15 +654,8 @@ namespace ValdaLor.Classes
 
         void fsw2_Changed(object sender, System.IO.FileSystemEventArgs e)
         {
-            try
-            {
-                new System.IO.FileStream(e.FullPath, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.None).Close();
-            }
-            catch (System.IO.IOException)
-            {
-                // the file is still being written; a later Changed event will follow
+            if (IsBeingWritten(e.FullPath))
                 return;
-            }
             tm.Stop();
             try
             {
