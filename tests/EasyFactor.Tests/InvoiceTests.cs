@@ -273,7 +273,18 @@ namespace EasyFactor.Tests
             Ui.Click(form, "افزودن");
             TestData.AnswerDialogs(() => Ui.Click(form, "کارتخوان"));
             Assert.Equal(2500.0, Scalar("SELECT Moshtari_Mali FROM Factor WHERE Id = " + (int)Scalar("SELECT MAX(Id) FROM Factor")));
-            form.Close();
+
+            // a line whose price box was emptied stops the save, and leaves no invoice without its lines
+            int count = (int)Scalar("SELECT COUNT(*) FROM Factor");
+            Ui.Field<TextBox>(form, "quantityTextBox").Text = "2";
+            Ui.Field<TextBox>(form, "priceTextBox").Text = "";
+            Ui.Click(form, "افزودن");
+            Assert.Throws<FormatException>(() => Ui.Click(form, "نقدی"));
+            bool leftOpen = DatabaseHelper.MainConnection.State == System.Data.ConnectionState.Open;
+            DatabaseHelper.MainConnection.Close();
+            Assert.False(leftOpen);
+            Assert.Equal(count, (int)Scalar("SELECT COUNT(*) FROM Factor"));
+            TestData.AnswerDialogs(form.Close, "بله");
         }
     }
 }

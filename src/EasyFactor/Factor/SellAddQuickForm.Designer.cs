@@ -150,18 +150,29 @@ namespace EasyFactor.Factor
                 cmd.Parameters.AddWithValue("?", value);
             cmd.ExecuteNonQuery();
             savedFactorId = (int)DatabaseHelper.ExecuteScalarQuery("SELECT Max(Id) FROM Factor");
-            object maxId = DatabaseHelper.ExecuteScalarQuery("SELECT Max(Id) FROM Factor_Item");
-            int itemId = maxId is int ? (int)maxId : 0;
-            for (int i = 0; i < sellItemsListView.Items.Count; i++)
+            try
             {
-                ListViewItem.ListViewSubItemCollection row = sellItemsListView.Items[i].SubItems;
-                cmd = new OleDbCommand("INSERT INTO Factor_Item (Id, Factor_Id, Factor_Item_ID, Item_Id, I_Title, Barcode, I_EnterCount, Discount, SalePrice, SaleMali, Tax, Vahed) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", DatabaseHelper.MainConnection);
-                foreach (object value in new object[] { ++itemId, savedFactorId, i + 1, (int)sellItemsListView.Items[i].Tag, row[1].Text, row[2].Text, double.Parse(row[3].Text), double.Parse(row[5].Text),
-                    double.Parse(row[6].Text), double.Parse(row[7].Text), double.Parse(row[8].Text), row[9].Text })
-                    cmd.Parameters.AddWithValue("?", value);
-                cmd.ExecuteNonQuery();
+                object maxId = DatabaseHelper.ExecuteScalarQuery("SELECT Max(Id) FROM Factor_Item");
+                int itemId = maxId is int ? (int)maxId : 0;
+                for (int i = 0; i < sellItemsListView.Items.Count; i++)
+                {
+                    ListViewItem.ListViewSubItemCollection row = sellItemsListView.Items[i].SubItems;
+                    cmd = new OleDbCommand("INSERT INTO Factor_Item (Id, Factor_Id, Factor_Item_ID, Item_Id, I_Title, Barcode, I_EnterCount, Discount, SalePrice, SaleMali, Tax, Vahed) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", DatabaseHelper.MainConnection);
+                    foreach (object value in new object[] { ++itemId, savedFactorId, i + 1, (int)sellItemsListView.Items[i].Tag, row[1].Text, row[2].Text, double.Parse(row[3].Text), double.Parse(row[5].Text),
+                        double.Parse(row[6].Text), double.Parse(row[7].Text), double.Parse(row[8].Text), row[9].Text })
+                        cmd.Parameters.AddWithValue("?", value);
+                    cmd.ExecuteNonQuery();
+                }
+                StorageFactor();
             }
-            StorageFactor();
+            catch
+            {
+                // the sale's rows go with it: no invoice stays without its lines
+                DatabaseHelper.ExecuteCommand("DELETE FROM Factor_Item WHERE Factor_Id = " + savedFactorId);
+                DatabaseHelper.ExecuteCommand("DELETE FROM Factor WHERE Id = " + savedFactorId);
+                DatabaseHelper.MainConnection.Close();
+                throw;
+            }
             DatabaseHelper.MainConnection.Close();
             Pattern.UpdateNumber(FactorPatterns.Sell);
             foreach (Button button in new[] { new[] { lastCashButton, lastChequeButton, lastPosButton, lastPos2Button }[mode - 1], lastFactorButton })
