@@ -97,6 +97,18 @@ namespace EasyFactor.Tests
         }
 
         [Fact]
+        public void ASectionMessageFillsEachKeywordInItsOwnType()
+        {
+            SMSSection loan = Array.Find(AppConfiguration.SmsSections, s => s.ID == (int)SMS.SMSSections.Loan);
+            loan.AutoSend = true;
+            loan.Text = "وام @Loan.Amount@ ریال، فاکتور @Factor.Price@، ساعت @Factor.SendTime@";
+            loan.Keywords = new[] { Array.IndexOf(SMS.SMSKeywords, "Loan.Amount"), Array.IndexOf(SMS.SMSKeywords, "Factor.Price"), Array.IndexOf(SMS.SMSKeywords, "Factor.SendTime") };
+            string result;
+            Assert.True(SMS.SendAutoSectionSMS(loan.ID, "SELECT '09121234567' AS Mobile, 2500000.0 AS Amount, 12500.0 AS Price, 570 AS SendTime", new[] { "Amount", "Price", "SendTime" }, out result));
+            Assert.Equal("09121234567\tوام ۲۵۰۰۰۰۰ ریال، فاکتور ۱۲۵۰۰، ساعت ۰۹:۳۰", LastRecorded());
+        }
+
+        [Fact]
         public void SavedSettingsAreReadBack()
         {
             SMSSection section = Array.Find(AppConfiguration.SmsSections, s => s.ID == (int)SMS.SMSSections.FactorSell);

@@ -59,18 +59,14 @@ namespace ValdaLor.Code
         static public SMSDataType[] SMSDataTypes = new SMSDataType[]
         { SMSDataType.String,SMSDataType.String,SMSDataType.String,SMSDataType.Date,SMSDataType.Money
         ,SMSDataType.String,SMSDataType.String,SMSDataType.Date,SMSDataType.Date,SMSDataType.String
-        ,SMSDataType.String,SMSDataType.String,SMSDataType.Date,SMSDataType.Time,SMSDataType.Date
-        ,SMSDataType.Time,SMSDataType.Time,SMSDataType.Time,SMSDataType.Time,SMSDataType.Date
+        ,SMSDataType.String,SMSDataType.String,SMSDataType.Time,SMSDataType.String,SMSDataType.Date
+        ,SMSDataType.Time,SMSDataType.Time,SMSDataType.Time,SMSDataType.Time,SMSDataType.String
         ,SMSDataType.Time,SMSDataType.Date,SMSDataType.Time,SMSDataType.String,SMSDataType.String
-        ,SMSDataType.Date,SMSDataType.Money,SMSDataType.String,SMSDataType.String,SMSDataType.String
-        ,SMSDataType.Date,SMSDataType.Time,SMSDataType.String,SMSDataType.Money,SMSDataType.String
-        ,SMSDataType.String,SMSDataType.Time,SMSDataType.String,SMSDataType.String,SMSDataType.String
-        ,SMSDataType.String,SMSDataType.String,SMSDataType.String,SMSDataType.String,SMSDataType.Date
-        ,SMSDataType.String,SMSDataType.String,SMSDataType.String,SMSDataType.String,SMSDataType.String
-        ,SMSDataType.String,SMSDataType.String,SMSDataType.String,SMSDataType.String,SMSDataType.Number
-        ,SMSDataType.String,SMSDataType.Date,SMSDataType.Date,SMSDataType.Date,SMSDataType.Money
-        ,SMSDataType.String,SMSDataType.Money,SMSDataType.String,SMSDataType.String,SMSDataType.String
-        ,SMSDataType.String,SMSDataType.Date,SMSDataType.String,SMSDataType.String,SMSDataType.String
+        ,SMSDataType.Money,SMSDataType.String,SMSDataType.String,SMSDataType.String,SMSDataType.Money
+        ,SMSDataType.String,SMSDataType.String,SMSDataType.String,SMSDataType.Money,SMSDataType.String
+        ,SMSDataType.Money,SMSDataType.Date,SMSDataType.Date,SMSDataType.Time,SMSDataType.String
+        ,SMSDataType.String,SMSDataType.String,SMSDataType.Date,SMSDataType.String,SMSDataType.String
+        ,SMSDataType.Money,SMSDataType.Date,SMSDataType.Date,SMSDataType.Number,SMSDataType.Money
         ,SMSDataType.Money,SMSDataType.Money
         };
 
