@@ -99,7 +99,7 @@ namespace EasyFactor.Framework
             DatabaseHelper.MainConnection.Close();
             personComboBox.SelectedIndex = 0;
             for (int i = personListView.Columns.Count - 1; i >= 0; i--)
-                if (dis.FindIndex(cs => cs.ColumnNameFa == personListView.Columns[i].Text) >= 0)
+                if (dis.FindIndex(cs => cs.ColumnNameFa == personListView.Columns[i].Text && cs.FieldShow == false) >= 0)
                     personListView.Columns.RemoveAt(i);
             LoadList();
         }
@@ -425,7 +425,7 @@ namespace EasyFactor.Framework
                 LoadLocalColumns();
                 List<CustomShow> dis = CustomShow.GetList(Text);
                 for (int i = personListView.Columns.Count - 1; i >= 0; i--)
-                    if (dis.FindIndex(cs => cs.ColumnNameFa == personListView.Columns[i].Text) >= 0)
+                    if (dis.FindIndex(cs => cs.ColumnNameFa == personListView.Columns[i].Text && cs.FieldShow == false) >= 0)
                         personListView.Columns.RemoveAt(i);
                 LoadList();
                 apf.Close();

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DataAccess;
 using EasyFactor.Factor;
 using ValdaLor;
+using ValdaLor.Classes;
 using ValdaLor.Code;
 using Xunit;
 
@@ -97,7 +98,13 @@ namespace EasyFactor.Tests
         public void ASellInvoiceOfThreeItemsIsListedWithItsTotalAndEditingItChangesTheTotal()
         {
             var list = new FactorListForm(DocTypes.SellFactor);
+            // the saved column settings: a column marked hidden is taken out, one marked shown stays
+            CustomShow.InsertGroup(list.Text, new List<CustomShow> { new CustomShow { ColumnNameFa = "عوارض" }, new CustomShow { ColumnNameFa = "توضیحات", FieldShow = true } });
             list.Show();
+            CustomShow.InsertGroup(list.Text, new List<CustomShow>());
+            ColumnHeader[] columns = Ui.Field<ListView>(list, "factorListView").Columns.Cast<ColumnHeader>().ToArray();
+            Assert.DoesNotContain(columns, c => c.Text == "عوارض");
+            Assert.Contains(columns, c => c.Text == "توضیحات");
             Press(list, "smsButton"); // SMS to the customers of no selected invoice: nothing to send
             int id = NewSale(list);
             Assert.Equal(3, (int)Scalar("SELECT COUNT(*) FROM Factor_Item WHERE Factor_Id = " + id));

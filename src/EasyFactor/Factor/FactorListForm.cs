@@ -206,7 +206,7 @@ namespace EasyFactor.Factor
             List<CustomShow> cs = CustomShow.GetList(this.Text);
             DatabaseHelper.MainConnection.Close();
             for (int i = factorListView.Columns.Count - 1; i >= 1; i--)
-                if (cs.FindIndex(_cs => _cs.ColumnNameFa == factorListView.Columns[i].Text) >= 0)
+                if (cs.FindIndex(_cs => _cs.ColumnNameFa == factorListView.Columns[i].Text && _cs.FieldShow == false) >= 0)
                     factorListView.Columns.RemoveAt(i);
             LoadItems();
         }

@@ -26,7 +26,7 @@ namespace ValdaLor.Forms
             InitializeComponent();
             List<CustomShow> hidden = CustomShow.GetList(formName);
             foreach (string column in columns)
-                columnsListBox.Items.Add(column, hidden.FindIndex(h => h.ColumnNameFa == column) < 0);
+                columnsListBox.Items.Add(column, hidden.FindIndex(h => h.ColumnNameFa == column && h.FieldShow == false) < 0);
             CustomSort sort = CustomSort.Get(formName);
             var sortNames = new List<string>(columns);
             if (sort != null)

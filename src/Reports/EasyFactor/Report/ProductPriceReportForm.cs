@@ -238,7 +238,7 @@ namespace EasyFactor.Report
                     foreach (CustomShow xcs in pcsl)
                     {
                         x = this.clbbaseinfofield.Items.IndexOf(xcs.ColumnNameFa);
-                        if (x >= 0) this.clbbaseinfofield.SetItemChecked(x, false);
+                        if (x >= 0 && xcs.FieldShow == false) this.clbbaseinfofield.SetItemChecked(x, false);
                     }
                 }
             }
